@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Aspose.Email;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.Mapi;
+using System.IO;
+using PstExport;
+
+
+namespace BelviVel
+{
+    public partial class FormMain : Form
+    {
+  
+        private void OnFolderSelected(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                if (loadWorker != null)
+                {
+                    if (loadWorker.IsBusy)
+                        return;
+                }
+                itemsGrid.Rows.Clear();
+                cancelRequested = false;
+                AllClear();
+                string text = folderTree.SelectedNode.FullPath.Replace(StringTable.Get(1812), "");
+                loadingLabel.Visible = true;
+                progressBar.Visible = true;
+                statusLabel.Visible = true;
+                statusLabel2.Visible = true;
+                
+                if (text.Contains(StringTable.Get(156)))
+                {
+                    folderTree.Enabled = false;
+                    itemsGrid.Enabled = false;
+                    
+                        if (text.Contains(StringTable.Get(234)))
+                        {
+                            gridPanel.Visible = true;
+                            previewPanel.Visible = false;
+                            Application.DoEvents();
+                            itemsGrid.ColumnCount = 10;
+                            itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
+                            itemsGrid.Columns[4].HeaderText = StringTable.Get(20433);
+                            itemsGrid.Columns[5].HeaderText = StringTable.Get(20452);
+                            itemsGrid.Columns[6].HeaderText = StringTable.Get(20467);
+                            itemsGrid.Columns[7].HeaderText = StringTable.Get(20482);
+                            itemsGrid.Columns[8].Width = 120;
+                            itemsGrid.Columns[8].HeaderText = StringTable.Get(20511);
+                            itemsGrid.Columns[9].Width = 130;
+                            itemsGrid.Columns[9].HeaderText = StringTable.Get(12616);
+                            cancelButton.Visible = true;
+                        }
+                        else if (!text.Contains(StringTable.Get(414)))
+                        {
+                            gridPanel.Visible = false;
+                            previewPanel.Visible = false;
+                            itemsGrid.ColumnCount = 9;
+                            itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
+                            itemsGrid.Columns[4].HeaderText = StringTable.Get(3120);
+                            itemsGrid.Columns[5].HeaderText = StringTable.Get(17161);
+                            itemsGrid.Columns[6].HeaderText = StringTable.Get(2367);
+                            itemsGrid.Columns[7].HeaderText = StringTable.Get(17181);
+                            itemsGrid.Columns[8].Width = 120;
+                            itemsGrid.Columns[8].HeaderText = StringTable.Get(17205);
+                            cancelButton.Visible = true;
+                        }
+                        else
+                        {
+                            gridPanel.Visible = true;
+                            previewPanel.Visible = true;
+                            Application.DoEvents();
+                            itemsGrid.ColumnCount = 9;
+                            itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
+                            itemsGrid.Columns[4].HeaderText = StringTable.Get(2367);
+                            itemsGrid.Columns[5].HeaderText = StringTable.Get(20532);
+                            itemsGrid.Columns[6].HeaderText = StringTable.Get(20549);
+                            itemsGrid.Columns[7].HeaderText = StringTable.Get(20570);
+                            itemsGrid.Columns[8].Width = 200;
+                            itemsGrid.Columns[8].HeaderText = StringTable.Get(20587);
+                            cancelButton.Visible = true;
+                        }
+                    
+                     
+                    loadWorker.RunWorkerAsync(text);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void OnFolderTreeDraw(object sender, DrawTreeNodeEventArgs e)
+        {
+            if (e.Node != null)
+            {
+                if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected & !e.Node.TreeView.Focused)
+                {
+                    System.Drawing.Font nodeFont = e.Node.NodeFont;
+                    if (nodeFont == null)
+                    {
+                        nodeFont = e.Node.TreeView.Font;
+                    }
+                    e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Highlight, e.Bounds);
+                    TextRenderer.DrawText(e.Graphics, e.Node.Text, nodeFont, e.Bounds, System.Drawing.SystemColors.HighlightText, TextFormatFlags.Default);
+                }
+                else
+                {
+                    e.DrawDefault = true;
+                }
+            }
+        }
+
+        public void viewCalendar(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
+        {
+            foreach (FolderInfo current in folderInfoCollection)
+            {
+                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                {
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
+                        List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
+                        {
+                            while (enumerator2.MoveNext())
+                            {
+                                MessageInfo current2 = enumerator2.Current;
+                                MapiCalendar mapiCalendar = (MapiCalendar)ost.ExtractMessage(current2).ToMapiMessageItem();
+                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(current2);
+                                string text = null;
+                                if (mapiAttachmentCollection.Count > 0)
+                                {
+                                    List<MapiAttachment>.Enumerator enumerator3 = mapiAttachmentCollection.GetEnumerator();
+                                    {
+                                        while (enumerator3.MoveNext())
+                                        {
+                                            MapiAttachment current3 = enumerator3.Current;
+                                            if (!string.IsNullOrEmpty(current3.LongFileName))
+                                                if (!current3.LongFileName.Contains(StringTable.Get(3037)))
+                                                    text = ((text != null) ? (text + StringTable.Get(20608) + current3.LongFileName.Replace(StringTable.Get(2339), "")) : current3.LongFileName.Replace(StringTable.Get(2339), ""));
+                                        }
+                                    }
+                                }
+                                Application.DoEvents();
+                                toLabel.Text = folderTree.SelectedNode.FullPath.Substring(folderTree.SelectedNode.FullPath.LastIndexOf(StringTable.Get(159))).Replace(StringTable.Get(156), StringTable.Get(159));
+                                bodyCaptionLabel.Text = mapiCalendar.Subject;
+                                headersLabel.Text = mapiCalendar.Location;
+                                string text2 = mapiCalendar.StartDate.ToString();
+                                ccTextBox.Text = text2.Substring(0, text2.IndexOf(StringTable.Get(2361)));
+                                bodyTextBox.Text = text2.Substring(text2.IndexOf(StringTable.Get(2361)) + 1);
+                                string text3 = mapiCalendar.EndDate.ToString();
+                                toTextBox.Text = text3.Substring(0, text3.IndexOf(StringTable.Get(2361)));
+                                headersTextBox.Text = text3.Substring(text3.IndexOf(StringTable.Get(2361)) + 1);
+                                ccLabel.Text = mapiCalendar.Recurrence.ClipStart.Date.ToString();
+                                fromLabel.Text = text;
+                                previewBrowser.DocumentText = mapiCalendar.BodyHtml;
+                                Application.DoEvents();
+                                isLoaded = true;
+                                return;
+                            }
+                        }
+                }
+                if (current.HasSubFolders)
+                    viewCalendar(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+            }
+            isLoaded = true;
+        }
+
+        public void viewContact(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
+        {
+            foreach (FolderInfo current in folderInfoCollection)
+            {
+                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                {
+                    
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
+                        List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
+                        {
+                            while (enumerator2.MoveNext())
+                            {
+                                MessageInfo current2 = enumerator2.Current;
+                                MapiContact mapiContact = (MapiContact)ost.ExtractMessage(current2).ToMapiMessageItem();
+                                Application.DoEvents();
+                                bodyFormatComboBox.Text = StringTable.Get(12552);
+                                sortComboBox.Text = StringTable.Get(12589);
+                                commentsTextBox.Text = mapiContact.NameInfo.DisplayName;
+                                descriptionTextBox.Text = mapiContact.NameInfo.Nickname;
+                                if (mapiContact.Events.Birthday.Date.ToString() != mapiContact.Events.WeddingAnniversary.Date.ToString())
+                                {
+                                    keywordsTextBox.Text = mapiContact.Events.Birthday.Date.ToString();
+                                    titleTextBox.Text = mapiContact.Events.WeddingAnniversary.Date.ToString();
+                                }
+                              
+                                else
+                                {
+                                    keywordsTextBox.Text = "";
+                                    titleTextBox.Text = "";
+                                }
+                                authorTextBox.Text = mapiContact.PersonalInfo.SpouseName;
+                                notesTextBox.Text = mapiContact.Telephones.DefaultTelephoneNumber;
+                                pendingFilePath = mapiContact.Telephones.DefaultTelephoneNumber;
+                                htmlTextBody = mapiContact.Telephones.HomeTelephoneNumber;
+                                exportFolderPath = mapiContact.Telephones.BusinessTelephoneNumber;
+                                hexTextBody = mapiContact.Telephones.MobileTelephoneNumber;
+                                searchFilter = mapiContact.Telephones.PagerTelephoneNumber;
+
+                                bodyTextBox2.Text = mapiContact.PhysicalAddresses.HomeAddress.Address;
+                                firstViewText = mapiContact.PhysicalAddresses.HomeAddress.Address;
+                                recipientText = mapiContact.PhysicalAddresses.WorkAddress.Address;
+                                subjectText = mapiContact.PhysicalAddresses.OtherAddress.Address;
+
+                                summaryTextBox.Text = mapiContact.ElectronicAddresses.Email1.EmailAddress;
+                                filterTextBox.Text = mapiContact.PersonalInfo.Notes;
+                                Application.DoEvents();
+                                isLoaded = true;
+                                return;
+                            }
+                        }
+                }
+                if (current.HasSubFolders)
+                    viewContact(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+            }
+            isLoaded = true;
+        }
+
+        public void viewMessage(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
+        {
+            foreach (FolderInfo current in folderInfoCollection)
+            {
+                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                {
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
+                        List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
+                        try
+                        {
+                            while (enumerator2.MoveNext())
+                            {
+                                MessageInfo current2 = enumerator2.Current;
+                                MapiMessage mapiMessage = ost.ExtractMessage(current2);
+                                messageBrowser.ScriptErrorsSuppressed = true;
+                                string text = mapiMessage.Subject.clean();
+                                if (mapiMessage.BodyType == BodyContentType.Html)
+                                {
+                                    messageBrowser.DocumentText = mapiMessage.Body;
+                                }
+                                else
+                                {
+                                    messageBrowser.DocumentText = mapiMessage.BodyHtml;
+                                }
+                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(current2);
+                                string text2 = null;
+                                if (mapiAttachmentCollection.Count > 0)
+                                {
+                                    if (!Directory.Exists(tempFolderPath + StringTable.Get(1285)))
+                                    {
+                                        DirectoryInfo directoryInfo = Directory.CreateDirectory(tempFolderPath + StringTable.Get(1285));
+                                    }
+                                    else
+                                    {
+                                        DirectoryInfo directoryInfo2 = new DirectoryInfo(tempFolderPath + StringTable.Get(1308));
+                                        foreach (FileInfo fileInfo in directoryInfo2.GetFiles(StringTable.Get(20613)))
+                                        {
+                                            fileInfo.Delete();
+                                        }
+                                    }
+                                    List<MapiAttachment>.Enumerator enumerator3 = mapiAttachmentCollection.GetEnumerator();
+                                    try
+                                    {
+                                        while (enumerator3.MoveNext())
+                                        {
+                                            MapiAttachment current3 = enumerator3.Current;
+                                            if (!string.IsNullOrEmpty(current3.LongFileName))
+                                            {
+                                                if (!current3.LongFileName.Contains(StringTable.Get(3037)))
+                                                {
+                                                    text2 = ((text2 != null) ? (text2 + StringTable.Get(20608) + current3.LongFileName.Replace(StringTable.Get(2339), "")) : current3.LongFileName.Replace(StringTable.Get(2339), ""));
+                                                    string attachmentFileName = Path.GetFileName(current3.LongFileName.Replace(StringTable.Get(2339), ""));
+                                                    if (!string.IsNullOrEmpty(attachmentFileName) && attachmentFileName != "." && attachmentFileName != "..")
+                                                    {
+                                                        current3.Save(tempFolderPath + StringTable.Get(1308) + attachmentFileName);
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    finally
+                                    {
+                                        enumerator3.Dispose();
+                                    }
+                                    moveFilesButton.Visible = true;
+                                    moveFilesButton.Enabled = true;
+                                }
+                                else
+                                {
+                                    moveFilesButton.Visible = false;
+                                    moveFilesButton.Enabled = false;
+                                }
+                                Application.DoEvents();
+                                fileNameLabel.Text = mapiMessage.SenderEmailAddress;
+                                sizeLabel.Text = mapiMessage.DisplayTo;
+                                attachmentsLabel.Text = mapiMessage.DisplayCc;
+                                recipientLabel.Text = mapiMessage.DisplayBcc;
+                                subjectLabel.Text = mapiMessage.Subject;
+                                dateLabel.Text = mapiMessage.DeliveryTime.ToString();
+                                senderLabel.Text = text2;
+                                isLoaded = true;
+                                return;
+                            }
+                        }
+                        finally
+                        {
+                            enumerator2.Dispose();
+                        }
+                }
+                if (folderInfoParent.HasSubFolders)
+                {
+                    viewMessage(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+                }
+            }
+            isLoaded = true;
+        }
+
+        private void OnAboutClicked(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = new FormAbout().ShowDialog();
+        }
+
+        private void OnWebsiteClicked(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(StringTable.Get(11964));
+        }
+
+        private void OnGridCellClicked(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        private delegate void FinishLoadingDelegate();
+
+        private void OnSupportLinkClicked(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(StringTable.Get(11964));
+        }
+
+        private void OnLoadPstWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                string text = (string)e.Argument;
+                
+                if (text.Contains(StringTable.Get(156)))
+                {
+                        string cfs = text.Substring(text.LastIndexOf(StringTable.Get(156)) + 1);
+                        string text2 = text.Substring(text.IndexOf(StringTable.Get(156)) + 1);
+                        string text3 = text.Substring(0, text.IndexOf(StringTable.Get(156)));
+                        if (personalStorage != null)
+                        {
+                            personalStorage.Dispose();
+                            personalStorage = null;
+                        }
+                        personalStorage = PersonalStorage.FromFile(text3);
+                        FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
+                        if (text.Contains(StringTable.Get(234)))
+                        {
+                            loadContact(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            OnGridCellDoubleClick(null, null);
+                        }
+                        else if (!text.Contains(StringTable.Get(414)))
+                        {
+                            loadMessage(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            OnGridCellDoubleClick(null, null);
+                        }
+                        else
+                        {
+                            loadCalendar(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            OnGridCellDoubleClick(null, null);
+                        }
+                        FinishLoading();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private delegate void MailCountHandler(int iMailsCount);
+
+        private delegate void AddCalendarRowDelegate(MessageInfo content, int num);
+
+        private delegate void AddMessageRowDelegate(MessageInfo content, int num);
+
+        private delegate void AddContactRowDelegate(MessageInfo content, int num);
+
+        private void OnGridContentClicked(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+   
+    }
+}

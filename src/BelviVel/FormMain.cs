@@ -1,0 +1,450 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Diagnostics;
+using System.Threading;
+using Aspose.Email.Storage.Pst;
+using PstExport;
+
+namespace BelviVel
+{
+    public partial class FormMain : Form
+    {
+        //Variablen
+        string tempFolderPath = System.IO.Path.GetTempPath();
+        /// <summary>
+        /// workerThread, registryKey, lastAddedNode and the string fields are not used in this
+        /// file.
+        /// </summary>
+        Thread workerThread;
+        Microsoft.Win32.RegistryKey registryKey;
+        TreeNode lastAddedNode = null;
+        Boolean cancelRequested = false;
+        bool isLoaded = false;
+        bool confirmOnClose = false;
+        PersonalStorage personalStorage;
+        string pendingFilePath, htmlTextBody, exportFolderPath, hexTextBody, searchFilter, firstViewText, subjectText, recipientText, dateText;
+        FormAddingFile addingFileForm = new FormAddingFile();
+
+        private System.ComponentModel.IContainer components;
+        private Panel headerPanel;
+        private Label dateLabel;
+        private Label senderLabel;
+        private Label subjectLabel;
+        private Label recipientLabel;
+        private Label attachmentsLabel;
+        private Label sizeLabel;
+        private Label fileNameLabel;
+        private Button moveFilesButton;
+        private Label headerDescriptionLabel;
+        private Label typeLabel;
+        private Label flagsLabel;
+        private Label importanceLabel;
+        private Label categoryLabel;
+        private Label bodyLabel;
+        private Label priorityLabel;
+        private ToolStripMenuItem fileMenuItem;
+        private ToolStripMenuItem exportMenuItem2;
+        private ToolStripMenuItem deleteMenuItem;
+        private ToolStripMenuItem aboutMenuItem;
+        private ToolStripMenuItem exportMenuItem;
+        private ToolStripMenuItem openMenuItem;
+        private ToolStripMenuItem exitMenuItem;
+        private ToolStripMenuItem toolsMenuItem;
+        private ToolStripMenuItem viewMenuItem;
+        private MenuStrip mainMenuStrip;
+        private Panel toolbarPanel;
+        private Label statusLabel2;
+        private Label statusLabel;
+        private Button cancelButton;
+        private Label progressCaptionLabel;
+        private ProgressBar progressBar;
+        private Label progressPercentLabel;
+        private Label loadingLabel;
+        private PictureBox logoPictureBox;
+        internal Button addFilesButton;
+        internal Button addFolderButton;
+        internal Button purchaseButton;
+        internal Button checkAllButton;
+        private Panel buttonPanel;
+        internal Button selectAllButton;
+        internal Button clearButton;
+        internal Button licenseButton;
+        internal Button nextButton;
+        private SplitContainer mainSplitContainer;
+        private ImageList iconImages;
+        private SplitContainer contentSplitContainer;
+        private Panel browserPanel;
+        private WebBrowser messageBrowser;
+        private System.ComponentModel.BackgroundWorker loadWorker;
+        private TreeView folderTree;
+        private PictureBox leftIconBox;
+        private CheckBox includeSubfoldersCheckBox;
+        private PictureBox loadingPictureBox;
+        private DataGridView itemsGrid;
+        private Panel gridPanel;
+        private Panel detailsPanel;
+        private Panel previewPanel;
+        private WebBrowser previewBrowser;
+        private RichTextBox headersTextBox;
+        private RichTextBox bodyTextBox;
+        private Label headersLabel;
+        private Label bodyCaptionLabel;
+        private Label toLabel;
+        private Label fromLabel;
+        private Label ccLabel;
+        private Label bccLabel;
+        private Label dateCaptionLabel;
+        private Panel attachmentsPanel;
+        private Panel recipientsPanel;
+        private RichTextBox toTextBox;
+        private RichTextBox ccTextBox;
+        private Label recipientsCaptionLabel;
+        private Label subjectCaptionLabel;
+        private Label senderCaptionLabel;
+        private Label typeCaptionLabel;
+        private Label attachmentCaptionLabel;
+        private RichTextBox notesTextBox;
+        private ComboBox sortComboBox;
+        private RichTextBox filterTextBox;
+        private RichTextBox summaryTextBox;
+        private RichTextBox bodyTextBox2;
+        private ComboBox bodyFormatComboBox;
+        private Panel footerPanel;
+        private Label footerLabel;
+        private Panel optionsPanel;
+        private Label optionsLabel;
+        private Panel filterPanel;
+        private Label filterLabel;
+        private Panel summaryPanel;
+        private Label summaryLabel;
+        private RichTextBox titleTextBox;
+        private RichTextBox authorTextBox;
+        private RichTextBox keywordsTextBox;
+        private RichTextBox descriptionTextBox;
+        private RichTextBox commentsTextBox;
+        private Label titleLabel;
+        private Label authorLabel;
+        private Label keywordsLabel;
+        private Label descriptionLabel;
+        private Label commentsLabel;
+        private Panel columnsPanel;
+        private DataGridViewImageColumn attachmentIconColumn;
+        private DataGridViewCheckBoxColumn selectColumn;
+        private DataGridViewImageColumn typeIconColumn;
+        private DataGridViewImageColumn flagIconColumn;
+        private DataGridViewTextBoxColumn subjectColumn;
+        private DataGridViewTextBoxColumn senderColumn;
+        private DataGridViewTextBoxColumn dateColumn;
+        private DataGridViewTextBoxColumn sizeColumn;
+        private DataGridViewTextBoxColumn pathColumn;
+        private DataGridViewTextBoxColumn folderColumn;
+        private Label emptyStateLabel;
+
+        public FormMain()
+        {
+            InitializeComponent();
+            this.Text = AppState.WindowTitle;
+        }
+        private void OnOpenPstMenuClick(object sender, EventArgs e)
+        {
+            // The add-files handler is reused, and it ignores its sender and event arguments.
+            OnAddPstFilesClick(null, null);
+        }
+        public void AllClear()
+        {
+            // The browser, counters, grid and detail labels are reset to their empty state.
+            messageBrowser.DocumentText= StringCipher.Decrypt("2cnOTDLCTG6r7IhK50iMg5uViuEOBvDXQMO9i/TktHMgTRNUXHVaYnhQcTaULbqFyShcnuIlbrk6xUKLq8hxDqyI/+3NCn7UKypksrGW2Kb1K/fDGgBrpP5k13uIRGsvnno87nFdyhHHCL1gtf0kOCkeVadcGCpvaeJWGcBqqq39/hg/eBEf/NLumR8AGL2K7rZFXBLFxDd9hSlCzGE8BwxnxyJg1EAxYtERHsJLAIOGRMwqU7HXvYt6MxwynV53ajY156Eh0dOXZHOjykJvBXgQD/hukD5ufroV4HVp81TMngoCieCG3CJ8xhq2GkwqL2HS6QXFKcA/j30lek92YIY31nuu6X/nOnsXwnoTcCi4S/8mZRTp8kvQpS6eagpH068Ml3aIiMSVYZqGZxEHUAWoS4pRUtzmNkFQlxrF8uDzH+x053DvXoHNuyDHIGG555gJR1Ae6n42I0SAIA8zPfVeM6j2lZzwDP69rsQG+TgIKaFpp6QoHpvFec9WACI0uGIFxsS9GM1NRjT1x7tvq8clb5bdYv6WiB2Z4WdmwWQMttPX8Ffrs0j4edjoF/NrJy3SMl2N8sfV1HMC2FOZyS2w6KjdPgDGbOWz/1ZUn3lBDYcdZ+SkaSIAra9Iia3vxcWDbD4nvkp48LddmE5BBx5L08m1UVTBbFwL0K6u6wOuLzD1xCwyShvk1WNvG2V6EfaujtIf28rQ87xKEsgD8NP9sVYW7Iy1NfJuJEfzOBRLG/CMTRwQvaFA2avBpXDKjsFxXrTGLVXDrCzS7Dt5I3Cp2vJYGA/311ElbrKA6EsD8bSCpiDFKID+Ov7BKhyYRkTlq5OVSy4HrQKq458KjTEtgDnc73jkk4KVuyhJMtAdWUC3O2N1tPzHEP5m+J66WrKXanPlFkgqLuZAiNB4mcFSR0J8YyucoXrg7k8MxrqvG/pACb6jLNrEILWwqIHPQ7lbmUkic7TOuETk1WEKC5fUX/b+MYqvMSwQMtNK+HXn4FwbCMizv/Je4259JXK73VGnjE+mUl06hg==");
+            this.statusLabel2.Text = 0.ToString();
+            this.progressBar.Value = 0;
+            this.itemsGrid.Rows.Clear();
+            // DoEvents lets the cleared grid repaint before the labels are reset.
+            Application.DoEvents();
+
+            this.fileNameLabel.Text = string.Empty;
+            this.sizeLabel.Text = string.Empty;
+            this.attachmentsLabel.Text = string.Empty;
+            this.recipientLabel.Text = string.Empty;
+            this.subjectLabel.Text = string.Empty;
+            this.senderLabel.Text = string.Empty;
+            this.dateLabel.Text = string.Empty;
+        }
+        private void OnAboutClick(object sender, EventArgs e)
+        {
+            FormAbout formAbout = new FormAbout();
+            formAbout.ShowDialog();
+            // This runs after the About dialog closes.
+            bool check = CheckProductMacros();
+        }
+        private void OnHelpFileClick(object sender, EventArgs e)
+        {
+            // Any failure while starting the help program is swallowed, so the main window keeps
+            // running.
+            try
+            {
+                // The executable is started only if it exists. It is given the manual path as its
+                // argument, and this method waits for it to exit.
+                if (File.Exists(StringCipher.Decrypt("T9boKR2eRi7AUW37ONDKf2uULyKapoMcOomSf9ogKKsxS7LbC/NmKrE6ZA3Tf+zw8hsqZioTTI9KVSDZnUKY8g==")))
+                {
+                    Process proc = Process.Start(StringCipher.Decrypt("T9boKR2eRi7AUW37ONDKf2uULyKapoMcOomSf9ogKKsxS7LbC/NmKrE6ZA3Tf+zw8hsqZioTTI9KVSDZnUKY8g=="), AppState.ManualPath);
+                    proc.WaitForExit();
+                    // This runs only after the started process has exited.
+                    bool bcheck = CheckProductMacros();
+                }
+            }
+            catch { }
+        }
+        //PST öffnen
+        private void OnAddPstFilesClick(object sender, EventArgs e)
+        {
+            TreeNode newNode = null;
+            //Datei auswählen
+            OpenFileDialog fileDialog = new OpenFileDialog
+            {
+                Title = StringCipher.Decrypt("BmKAH1cIkBntopnm3KMt3V76E7yIIEg0gMAIF7LDU01yV2t/25rIdA=="),
+                Filter = StringCipher.Decrypt("2W/OEMpBeimeUBaXoOnZxNF0FKHvd0wT7usEvThd+G/ZpOdpPcDZSNLOiuPAht/PH0yfMEICF6l6/JVrXBoqfw=="),
+                Multiselect = true
+            };
+            if (fileDialog.ShowDialog() == DialogResult.OK)
+            {
+                string[] files = fileDialog.FileNames;
+                foreach (string path in files)
+                {
+                    // Only root nodes are compared, using a case-sensitive match on the full file
+                    // path. A single duplicate aborts the whole selection before any file is
+                    // added.
+                    foreach (TreeNode x in this.folderTree.Nodes)
+                        if (x.Text == path)
+                        {
+                            DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+                }
+                // One progress form is shown for the whole batch. Its label is updated for each
+                // file, and the form is hidden after the last one.
+                addingFileForm.Show();
+                foreach (string path in files)
+                {
+                    addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    try
+                    {
+                        PersonalStorage pstReader = PersonalStorage.FromFile(path);
+                        // The node is added only after FromFile succeeds, so a file that cannot be
+                        // opened adds nothing here. Image index 16 is used for file nodes and 8
+                        // for the root folder.
+                        newNode = folderTree.Nodes.Add(path, path, 16, 16);
+                        newNode.Checked = true;
+                        FolderInfoCollection subFolders = pstReader.RootFolder.GetSubFolders();
+                        string text = string.Empty;
+                        // An empty display name gets a fallback label. The key passed below still
+                        // uses the raw name, so "C:\a.pst" with an empty name gets the key
+                        // "C:\a.pst\" and one named "X" gets "C:\a.pst\X".
+                        if (pstReader.RootFolder.DisplayName.Length == 0)
+                            text = StringCipher.Decrypt("Bk/2sWp/EoyJJZx5tqhRNNLes41EZMRkOp+3HXe/eyk=");
+                        else
+                            text = pstReader.RootFolder.DisplayName;
+                        SearchAndAdd(path, path + @"\" + pstReader.RootFolder.DisplayName, text, 8, 8);
+                        // Subfolder keys are built from the file path plus a backslash, the same
+                        // prefix the root folder key uses.
+                        folderAdd(subFolders, path + @"\");
+                        pstReader.Dispose();
+                        // The tree is sorted and expanded after each file, so it stays ordered
+                        // while a batch is still loading.
+                        folderTree.Sort();
+                        folderTree.ExpandAll();
+                    }
+                    catch
+                    {
+                        // The error is shown for this file only, and the loop goes on to the next
+                        // one.
+                        DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("XLN8J7tR7MzzSKjom7pYFLqAWEatkkQ3pOh8+DXBy/T2xeX8W6bMJSj2JUDj2Sq5") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                }
+                addingFileForm.Hide();
+            }
+        }
+        //Ordner suchen
+        private void OnAddPstFolderClick(object sender, EventArgs e)
+        {
+            TreeNode newNode = null;
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog
+            {
+                Description = StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3tl/HpvwHEwmnhkRJYDh9tndjz+31vtizNH436oQq4Byj+KT1BroV9I=")
+            };
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
+            {
+                // All subdirectories are searched. If any found file is already loaded, the whole
+                // folder is skipped.
+                string[] files = System.IO.Directory.GetFiles(folderBrowser.SelectedPath, StringCipher.Decrypt("/icUTgzbT+j4wXVwO/PTVA=="), SearchOption.AllDirectories);       //erlaubte Dateien
+                //bereits vorhanden?
+                foreach (string path in files)
+                    foreach (TreeNode x in this.folderTree.Nodes)
+                        if (x.Text == path)
+                        {
+                            DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+                //Dateien suchen
+                addingFileForm.Show();
+                foreach (string path in files)
+                {
+                    addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    try
+                    {
+                        PersonalStorage pstReader = PersonalStorage.FromFile(path);
+                        // This follows the same order as adding single files: open the file, add
+                        // the node, add the root folder, add the subfolders, then dispose.
+                        newNode = folderTree.Nodes.Add(path, path, 16, 16);
+                        newNode.Checked = true;
+                        FolderInfoCollection subFolders = pstReader.RootFolder.GetSubFolders();
+                        string text = string.Empty;
+                        if (pstReader.RootFolder.DisplayName.Length == 0)
+                            text = StringCipher.Decrypt("Bk/2sWp/EoyJJZx5tqhRNNLes41EZMRkOp+3HXe/eyk=");
+                        else
+                            text = pstReader.RootFolder.DisplayName;
+                        SearchAndAdd(path, path + @"\" + pstReader.RootFolder.DisplayName, text, 8, 8);
+                        folderAdd(subFolders, path + @"\");
+                        pstReader.Dispose();
+                        folderTree.Sort();
+                        folderTree.ExpandAll();
+                    }
+                    catch
+                    {
+                        DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("Mg7b4/IfGERelz0BRPvSVGxJluxdnS8NG8Nj5RyJ/nEwSmF4oIJxfdy0wqh1HmhB+Scizehc1W7/fBXKZTu39TI/NA5iComzK4JzhJERGHw=") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                }
+                addingFileForm.Hide();
+            }
+        }
+        private void OnSupportLinkClick(object sender, EventArgs e)
+        {
+            // The decrypted target is passed to the shell to open.
+            Process p = System.Diagnostics.Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
+        }
+        //Ende
+        private void OnExitClick(object sender, EventArgs e)
+        {
+            // Exit goes through the same confirm handler as closing the window, with Cancel
+            // starting out false.
+            OnFormClosingConfirm(null, new FormClosingEventArgs(CloseReason.UserClosing,false));
+        }
+        //Export Nachrichten
+        private void OnExportSelectedClick(object sender, EventArgs e)
+        {
+            // The list is emptied first so that values from an earlier export never carry over
+            // into this one.
+            AppState.newSATxTGLOB.Clear();
+            if (folderTree.Nodes.Count <= 0)
+            {
+                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("qq7N5yrdpCwiSBXwQc1p+E7e9U6cSC/rUpii14n8m5Kq4q9HsbrN+CcbgYSOIYS32WC7b54GzppDUQ6AmHRmdOHDXT9R1wpNiiKmxY2yuzw="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            AppState.newSATxTGLOB.Clear();
+            // Cells[0] is the tick-box column. Only ticked rows contribute a value, and a null
+            // cell converts to false.
+            for (int i = 0; i <= itemsGrid.RowCount - 1; i++)
+            {
+                if (Convert.ToBoolean(itemsGrid.Rows[i].Cells[0].Value))
+                {
+                    // The column that is read depends on the selected node's full path: cell 3 for
+                    // one kind of folder, cell 5 for another, and cell 6 for everything else.
+                    if (folderTree.SelectedNode.FullPath.Contains(StringCipher.Decrypt("qWXNOaHLruZB6YKh0+0ZtX07OTavcCLXL+J0YTnvaGX4Tsys5ZuPXA==")))
+                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[3].Value.ToString());
+                    else if (!(folderTree.SelectedNode.FullPath.Contains(StringCipher.Decrypt("PfkursHhIV3jPKp2ycBQC35XjphweKsqEm3q8xexWtw="))))
+                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[6].Value.ToString());
+                    else
+                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[5].Value.ToString());
+                }
+            }
+            // If no row is ticked, globeKorr is false and every root node is walked with
+            // PrintNodesRecursive. Otherwise globeKorr is true and selPath1 records the selected
+            // node's path.
+            if (AppState.newSATxTGLOB.Count == 0)
+            {
+                AppState.globeKorr = false;
+                for (int i = 0; i <= folderTree.Nodes.Count - 1; i++)
+                    PrintNodesRecursive(folderTree.Nodes[i]);
+            }
+            else
+            {
+                AppState.globeKorr = true;
+                AppState.selPath1 = folderTree.SelectedNode.FullPath;
+            }
+            // This is checked again after the tree walk, because the walk may also leave
+            // newSATxTGLOB empty.
+            if (AppState.newSATxTGLOB.Count <= 0)
+            {
+                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("Pvr0+id6vxyUNB4UBEwCBanx0Cwms6o7Tp6xNGx25HbUj2J1aOrIreaU6o7blafvD9Uw7iWZml9GikZmK7TEAQ=="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            try
+            {
+                // The form's storage is disposed and set to null before the export dialog opens.
+                // Nulling it means the next export skips the Dispose call.
+                if (personalStorage != null)
+                {
+                    personalStorage.Dispose();
+                    personalStorage = null;
+                }
+            }
+            catch { }
+            FormExport formExport = new FormExport();
+            DialogResult openAufrufExport = formExport.ShowDialog();
+        }
+        private void OnWebsiteLinkClick(object sender, EventArgs e)
+        {
+            Process p = System.Diagnostics.Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
+        }
+        private void OnMoveFilesClick(object sender, EventArgs e)
+        {
+            FolderBrowserDialog browser = new FolderBrowserDialog();
+            if (browser.ShowDialog() == DialogResult.OK)
+            {
+                // The trailing backslash is needed because each file name is appended directly to
+                // this path.
+                string ziel = browser.SelectedPath + @"\";
+                // GetTempPath returns a path ending in a separator, so the decrypted name is
+                // appended directly.
+                DirectoryInfo ordner = new DirectoryInfo(tempFolderPath + StringCipher.Decrypt("xLD9GWcfW3OihOc39yl5XA=="));
+                FileInfo[] myfile = ordner.GetFiles();
+                foreach (FileInfo nr in myfile)
+                {
+                    // A failed move is ignored so the remaining files are still moved. A file that
+                    // fails stays in the temp folder.
+                    try
+                    {
+                        //bei verschiedenen Datenträgern
+                        nr.MoveTo(ziel + nr.Name);
+                    }
+                    catch { }
+                }
+                // The button is hidden and disabled even when some moves failed.
+                moveFilesButton.Visible = false;
+                moveFilesButton.Enabled = false;
+                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("EMW/3F0TOyzaIfrkaI7iiUnfgWXR1shK2I9pCyp+eismnbXeZ/+yW7VnchjUm6TXgxUV8pWvTmRu9XR0y576s5FRzDAf5OXi3g/FR+6F2DY="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        private void OnConfirmCloseClick(object sender, EventArgs e)
+        {
+            // The cancel flag is set only when confirmation is turned on and the user answers Yes.
+            // Otherwise the flag keeps its previous value.
+            if (confirmOnClose)
+                if (MessageBox.Show(StringCipher.Decrypt("/bbG+TWvtf0JhY7STMehU2tgSF3sTfqr0BOZE2mjIiJUcs/Ynb7jtZz5LEH0ZyQyE4NvwoYBUzB/4RhrnE/yOQ=="), AppState.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    cancelRequested = true;
+        }
+        //Knoten Rekursiv
+        public static void CheckAllChildNodes(TreeNode treeNode, bool nodeChecked)
+        {
+            // Setting Checked raises the tree's BeforeCheck and AfterCheck events for every
+            // descendant. A check handler that calls this method runs again for each node.
+            foreach (TreeNode node in treeNode.Nodes) //For each TreeNode child of the root TreeNode, loop:
+            {
+                node.Checked = nodeChecked;
+                // Recursion depth equals the depth of the subtree. A node with no children ends
+                // the branch.
+                if (node.Nodes.Count > 0)
+                    CheckAllChildNodes(node, nodeChecked);
+            }
+        }
+    }
+}

@@ -1,0 +1,160 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email.Mapi;
+using BelviVel;
+namespace PstExport
+{
+    class PstFolderExporter
+    {
+
+        public static void ExportFolders(FolderInfo OutlookFolder, FolderInfoCollection fc, String TargetFolder, String filepath, PersonalStorage pst1)
+        {
+            foreach (FolderInfo fi in fc)
+            {
+                if (ExportState.StopRequested == true) break;
+                while (ExportState.PumpEvents == true) Application.DoEvents();
+
+                // The folder's full path with every backslash turned into an underscore must equal
+                // TargetFolder exactly, e.g. "\Inbox\People" becomes "_Inbox_People"; otherwise a
+                // partial match only recurses into subfolders.
+                if (TargetFolder == "" + (fi.RetrieveFullPath().Replace(@"\", @"_")))
+                {
+
+                    FolderInfo newFolder = OutlookFolder.GetSubFolder(fi.DisplayName);
+                    string fx = TargetFolder;
+                    if (ExportState.SanitizeFolderNames == true)
+                    {
+                        try
+                        {
+                            fx = fx.Replace("<", "");
+                            fx = fx.Replace(">", "");
+                            fx = fx.Replace(":", "");
+                            fx = fx.Replace("\"", "");
+                            fx = fx.Replace("/", "");
+                            fx = fx.Replace("\\", "");
+                            fx = fx.Replace("|", "");
+                            fx = fx.Replace("?", "");
+                            fx = fx.Replace("*", "");
+                            fx = fx.Replace("#", "");
+                            fx = fx.Replace("'", "");
+                            // When nothing is left after removing the characters, this folder is
+                            // skipped and the loop moves to the next one.
+                            if (fx.Length == 0) continue;
+                        }
+                        catch { }
+                    }
+                    // OUTPUT FILE
+                    ExportState.TotalMessages =    0;
+                    ExportState.SavedCount =  0; 
+                    ExportState.CurrentFolderName = newFolder.DisplayName;
+                    
+                    // filepath is joined without a separator, so it must already end with one; an
+                    // existing directory is reused.
+                    DirectoryInfo di2 = Directory.CreateDirectory(filepath + fx);
+                    int icount = newFolder.ContentCount;
+                    ExportState.TotalMessages = icount;
+                    int start = 0;
+
+                    while (true)
+                    {
+                        // Paging stops on a stop request, on the saved-count cap, or once start
+                        // passes ContentCount; with 250 items the pages start at 0, 100 and 200.
+                        if (ExportState.StopRequested == true || ExportState.LimitEnabled == true && ExportState.SavedCount >=20 || start >= icount) break;
+                        MessageInfoCollection messages = newFolder.GetContents(start, 100);
+                        start += 100;
+
+                        foreach (MessageInfo message in messages)
+                        {
+
+                            try
+                            {
+                                if (ExportState.StopRequested == false)
+                                {
+
+                                    while (ExportState.PumpEvents == true) Application.DoEvents();
+                                    // The cap is checked again per message because a page of 100
+                                    // can overshoot it; breaking here ends the page and the while
+                                    // loop then exits.
+                                    if (ExportState.LimitEnabled == true && ExportState.SavedCount >= 20) break;
+                                    // A non-contact item makes this cast throw; the empty catch
+                                    // below skips it without counting it as processed.
+                                    MapiContact oMessage = (MapiContact)(pst1.ExtractMessage(message).ToMapiMessageItem());
+
+                                    bool bw=false;
+                                    if (!ExportState.FilterByDate) bw = true;
+                                    else
+                                    {
+                                        foreach (string att in ExportState.SelectedDates)
+                                        {
+                                            // Matching is an exact, case-sensitive comparison of
+                                            // the contact's display name with each SelectedDates
+                                            // entry.
+                                            if (att==oMessage.NameInfo.DisplayName) bw=true;
+                                        }
+                                    }
+
+                                    if (  bw == true)
+                                    {
+                                        
+                                              string    attachIllegalchar = StringExtention.clean(oMessage.NameInfo.DisplayName);
+                                                    int countOutput = 1;
+                                                    try
+                                                    {
+                                                        
+
+                                                        
+                                                        if(!File.Exists(filepath + fx + @"\" + attachIllegalchar+".contact"))
+                                                        {
+                                                            oMessage.Save(filepath + fx + @"\" + attachIllegalchar+".contact",ContactSaveFormat.VCard);
+                                                        }
+                                                        else
+                                                        {
+                                                            countOutput = 1;
+                                                            // Finds the first free suffix, trying
+                                                            // Name(1).contact, then Name(2).contact, and so on.
+                                                            while(true)
+                                                            {
+                                                                if(!File.Exists(filepath + fx + @"\" + attachIllegalchar + @"(" + countOutput.ToString() + ").contact"))
+                                                                {
+                                                                    break;
+                                                                }
+                                                                countOutput++;
+                                                                continue;
+                                                            }        
+                                                            oMessage.Save(filepath + fx + @"\" + attachIllegalchar + @"(" + countOutput.ToString() + ").contact", ContactSaveFormat.VCard);
+                                                        }
+                                                    }
+                                                    catch { }
+
+
+                                                    ExportState.SavedCount++;
+                                                
+                                              
+
+                                                
+                                            
+                                    }
+                                    // Counts every contact reached, whether or not it passed the
+                                    // filter.
+                                    ExportState.ProcessedCount++;
+                                }
+                                else break;
+                            }
+                            catch
+                            { }
+                        }
+                    }
+                }
+                else if (TargetFolder.Contains("" + (fi.RetrieveFullPath().Replace(@"\", @"_"))))
+                    if (fi.HasSubFolders)
+                        ExportFolders( fi, fi.GetSubFolders(), TargetFolder, filepath, pst1);
+                
+            }
+
+
+        }
+    }
+}

@@ -1,0 +1,333 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Aspose.Email;
+using Aspose.Email.Mapi;
+using Aspose.Email.Storage.Pst;
+using Word = Microsoft.Office.Interop.Word;
+using BelviVel;
+
+
+namespace PstExport
+{
+    internal partial class PstFolderExporter
+    {
+        /// <summary>
+        /// Walks one level of the folder tree: a subfolder whose slash-form full path equals bedarf
+        /// is exported, and only subfolders whose path occurs inside bedarf are descended into.
+        /// </summary>
+        public static void ExportFolders2(FolderInfo item, FolderInfoCollection subFolder, string bedarf, string pdfPath, PersonalStorage pst, string DestLocation)
+        {
+            foreach (FolderInfo fd in subFolder)
+            {
+                if(ExportState.StopRequested == true)
+                {
+                    break;
+                }
+                // Spins while the pause flag is set; DoEvents keeps the form responsive so the
+                // user can clear the flag or request a stop.
+                while (ExportState.PumpEvents)
+                    Application.DoEvents();
+                // Backslashes become forward slashes so the archive path can be compared with the
+                // selection string.
+                if (bedarf == "" + fd.RetrieveFullPath().Replace("\\", "/"))
+                {
+                        // The folder is looked up again on the parent by display name; if two
+                        // siblings share a name, the one GetSubFolder returns is exported.
+                        FolderInfo f = item.GetSubFolder(fd.DisplayName);
+                        // Counters are reset for every matched folder, so the limit of 20 saves
+                        // checked below applies within each folder.
+                        ExportState.TotalMessages = 0;
+                        ExportState.SavedCount = 0;
+                        ExportState.CurrentFolderName = f.DisplayName;
+
+                        // Removes the "/Archiv/" prefix so the output directory mirrors the folder
+                        // path below that root.
+                        string bedarf1 = bedarf.Replace("/Archiv/", "");
+                        // Drops quotes, brackets, dots and similar punctuation from the relative
+                        // path before it becomes a directory name.
+                        if (ExportState.SanitizeFolderNames)
+                        {
+                            try
+                            {
+                                bedarf1 = bedarf1.Replace(@"’", "");
+                                bedarf1 = bedarf1.Replace(@"‘", "");
+                                bedarf1 = bedarf1.Replace(@"(", "");
+                                bedarf1 = bedarf1.Replace(@")", "");
+                                bedarf1 = bedarf1.Replace(@".", "");
+                                bedarf1 = bedarf1.Replace(@"&", "");
+                                bedarf1 = bedarf1.Replace(@"$", "");
+                                bedarf1 = bedarf1.Replace(@"'", "");
+                                bedarf1 = bedarf1.Replace(@"”", "");
+                                bedarf1 = bedarf1.Replace(@"“", "");
+                                bedarf1 = bedarf1.Replace(@"+", "");
+                                bedarf1 = bedarf1.Replace(@",", "");
+                            }
+                            catch { }
+                        }
+
+                        // CreateDirectory also creates missing parents and does nothing if the
+                        // directory exists; pdfPath is joined without a separator, so it must end
+                        // with one.
+                        Directory.CreateDirectory(pdfPath + bedarf1);
+
+                        int v = f.ContentCount;
+                        ExportState.TotalMessages = v;
+                        int temp = 0;
+                        // Reads the folder in pages of 100; e.g. ContentCount 250 fetches at 0,
+                        // 100 and 200, then temp reaches 300 and the loop ends.
+                        while (true)
+                        {
+                            if (ExportState.StopRequested)
+                            {
+                                break;
+                            }
+                            // Checked both here and for each message, so reaching the limit stops
+                            // paging as well as the current page.
+                            if (ExportState.LimitEnabled && ExportState.SavedCount >= 20)
+                            {
+                                break;
+                            }
+                            if (temp >= v)
+                            {
+                                break;
+                            }
+                            MessageInfoCollection messageCol = f.GetContents(temp, 100);
+                            temp = temp + 100;
+
+                            // An exception for a single message is swallowed by the outer catch,
+                            // so that message is skipped without incrementing ProcessedCount and
+                            // the page continues.
+                            foreach (MessageInfo messageInfo in messageCol)
+                            {
+                                try
+                                {
+                                    if (ExportState.StopRequested)
+                                    {
+                                        break;
+                                    }
+                                    while (ExportState.PumpEvents)
+                                        Application.DoEvents();
+                                    if (ExportState.LimitEnabled && ExportState.SavedCount >= 20)
+                                    {
+                                        break;
+                                    }
+                                    MapiMessage message = pst.ExtractMessage(messageInfo);
+                                    bool isA = false;
+                                    // With the date filter on, a message passes only if its
+                                    // ClientSubmitTime text equals one of the selected entries
+                                    // exactly, so both must come from the same culture's
+                                    // formatting.
+                                    if (!ExportState.FilterByDate)
+                                        isA = true;
+                                    else
+                                    {
+                                        foreach (string key in ExportState.SelectedDates)
+                                        {
+                                            if (key == message.ClientSubmitTime.ToString())
+                                                isA = true;
+                                        }
+                                    }
+                                    bool inRange = true;
+                                    // The date range is applied after the list filter and can only
+                                    // reject a message, never admit one.
+                                    if (ExportState.UseDateRange)
+                                    {
+                                        inRange = IsWithinDateRange(message);
+                                        if (!inRange)
+                                            isA = false;
+                                    }
+                                    if (isA)
+                                    {
+                                        string subject = message.Subject.clean();
+                                  
+                                        // When the plain .msg name is taken in DestLocation, a
+                                        // numbered suffix is added so an existing file is not
+                                        // overwritten.
+                                        if (File.Exists(DestLocation + subject + ".msg"))
+                                        {
+                                            int o = 1;
+                                            while (true)
+                                            {
+                                                if (!File.Exists(DestLocation + subject + "(" + o + ")" + ".msg"))
+                                                {
+                                                    break;
+                                                }
+                                                o++;
+
+                                            }
+                                            subject = subject + "(" + o + ")" + "(2)";
+                                        }
+                                        // This .msg is the file Word opens below, and it is
+                                        // removed after conversion.
+                                        message.Save(DestLocation + subject + ".msg", SaveOptions.DefaultHtml);
+                                        
+                                        FileInfo file = new FileInfo(DestLocation + subject + ".msg");
+                                        string s = message.DeliveryTime.ToString();
+                                        string weiter = s.Substring(0, message.DeliveryTime.ToString().IndexOf(""));
+                                        string[] datearray;
+                                        if(weiter.Contains("-"))
+                                        {
+                                            datearray = weiter.Split('-');
+                                        }
+                                        else
+                                        {
+                                            datearray = weiter.Split('/');
+                                        }
+                                        // Email Title
+                                        string senderName = message.SenderName;
+                                        if (senderName != null)
+                                            senderName = senderName.clean();
+
+                                        if (ExportState.FileNamePattern != "No Date")
+                                        {
+                                            if (ExportState.FileNamePattern == "DD-MM-YYYY")
+                                            {
+                                                weiter = datearray[0] + "-" + datearray[1] + "-" + datearray[2];
+                                                subject += weiter;
+                                            }
+                                            else if (ExportState.FileNamePattern == "YYYY-MM-DD")
+                                            {
+                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
+                                                subject = senderName + subject + weiter;
+                                            }
+                                            else if (ExportState.FileNamePattern == "YYYY-DD-MM")
+                                            {
+                                                weiter = datearray[0] + "-" + datearray[1] + "-" + datearray[2];
+                                                subject = weiter + senderName + subject;
+                                            }
+                                            else if (ExportState.FileNamePattern == "DD-YYYY-MM")
+                                            {
+                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
+                                                subject = weiter + senderName + subject;
+                                            }
+                                            else if (ExportState.FileNamePattern == "MM-DD-YYYY")
+                                            {
+                                                weiter = datearray[1] + "-" + datearray[0] + "-" + datearray[2];
+                                                subject = weiter + senderName + subject;
+                                            }
+                                            else if (ExportState.FileNamePattern == "MM-YYYY-DD")
+                                            {
+                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
+                                                subject = weiter + subject;
+                                            }
+                                        }
+                                        FileInfo filef;
+                                        // Picks the first free "(k)" suffix; e.g. with name.pdf
+                                        // and name(1).pdf present, the output becomes name(2).pdf.
+                                        if(File.Exists(pdfPath + bedarf1 + "\\" + subject + ".pdf"))
+                                        {
+                                            int k = 1;
+                                            while (true)
+                                            {
+                                                if (!File.Exists(pdfPath + bedarf1 + "\\" + subject + "(" + k + ")" + ".pdf"))
+                                                {
+                                                    break;
+                                                }
+                                                k++;
+
+                                            }
+                                            filef = new FileInfo(pdfPath + bedarf1 + "\\" + subject + "(" + k + ")" + ".pdf");
+                                        }
+                                        else
+                                        {
+                                            filef = new FileInfo(pdfPath + bedarf1 + "\\" + subject + ".pdf");
+                                        }
+
+                                        // A new Word instance per message; both the success and
+                                        // the failure path close the document and quit, so no
+                                        // hidden instance is left running.
+                                        var application = new Word.Application();
+                                        Word.Document document = new Word.Document();
+
+                                        try
+                                        {
+                                            Word.Documents doc = application.Documents;
+
+                                            document = doc.Add();
+
+                                            application.Visible = false;
+
+                                            Word.Documents docs = application.Documents;
+                                            document = docs.Open(file.FullName);
+
+                                            document.Activate();
+                                            try
+                                            {
+                                                // Linked pictures are embedded and their links
+                                                // broken so images stay in the saved output;
+                                                // failures are ignored so the conversion still
+                                                // proceeds.
+                                                foreach (Word.InlineShape linkedPicture in document.InlineShapes)
+                                                {
+                                                    if (linkedPicture.LinkFormat != null)
+                                                    {
+                                                        try
+                                                        {
+                                                            linkedPicture.LinkFormat.SavePictureWithDocument = true;
+                                                            linkedPicture.LinkFormat.BreakLink();
+                                                        }
+                                                        catch { }
+                                                    }
+                                                }
+
+                                            }
+                                            catch
+                                            {
+
+                                            }
+                                        
+                                            Word.Range range = document.Content;
+                                            // The header block goes in front of the existing
+                                            // content, above the message body.
+                                            range.InsertBefore("From: "+ message.SenderEmailAddress + Environment.NewLine + "Sent: " + message.DeliveryTime + Environment.NewLine +
+                                                "To: "+ message.DisplayTo + Environment.NewLine + "Subject: " + message.Subject + Environment.NewLine + Environment.NewLine);
+
+
+                                            document.ActiveWindow.View.Type = Word.WdViewType.wdPrintView;
+                                            document.SaveAs(filef.FullName, Word.WdSaveFormat.wdFormatXPS);
+
+                                            ((Word._Document)document).Close(false);
+                                            ((Word._Application)application).Quit();
+                                        }
+                                        catch
+                                        {
+                                            try
+                                            {
+                                                ((Word._Document)document).Close(false);
+                                                ((Word._Application)application).Quit();
+                                            }
+                                            catch
+                                            {
+
+                                            }
+                                        }                                        
+                                        // The temporary .msg is deleted and the message counted as
+                                        // saved even when the Word step threw, because the catch
+                                        // above does not rethrow.
+                                        file.Delete();
+                                        ExportState.SavedCount++;
+                                    }
+                                    ExportState.ProcessedCount++;
+                                }
+                                catch
+                                {
+
+                                }
+                            }
+                        }
+                        // After a matched folder is exported, the loop moves on to the next
+                        // sibling without reaching the containment check below, so subfolders of
+                        // an exported folder are never searched.
+                        continue;
+                }
+
+                if (bedarf.Contains(fd.RetrieveFullPath().Replace("\\", "/")))
+                {
+                    if (fd.HasSubFolders)
+                        ExportFolders2(fd, fd.GetSubFolders(), bedarf, pdfPath, pst, DestLocation);
+                }
+            }
+        }
+    }
+}
