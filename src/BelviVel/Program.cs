@@ -549,7 +549,7 @@ namespace BelviVel
             {
                 if (e.Node.Nodes.Count > 0)
                 {
-                    this.CheckAllChildNodes(e.Node, e.Node.Checked);
+                    CheckAllChildNodes(e.Node, e.Node.Checked);
                 }
             }
         }
