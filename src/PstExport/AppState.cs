@@ -16,11 +16,16 @@ namespace PstExport
         // The selection handed from the main window to the export.
         public static List<string> newSATxTGLOB = new List<string>();
         public static List<string> SelectedFolders => newSATxTGLOB;
+        public static List<string> SelectedDates => newSATxTGLOB;
         public static bool globeKorr;
+        public static bool FilterByDate => globeKorr;
         public static string selPath1;
+        public static string SelectedPath => selPath1;
 
         // The export dialog's choices.
         public static string ExportOutlookSelect, getOutputTypeSelect, getTextBoxPath, getAttachmentSizeLimit;
+        public static string ExportName => ExportOutlookSelect;
+        public static string OutputRoot => getTextBoxPath;
         public static bool checkDate, checkPstToExchange, getAttachmentSize, getCheckCreateNewMailbox,
             getCheckSubFolder, getOnlyExportEml, getReupload, getinto;
         public static DateTime getCheckDateStart, getCheckDateEnd;

@@ -11,17 +11,6 @@ namespace PstExport
 {
     partial class PstFolderExporter
     {
-        /// <summary>
-        /// Splitting on every invalid character and joining the pieces drops those characters. Null
-        /// or empty input is returned unchanged.
-        /// </summary>
-        private static string RemoveInvalidFileNameChars(string value)
-        {
-            if (string.IsNullOrEmpty(value))
-                return value;
-            return string.Concat(value.Split(Path.GetInvalidFileNameChars()));
-        }
-
         public static void ExportFolder(FolderInfo parentFolder, FolderInfoCollection subFolders, string selectedPath, string outputRoot, PersonalStorage storage)
         {
             string[] dateParts;

@@ -227,13 +227,5 @@ namespace PstExport
                         ExportFolderTree(folderInfo2, folderInfo2.GetSubFolders(), curFolder, destinationFolder, personalStorage);
             }
         }
-
-        private static string RemoveInvalidFileNameChars(string value)
-        {
-            // Null or empty input comes back unchanged. Otherwise invalid file name characters are
-            // dropped, so "Smith: J" becomes "Smith J".
-            if (string.IsNullOrEmpty(value)) return value;
-            return string.Concat(value.Split(Path.GetInvalidFileNameChars()));
-        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Aspose.Email.Storage.Pst;
-using ImperialPST;
 using System.IO;
 using BelviVel;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Aspose.Email.Storage.Pst;
-using TalveVia;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Aspose.Email.Clients.Exchange;

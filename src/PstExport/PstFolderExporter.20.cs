@@ -7,7 +7,7 @@ using Aspose.Email.Mapi;
 using BelviVel;
 namespace PstExport
 {
-    class PstFolderExporter
+    partial class PstFolderExporter
     {
 
         public static void ExportFolders(FolderInfo OutlookFolder, FolderInfoCollection fc, String TargetFolder, String filepath, PersonalStorage pst1)

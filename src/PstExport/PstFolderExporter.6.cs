@@ -2,8 +2,6 @@ namespace PstExport
 {
 	internal partial class PstFolderExporter
 	{
-		public static string OutputFolder;
-
 		public static void MergeIntoNewPst()
 		{
 			System.DateTime dateTime = System.DateTime.Now;

@@ -1,6 +1,6 @@
 namespace PstExport;
 
-internal class PstFolderExporter
+internal partial class PstFolderExporter
 {
     /// <summary>
     /// Walks the folder tree recursively. It writes only the folder whose converted path equals

@@ -6,11 +6,17 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Net;
+using System.Text;
 using System.Xml.Linq;
+using Aspose.Email.Calendar;
+using MimeKit;
 
 namespace Aspose.Email.Mapi
 {
     public enum BodyContentType { PlainText, Html, Rtf }
+
+    public enum ContactSaveFormat { VCard }
 
     public static class MapiPropertyTag
     {
@@ -74,7 +80,62 @@ namespace Aspose.Email.Mapi
         {
             if (MessageClass.StartsWith("IPM.Contact")) return new MapiContact(Element);
             if (MessageClass.StartsWith("IPM.Appointment")) return new MapiCalendar(Element);
+            if (MessageClass.StartsWith("IPM.Task")) return new MapiTask(Element);
             return this;
+        }
+
+        /// <summary>Writes the message as EML or MHTML (through MimeKit), MSG (through MsgKit) or a plain HTML page.</summary>
+        public void Save(string fileName, SaveOptions options)
+        {
+            switch (options.Format)
+            {
+                case "eml":
+                    ToMime().WriteTo(fileName);
+                    break;
+                case "mhtml":
+                    var page = ToMime();
+                    page.Body = new TextPart("html") { Text = ToHtml() };
+                    page.WriteTo(fileName);
+                    break;
+                case "msg":
+                    using (var email = new MsgKit.Email(new MsgKit.Sender(SenderEmailAddress ?? "", SenderName ?? ""), Subject ?? ""))
+                    {
+                        foreach (var to in Recipients(DisplayTo)) email.Recipients.AddTo(to.Address, to.Name);
+                        email.BodyText = Body;
+                        email.BodyHtml = BodyHtml;
+                        foreach (var attachment in Attachments) email.Attachments.Add(new MemoryStream(attachment.Data), attachment.LongFileName);
+                        email.Save(fileName);
+                    }
+                    break;
+                default:
+                    File.WriteAllText(fileName, ToHtml());
+                    break;
+            }
+        }
+
+        internal MimeMessage ToMime()
+        {
+            var message = new MimeMessage { Subject = Subject ?? "" };
+            message.From.Add(new MailboxAddress(SenderName ?? "", SenderEmailAddress ?? ""));
+            message.To.AddRange(Recipients(DisplayTo));
+            message.Cc.AddRange(Recipients(DisplayCc));
+            if (DeliveryTime != DateTime.MinValue) message.Date = DeliveryTime;
+            var body = new BodyBuilder { TextBody = Body, HtmlBody = BodyHtml };
+            foreach (var attachment in Attachments) body.Attachments.Add(attachment.LongFileName, attachment.Data);
+            message.Body = body.ToMessageBody();
+            return message;
+        }
+
+        static IEnumerable<MailboxAddress> Recipients(string list) =>
+            InternetAddressList.TryParse(list ?? "", out var addresses) ? addresses.Mailboxes : Enumerable.Empty<MailboxAddress>();
+
+        string ToHtml()
+        {
+            var page = new StringBuilder("<html><body><p>");
+            foreach (var header in new[] { "From: " + SenderName + " <" + SenderEmailAddress + ">", "To: " + DisplayTo, "Subject: " + Subject, "Date: " + DeliveryTime })
+                page.Append(WebUtility.HtmlEncode(header)).Append("<br>");
+            page.Append("</p>").Append(BodyHtml ?? "<pre>" + WebUtility.HtmlEncode(Body) + "</pre>");
+            return page.Append("</body></html>").ToString();
         }
 
         public void Dispose() { }
@@ -125,6 +186,36 @@ namespace Aspose.Email.Mapi
         public MapiContactPersonalInfoPropertySet PersonalInfo => new MapiContactPersonalInfoPropertySet(this);
         public MapiContactPhysicalAddressPropertySet PhysicalAddresses => new MapiContactPhysicalAddressPropertySet(this);
         public MapiContactElectronicAddressPropertySet ElectronicAddresses => new MapiContactElectronicAddressPropertySet(this);
+
+        /// <summary>Writes the contact as a vCard 3.0 file.</summary>
+        public void Save(string fileName, ContactSaveFormat format) =>
+            File.WriteAllText(fileName, TextCard.Write("VCARD", "VERSION:3.0",
+                "FN", NameInfo.DisplayName, "NICKNAME", NameInfo.Nickname, "ORG", Companies,
+                "TEL;TYPE=WORK", Telephones.BusinessTelephoneNumber, "TEL;TYPE=HOME", Telephones.HomeTelephoneNumber,
+                "TEL;TYPE=CELL", Telephones.MobileTelephoneNumber, "EMAIL", ElectronicAddresses.Email1.EmailAddress,
+                "ADR;TYPE=HOME", PhysicalAddresses.HomeAddress.Address == null ? null : ";;" + PhysicalAddresses.HomeAddress.Address,
+                "NOTE", PersonalInfo.Notes));
+    }
+
+    /// <summary>Writes the BEGIN/END block of a vCard or iCalendar file, one "NAME:value" line per value given.</summary>
+    static class TextCard
+    {
+        public static string Write(string component, string version, params string[] namesAndValues)
+        {
+            var text = new StringBuilder("BEGIN:" + component + "\r\n" + version + "\r\n");
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+                if (!string.IsNullOrEmpty(namesAndValues[i + 1]))
+                    text.Append(namesAndValues[i]).Append(':').Append(namesAndValues[i + 1].Replace("\r", "").Replace("\n", "\\n")).Append("\r\n");
+            return text.Append("END:" + component + "\r\n").ToString();
+        }
+
+        public static string Date(DateTime date) => date.ToUniversalTime().ToString("yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture);
+
+        /// <summary>A calendar file holding one event or task.</summary>
+        public static string Calendar(string component, MapiMessageItemBase item, params string[] namesAndValues) =>
+            "BEGIN:VCALENDAR\r\nVERSION:2.0\r\nPRODID:-//stand-in//EN\r\n" +
+            Write(component, "UID:" + Guid.NewGuid(), namesAndValues.Concat(new[] { "SUMMARY", item.Subject, "DESCRIPTION", item.Body }).ToArray()) +
+            "END:VCALENDAR\r\n";
     }
 
     public class MapiContactNamePropertySet : MapiPropertyGroup
@@ -200,6 +291,16 @@ namespace Aspose.Email.Mapi
         public DateTime StartDate => GetDate("StartDate");
         public DateTime EndDate => GetDate("EndDate");
         public MapiCalendarRecurrence Recurrence => new MapiCalendarRecurrence(this);
+
+        public void Save(string fileName, AppointmentSaveFormat format) =>
+            File.WriteAllText(fileName, TextCard.Calendar("VEVENT", this, "DTSTART", TextCard.Date(StartDate), "DTEND", TextCard.Date(EndDate), "LOCATION", Location));
+    }
+
+    public class MapiTask : MapiMessageItemBase
+    {
+        internal MapiTask(XElement element) : base(element) { }
+
+        public DateTime DueDate => GetDate("DueDate");
     }
 
     public class MapiCalendarRecurrence : MapiPropertyGroup

@@ -10,19 +10,36 @@ using Aspose.Email.Mapi;
 
 namespace Aspose.Email.Storage.Pst
 {
+    public enum FileFormatVersion { Ansi, Unicode }
+
+    public enum StandardIpmFolder { Appointments, Contacts, DeletedItems, Drafts, Inbox, Journal, Notes, Outbox, SentItems, Tasks }
+
     public class PersonalStorage : IDisposable
     {
         internal readonly XDocument Document;
+        readonly string path;
 
-        PersonalStorage(XDocument document)
+        PersonalStorage(XDocument document, string path)
         {
             Document = document;
+            this.path = path;
             RootFolder = new FolderInfo(this, document.Root);
         }
 
         public FolderInfo RootFolder { get; }
 
-        public static PersonalStorage FromFile(string path) => new PersonalStorage(XDocument.Load(path));
+        public static PersonalStorage FromFile(string path) => new PersonalStorage(XDocument.Load(path), path);
+
+        public static PersonalStorage Create(string path, FileFormatVersion version)
+        {
+            var storage = new PersonalStorage(new XDocument(new XElement("folder", new XAttribute("name", ""))), path);
+            storage.Save();
+            return storage;
+        }
+
+        public FolderInfo CreatePredefinedFolder(string name, StandardIpmFolder folder) => RootFolder.AddSubFolder(name);
+
+        internal void Save() => Document.Save(path);
 
         public MapiMessage ExtractMessage(MessageInfo messageInfo) => new MapiMessage(new XElement(messageInfo.Element));
 
@@ -59,6 +76,28 @@ namespace Aspose.Email.Storage.Pst
         }
 
         public FolderInfo GetSubFolder(string name) => GetSubFolders().FirstOrDefault(f => f.DisplayName == name);
+
+        public FolderInfo AddSubFolder(string name) => AddSubFolder(name, null);
+
+        public FolderInfo AddSubFolder(string name, string containerClass)
+        {
+            var folder = new XElement("folder", new XAttribute("name", name));
+            if (containerClass != null) folder.SetAttributeValue("class", containerClass);
+            Element.Add(folder);
+            storage.Save();
+            return new FolderInfo(storage, folder);
+        }
+
+        /// <summary>Stores a copy of the item here and returns its entry id.</summary>
+        public string AddMessage(MapiMessage message) => AddMapiMessageItem(message);
+
+        public string AddMapiMessageItem(MapiMessageItemBase item)
+        {
+            var copy = new XElement(item.Element);
+            Element.Add(copy);
+            storage.Save();
+            return Convert.ToBase64String(BitConverter.GetBytes(storage.Document.Descendants("message").ToList().IndexOf(copy)));
+        }
 
         public MessageInfoCollection GetContents() => GetContents(0, ContentCount);
 
