@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PstExport;
@@ -17,8 +18,34 @@ namespace BelviVel
         readonly Button stopButton = new Button { Text = "Stop", Location = new Point(310, 72) };
         readonly Timer timer = new Timer { Interval = 200 };
 
+        /// <summary>The routine of each target that the export dialog lists, by its string table entry.</summary>
+        static readonly Dictionary<int, Action> routines = new Dictionary<int, Action>
+        {
+            [3715] = PstFolderExporter.SplitIntoPst,
+            [3746] = PstFolderExporter.MergeIntoFolder,
+            [3753] = PstFolderExporter.ExtractPstFoldersFromTemp,
+            [3760] = PstFolderExporter.ExportPstFiles2,
+            [3769] = PstFolderExporter.ExportPstFilesWithDialog,
+            [3776] = PstFolderExporter.ExtractPstFoldersToOutputFolder,
+            [3785] = PstFolderExporter.ExportPstFilesAndReport,
+            [3792] = PstFolderExporter.ExportPstFiles,
+            [3799] = PstFolderExporter.SplitIntoDirectories,
+            [3808] = PstFolderExporter.ExportPstFilesToXps,
+            [3815] = PstFolderExporter.ExportPstArchives,
+            [3822] = PstFolderExporter.SplitIntoPst,
+            [3835] = PstFolderExporter.ArchivePstToNotes,
+            [3868] = PstFolderExporter.ImportPstToExchange,
+            [3889] = PstFolderExporter.ExtractPstFolders,
+            [3906] = PstFolderExporter.ExtractPstFoldersToNewOutput,
+            [3939] = PstFolderExporter.ExportPstContactsToVCard,
+            [3972] = PstFolderExporter.MergeIntoNewPst,
+        };
+
         public FormProgress()
         {
+            AppState.StopRequested = false;
+            AppState.PumpEvents = false;
+            AppState.ExportCompleted = false;
             Text = AppState.ProductName;
             ClientSize = new Size(400, 110);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -33,9 +60,6 @@ namespace BelviVel
 
         void RunExport()
         {
-            AppState.StopRequested = false;
-            AppState.PumpEvents = false;
-            AppState.ExportCompleted = false;
             timer.Start();
             try
             {
@@ -51,12 +75,15 @@ namespace BelviVel
         /// <summary>Runs the routine of the target chosen in the export dialog.</summary>
         void Export()
         {
+            foreach (var routine in routines)
+                if (AppState.ExportOutlookSelect == StringTable.Get(routine.Key))
+                    routine.Value();
         }
 
         void ShowProgress()
         {
             countsLabel.Text = AppState.ProcessedCount + " / " + AppState.SavedCount + " / " + AppState.TotalMessages;
-            folderLabel.Text = AppState.CurrentFileName;
+            folderLabel.Text = ExportState.CurrentFolderName;
         }
 
         void OnPauseClick(object sender, EventArgs e)

@@ -156,5 +156,40 @@ namespace PstExport
 
 
         }
+
+        /// <summary>
+        /// Exports the selected contact folders as vCard files, into one directory per source file
+        /// under a subfolder named after ExportFormatName, as ExtractPstFoldersToNewOutput does
+        /// for calendars.
+        /// </summary>
+        public static void ExportPstContactsToVCard()
+        {
+            ExportState.ProcessedCount = 0;
+            string rootPath = ExportState.DestinationPath + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
+            Directory.CreateDirectory(rootPath);
+            string outputPath = rootPath;
+            PersonalStorage storage = null;
+            foreach (string item in ExportState.FilterByDate ? new[] { ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156))), ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1) } : ExportState.SelectedDates.ToArray())
+            {
+                if (ExportState.StopRequested) break;
+                while (ExportState.PumpEvents) Application.DoEvents();
+                if (item.Contains(StringTable.Get(159)))
+                {
+                    string pstName = item.Substring(item.LastIndexOf(StringTable.Get(159)) + 1);
+                    pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.Get(222)));
+                    ExportState.CurrentFileName = pstName + StringTable.Get(225);
+                    Directory.CreateDirectory(rootPath + pstName);
+                    outputPath = rootPath + pstName + StringTable.Get(159);
+                    storage = PersonalStorage.FromFile(item);
+                }
+                else if (item.Contains(StringTable.Get(234)))
+                    ExportFolders(storage.RootFolder, storage.RootFolder.GetSubFolders(), item, outputPath, storage);
+            }
+            storage.Dispose();
+            ExportState.SavedCount = ExportState.TotalMessages;
+            MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            ExportState.ExportFinished = true;
+            if (Directory.Exists(rootPath)) System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
+        }
     }
 }

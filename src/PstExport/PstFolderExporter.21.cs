@@ -329,5 +329,48 @@ namespace PstExport
                 }
             }
         }
+
+        /// <summary>
+        /// Exports the selected folders through the word processor to XPS, into one directory per
+        /// source file under a subfolder named after ExportFormatName, as SplitIntoDirectories does.
+        /// </summary>
+        public static void ExportPstFilesToXps()
+        {
+            ExportState.ProcessedCount = 0;
+            string path = ExportState.OutputRoot + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
+            Directory.CreateDirectory(path);
+            string outputPath = path;
+            if (Directory.Exists(OutputFolder + StringTable.Get(382)))
+                foreach (string file in Directory.GetFiles(OutputFolder + StringTable.Get(397))) File.Delete(file);
+            else Directory.CreateDirectory(OutputFolder + StringTable.Get(382));
+            OutputFolder = OutputFolder + StringTable.Get(397);
+            PersonalStorage db = null;
+            string target = null;
+            foreach (string entry in ExportState.FilterByDate ? new[] { ExportState.SelectedItem.Substring(0, ExportState.SelectedItem.IndexOf(StringTable.Get(156))), ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.Get(156)) + 1) } : ExportState.SelectedDates.ToArray())
+            {
+                if (ExportState.StopRequested) break;
+                while (ExportState.PumpEvents) Application.DoEvents();
+                if (!entry.Contains(StringTable.Get(159)))
+                {
+                    // Contact and calendar folders are left out, as in the other message exports.
+                    if (!entry.Contains(StringTable.Get(234)) && !entry.Contains(StringTable.Get(414)))
+                        ExportFolders2(db.RootFolder, db.RootFolder.GetSubFolders(), entry, target, db, OutputFolder);
+                }
+                else
+                {
+                    string name = entry.Substring(entry.LastIndexOf(StringTable.Get(159)) + 1);
+                    name = name.Substring(0, name.LastIndexOf(StringTable.Get(222)));
+                    ExportState.CurrentFileName = name + StringTable.Get(225);
+                    Directory.CreateDirectory(path + name);
+                    target = path + name + StringTable.Get(159);
+                    db = PersonalStorage.FromFile(entry);
+                }
+            }
+            db.Dispose();
+            ExportState.SavedCount = ExportState.TotalMessages;
+            MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            ExportState.ExportFinished = true;
+            if (Directory.Exists(outputPath)) System.Diagnostics.Process.Start(StringTable.Get(357), outputPath);
+        }
     }
 }

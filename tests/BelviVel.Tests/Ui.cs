@@ -29,8 +29,12 @@ namespace BelviVel.Tests
         /// Runs action; each modal dialog that opens meanwhile is closed with the next answer
         /// (OK once they run out). Returns the dialogs seen: a message box's text, else the form's type name.
         /// </summary>
-        public static List<string> Run(Action action, params DialogResult[] answers)
+        public static List<string> Run(Action action, params DialogResult[] answers) => Run(action, form => false, answers);
+
+        /// <summary>As Run, but each modal form is first offered to handle, which returns true when it has dealt with it.</summary>
+        public static List<string> Run(Action action, Func<Form, bool> handle, params DialogResult[] answers)
         {
+            var handled = new HashSet<Form>();
             var seen = new List<string>();
             Exception error = null;
             using (var done = new ManualResetEventSlim())
@@ -40,8 +44,10 @@ namespace BelviVel.Tests
                     var timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += (sender, e) =>
                     {
-                        foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToList())
                         {
+                            handled.Add(form);
+                            if (handle(form)) continue;
                             var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                             seen.Add(text != null ? (string)text.GetValue(form) : form.GetType().Name);
                             form.DialogResult = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
