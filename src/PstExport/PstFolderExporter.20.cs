@@ -158,6 +158,15 @@ namespace PstExport
         }
 
         /// <summary>
+        /// The entries to export: the selection list, or, when one folder was chosen, its archive
+        /// path and its folder path, split at the first StringTable.Get(156).
+        /// </summary>
+        static string[] ChosenEntries() =>
+            ExportState.FilterByDate
+                ? new[] { ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156))), ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1) }
+                : ExportState.SelectedDates.ToArray();
+
+        /// <summary>
         /// Exports the selected contact folders as vCard files, into one directory per source file
         /// under a subfolder named after ExportFormatName, as ExtractPstFoldersToNewOutput does
         /// for calendars.
@@ -169,7 +178,7 @@ namespace PstExport
             Directory.CreateDirectory(rootPath);
             string outputPath = rootPath;
             PersonalStorage storage = null;
-            foreach (string item in ExportState.FilterByDate ? new[] { ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156))), ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1) } : ExportState.SelectedDates.ToArray())
+            foreach (string item in ChosenEntries())
             {
                 if (ExportState.StopRequested) break;
                 while (ExportState.PumpEvents) Application.DoEvents();

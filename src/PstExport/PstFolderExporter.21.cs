@@ -339,14 +339,13 @@ namespace PstExport
             ExportState.ProcessedCount = 0;
             string path = ExportState.OutputRoot + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
             Directory.CreateDirectory(path);
-            string outputPath = path;
             if (Directory.Exists(OutputFolder + StringTable.Get(382)))
                 foreach (string file in Directory.GetFiles(OutputFolder + StringTable.Get(397))) File.Delete(file);
             else Directory.CreateDirectory(OutputFolder + StringTable.Get(382));
             OutputFolder = OutputFolder + StringTable.Get(397);
             PersonalStorage db = null;
             string target = null;
-            foreach (string entry in ExportState.FilterByDate ? new[] { ExportState.SelectedItem.Substring(0, ExportState.SelectedItem.IndexOf(StringTable.Get(156))), ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.Get(156)) + 1) } : ExportState.SelectedDates.ToArray())
+            foreach (string entry in ChosenEntries())
             {
                 if (ExportState.StopRequested) break;
                 while (ExportState.PumpEvents) Application.DoEvents();
@@ -370,7 +369,7 @@ namespace PstExport
             ExportState.SavedCount = ExportState.TotalMessages;
             MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ExportState.ExportFinished = true;
-            if (Directory.Exists(outputPath)) System.Diagnostics.Process.Start(StringTable.Get(357), outputPath);
+            if (Directory.Exists(path)) System.Diagnostics.Process.Start(StringTable.Get(357), path);
         }
     }
 }
