@@ -538,6 +538,7 @@ namespace BelviVel
             if (registryKey != null)
             {
                 outlookVersion = (string)registryKey.GetValue(string.Empty); //get the Outlook build number   
+                registryKey.Close();
                 // Keeps only the text after the last dot, so "A.B.C" gives "C". With no dot,
                 // LastIndexOf returns -1 and the whole string is kept.
                 outlookVersion = outlookVersion.Substring(outlookVersion.LastIndexOf('.') + 1);
@@ -632,8 +633,19 @@ namespace BelviVel
             // IPAddress.Parse throws if the table entry is not an address. Ping.Send waits up to
             // its default 5-second timeout, and any status other than Success counts as
             // unreachable.
-            PingReply reply = new Ping().Send(System.Net.IPAddress.Parse(StringTable.Get(11368)));
-            return reply.Status == IPStatus.Success;
+            // A machine with no usable network makes Send throw PingException: that too is unreachable.
+            using (Ping ping = new Ping())
+            {
+                try
+                {
+                    PingReply reply = ping.Send(System.Net.IPAddress.Parse(StringTable.Get(11368)));
+                    return reply.Status == IPStatus.Success;
+                }
+                catch (PingException)
+                {
+                    return false;
+                }
+            }
         }
 
         private void PanelMain_Paint(object sender, PaintEventArgs e)

@@ -146,11 +146,13 @@ namespace BelviVel
                         string child_ = nodePath.Substring(nodePath.LastIndexOf(StringTable.Get(156)) + 1);
                         string dosya_ = nodePath.Substring(nodePath.IndexOf(StringTable.Get(156)) + 1);
                         string filePath = nodePath.Substring(0, nodePath.IndexOf(StringTable.Get(156)));
-                        // The storage is opened once and kept in personalStorage; later
-                        // double-clicks reuse it and do not reopen the file from filePath.
-                        if (this.personalStorage == null)
+                        // The storage is kept in personalStorage and opened again only when the
+                        // selected node belongs to another file than the one it holds.
+                        if (this.personalStorage == null || this.personalStoragePath != filePath)
                         {
+                            this.personalStorage?.Dispose();
                             this.personalStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(filePath);
+                            this.personalStoragePath = filePath;
                         }
                         string filePath2 = nodePath.Substring(0, nodePath.IndexOf(StringTable.Get(156)));
                         // Viewing only happens when exactly one row is selected.
@@ -328,6 +330,8 @@ namespace BelviVel
             this.ApplyLicense();
             // These item strings must match the texts compared in OnViewTypeChanged and
             // OnBodyFormatChanged, or a selection shows nothing.
+            this.sortComboBox.Items.Clear();
+            this.bodyFormatComboBox.Items.Clear();
             int sortIndex1 = this.sortComboBox.Items.Add(StringTable.Get(12589));
             int sortIndex2 = this.sortComboBox.Items.Add(StringTable.Get(12616));
             int sortIndex3 = this.sortComboBox.Items.Add(StringTable.Get(12641));

@@ -154,7 +154,7 @@ namespace BelviVel
                                 string text3 = mapiCalendar.EndDate.ToString();
                                 toTextBox.Text = text3.Substring(0, text3.IndexOf(StringTable.Get(2361)));
                                 headersTextBox.Text = text3.Substring(text3.IndexOf(StringTable.Get(2361)) + 1);
-                                ccLabel.Text = mapiCalendar.Recurrence.ClipStart.Date.ToString();
+                                ccLabel.Text = mapiCalendar.Recurrence?.ClipStart.Date.ToString();
                                 fromLabel.Text = text;
                                 previewBrowser.DocumentText = mapiCalendar.BodyHtml;
                                 Application.DoEvents();
@@ -246,11 +246,11 @@ namespace BelviVel
                                 string text = mapiMessage.Subject.clean();
                                 if (mapiMessage.BodyType == BodyContentType.Html)
                                 {
-                                    messageBrowser.DocumentText = mapiMessage.Body;
+                                    messageBrowser.DocumentText = mapiMessage.BodyHtml;
                                 }
                                 else
                                 {
-                                    messageBrowser.DocumentText = mapiMessage.BodyHtml;
+                                    messageBrowser.DocumentText = mapiMessage.Body;
                                 }
                                 MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(current2);
                                 string text2 = null;
@@ -363,6 +363,7 @@ namespace BelviVel
                             personalStorage = null;
                         }
                         personalStorage = PersonalStorage.FromFile(text3);
+                        personalStoragePath = text3;
                         FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
                         if (text.Contains(StringTable.Get(234)))
                         {

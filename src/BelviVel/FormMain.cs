@@ -23,6 +23,7 @@ namespace BelviVel
         bool isLoaded = false;
         bool confirmOnClose = false;
         PersonalStorage personalStorage;
+        string personalStoragePath;
         string pendingFilePath, htmlTextBody, exportFolderPath, hexTextBody, searchFilter, firstViewText, subjectText, recipientText, dateText;
         FormAddingFile addingFileForm = new FormAddingFile();
 
@@ -226,9 +227,10 @@ namespace BelviVel
                 foreach (string path in files)
                 {
                     addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    PersonalStorage pstReader = null;
                     try
                     {
-                        PersonalStorage pstReader = PersonalStorage.FromFile(path);
+                        pstReader = PersonalStorage.FromFile(path);
                         // The node is added only after FromFile succeeds, so a file that cannot be
                         // opened adds nothing here. Image index 16 is used for file nodes and 8
                         // for the root folder.
@@ -257,6 +259,7 @@ namespace BelviVel
                     {
                         // The error is shown for this file only, and the loop goes on to the next
                         // one.
+                        pstReader?.Dispose();
                         DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("XLN8J7tR7MzzSKjom7pYFLqAWEatkkQ3pOh8+DXBy/T2xeX8W6bMJSj2JUDj2Sq5") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
@@ -275,7 +278,17 @@ namespace BelviVel
             {
                 // All subdirectories are searched. If any found file is already loaded, the whole
                 // folder is skipped.
-                string[] files = System.IO.Directory.GetFiles(folderBrowser.SelectedPath, StringCipher.Decrypt("/icUTgzbT+j4wXVwO/PTVA=="), SearchOption.AllDirectories);       //erlaubte Dateien
+                string[] files;
+                try
+                {
+                    files = System.IO.Directory.GetFiles(folderBrowser.SelectedPath, StringCipher.Decrypt("/icUTgzbT+j4wXVwO/PTVA=="), SearchOption.AllDirectories);       //erlaubte Dateien
+                }
+                catch (UnauthorizedAccessException ex)
+                {
+                    // A subfolder that may not be read stops the search; it is told, not thrown.
+                    MessageBox.Show(ex.Message, AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 //bereits vorhanden?
                 foreach (string path in files)
                     foreach (TreeNode x in this.folderTree.Nodes)
@@ -289,9 +302,10 @@ namespace BelviVel
                 foreach (string path in files)
                 {
                     addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    PersonalStorage pstReader = null;
                     try
                     {
-                        PersonalStorage pstReader = PersonalStorage.FromFile(path);
+                        pstReader = PersonalStorage.FromFile(path);
                         // This follows the same order as adding single files: open the file, add
                         // the node, add the root folder, add the subfolders, then dispose.
                         newNode = folderTree.Nodes.Add(path, path, 16, 16);
@@ -310,6 +324,7 @@ namespace BelviVel
                     }
                     catch
                     {
+                        pstReader?.Dispose();
                         DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("Mg7b4/IfGERelz0BRPvSVGxJluxdnS8NG8Nj5RyJ/nEwSmF4oIJxfdy0wqh1HmhB+Scizehc1W7/fBXKZTu39TI/NA5iComzK4JzhJERGHw=") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }

@@ -148,7 +148,7 @@ namespace BelviVel
             // 
             this.titleLabel.AutoSize = true;
             this.titleLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.titleLabel.ForeColor = Color.WhiteSmoke;
+            this.titleLabel.ForeColor = SystemColors.ControlText;
             this.titleLabel.Location = new Point(303, 118);
             this.titleLabel.Margin = new Padding(4, 0, 4, 0);
             this.titleLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4145);
@@ -160,7 +160,7 @@ namespace BelviVel
             // 
             this.descriptionLabel.AutoSize = true;
             this.descriptionLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.descriptionLabel.ForeColor = Color.WhiteSmoke;
+            this.descriptionLabel.ForeColor = SystemColors.ControlText;
             this.descriptionLabel.Location = new Point(55, 11);
             this.descriptionLabel.Margin = new Padding(4, 0, 4, 0);
             this.descriptionLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3583);

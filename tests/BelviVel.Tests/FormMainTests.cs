@@ -75,6 +75,20 @@ namespace BelviVel.Tests
         }
 
         [Fact]
+        public void SystemFoldersHeaderTextStandsOutFromItsPanel()
+        {
+            Ui.Run(() =>
+            {
+                var dialog = new systemFolders();
+                dialog.Show();
+                float panel = Ui.Field<Panel>(dialog, "headerPanel").BackColor.GetBrightness();
+                foreach (var label in new[] { "titleLabel", "descriptionLabel" })
+                    Assert.True(System.Math.Abs(Ui.Field<Label>(dialog, label).ForeColor.GetBrightness() - panel) > 0.5f, label);
+                dialog.Dispose();
+            });
+        }
+
+        [Fact]
         public void ExportWithNothingLoadedShowsItsMessage()
         {
             var seen = Ui.Run(() =>
