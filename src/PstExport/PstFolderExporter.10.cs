@@ -59,7 +59,7 @@ namespace PstExport
                     ExportState.TotalMessages = 0;
                     ExportState.SavedCount = 0;
                     ExportState.CurrentFolderName = subFolder.DisplayName;
-                    string folderPath = selectedPath.Replace("/Top of Personal Folders/", "");
+                    string folderPath = selectedPath.Replace("\\Top of Personal Folders\\", "");
                     bool sanitizeFolderNames = ExportState.SanitizeFolderNames;
                     if (sanitizeFolderNames)
                     {
@@ -194,7 +194,7 @@ namespace PstExport
                                             }
                                             j++;
                                         }
-                                        fileName = fileName + "-" + j + "-.mht";
+                                        fileName = fileName + "-" + j;
                                     }
                                     // The web archive is written to outputFolder, which is
                                     // separate from the Word output directory, and it is not
@@ -238,7 +238,7 @@ namespace PstExport
                                                 "-",
                                                 dateParts[2]
                                             });
-                                            fileName += datePart;
+                                            fileName = datePart + displayName + fileName;
                                         }
                                         else if (pattern == "SenderYYMMDDSubject")
                                         {
@@ -250,7 +250,7 @@ namespace PstExport
                                                 "-",
                                                 dateParts[0]
                                             });
-                                            fileName = displayName + fileName + datePart;
+                                            fileName = displayName + datePart + fileName;
                                         }
                                         else if (pattern == "YYMMDDSenderSubject")
                                         {
@@ -280,13 +280,13 @@ namespace PstExport
                                         {
                                             datePart = string.Concat(new string[]
                                             {
-                                                dateParts[1],
-                                                "-",
                                                 dateParts[0],
+                                                "-",
+                                                dateParts[1],
                                                 "-",
                                                 dateParts[2]
                                             });
-                                            fileName = datePart + displayName + fileName;
+                                            fileName = datePart + fileName + displayName;
                                         }
                                         else if (pattern == "Subject")
                                         {
@@ -344,10 +344,9 @@ namespace PstExport
                                     // A separate Word instance is started and quit for every
                                     // message.
                                     Microsoft.Office.Interop.Word.Application application = new Microsoft.Office.Interop.Word.Application();
-                                    // This assignment means the catch below always has a document
-                                    // to close, even if Add or Open fails. The object is replaced
-                                    // on both of the next calls.
-                                    Microsoft.Office.Interop.Word.Document document = new Microsoft.Office.Interop.Word.Document();
+                                    // The document stays null until Add succeeds, and the catch below
+                                    // closes it only then.
+                                    Microsoft.Office.Interop.Word.Document document = null;
                                     try
                                     {
                                         Microsoft.Office.Interop.Word.Documents documents = application.Documents;
@@ -466,6 +465,7 @@ namespace PstExport
                                         object originalFormat2 = Type.Missing;
                                         object routeDocument2 = Type.Missing;
                                         ((Microsoft.Office.Interop.Word._Application)application).Quit(ref saveChanges2, ref originalFormat2, ref routeDocument2);
+                                        ExportState.SavedCount++;
                                     }
                                     catch
                                     {
@@ -478,7 +478,10 @@ namespace PstExport
                                             object saveChanges3 = false;
                                             object originalFormat3 = Type.Missing;
                                             object routeDocument3 = Type.Missing;
-                                            ((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges3, ref originalFormat3, ref routeDocument3);
+                                            if (document != null)
+                                            {
+                                                ((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges3, ref originalFormat3, ref routeDocument3);
+                                            }
                                             object saveChanges4 = Type.Missing;
                                             object originalFormat4 = Type.Missing;
                                             object routeDocument4 = Type.Missing;
@@ -488,10 +491,6 @@ namespace PstExport
                                         {
                                         }
                                     }
-                                    // The inner catch swallows conversion errors, so a message
-                                    // counts as saved once it reaches this point, whether or not
-                                    // the .doc was written.
-                                    ExportState.SavedCount++;
                                 }
                                 // Every message that gets this far is counted, whether it was
                                 // included or not. A message whose processing threw is not

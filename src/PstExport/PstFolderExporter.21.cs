@@ -156,7 +156,7 @@ namespace PstExport
                                                 o++;
 
                                             }
-                                            subject = subject + "(" + o + ")" + "(2)";
+                                            subject = subject + "(" + o + ")";
                                         }
                                         // This .msg is the file Word opens below, and it is
                                         // removed after conversion.
@@ -164,7 +164,7 @@ namespace PstExport
                                         
                                         FileInfo file = new FileInfo(DestLocation + subject + ".msg");
                                         string s = message.DeliveryTime.ToString();
-                                        string weiter = s.Substring(0, message.DeliveryTime.ToString().IndexOf(""));
+                                        string weiter = s.Substring(0, message.DeliveryTime.ToString().IndexOf(" "));
                                         string[] datearray;
                                         if(weiter.Contains("-"))
                                         {
@@ -193,12 +193,12 @@ namespace PstExport
                                             }
                                             else if (ExportState.FileNamePattern == "YYYY-DD-MM")
                                             {
-                                                weiter = datearray[0] + "-" + datearray[1] + "-" + datearray[2];
+                                                weiter = datearray[2] + "-" + datearray[0] + "-" + datearray[1];
                                                 subject = weiter + senderName + subject;
                                             }
                                             else if (ExportState.FileNamePattern == "DD-YYYY-MM")
                                             {
-                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
+                                                weiter = datearray[0] + "-" + datearray[2] + "-" + datearray[1];
                                                 subject = weiter + senderName + subject;
                                             }
                                             else if (ExportState.FileNamePattern == "MM-DD-YYYY")
@@ -208,7 +208,7 @@ namespace PstExport
                                             }
                                             else if (ExportState.FileNamePattern == "MM-YYYY-DD")
                                             {
-                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
+                                                weiter = datearray[1] + "-" + datearray[2] + "-" + datearray[0];
                                                 subject = weiter + subject;
                                             }
                                         }
@@ -235,10 +235,10 @@ namespace PstExport
                                         }
 
                                         // A new Word instance per message; both the success and
-                                        // the failure path close the document and quit, so no
-                                        // hidden instance is left running.
+                                        // the failure path close the document (once Add has made
+                                        // one) and quit, so no hidden instance is left running.
                                         var application = new Word.Application();
-                                        Word.Document document = new Word.Document();
+                                        Word.Document document = null;
 
                                         try
                                         {
@@ -285,16 +285,18 @@ namespace PstExport
 
 
                                             document.ActiveWindow.View.Type = Word.WdViewType.wdPrintView;
-                                            document.SaveAs(filef.FullName, Word.WdSaveFormat.wdFormatXPS);
+                                            document.SaveAs(filef.FullName, Word.WdSaveFormat.wdFormatPDF);
 
                                             ((Word._Document)document).Close(false);
                                             ((Word._Application)application).Quit();
+                                            ExportState.SavedCount++;
                                         }
                                         catch
                                         {
                                             try
                                             {
-                                                ((Word._Document)document).Close(false);
+                                                if (document != null)
+                                                    ((Word._Document)document).Close(false);
                                                 ((Word._Application)application).Quit();
                                             }
                                             catch
@@ -302,11 +304,9 @@ namespace PstExport
 
                                             }
                                         }                                        
-                                        // The temporary .msg is deleted and the message counted as
-                                        // saved even when the Word step threw, because the catch
-                                        // above does not rethrow.
+                                        // The temporary .msg is deleted even when the Word step
+                                        // threw, because the catch above does not rethrow.
                                         file.Delete();
-                                        ExportState.SavedCount++;
                                     }
                                     ExportState.ProcessedCount++;
                                 }
@@ -331,7 +331,7 @@ namespace PstExport
         }
 
         /// <summary>
-        /// Exports the selected folders through the word processor to XPS, into one directory per
+        /// Exports the selected folders through the word processor to PDF, into one directory per
         /// source file under a subfolder named after ExportFormatName, as SplitIntoDirectories does.
         /// </summary>
         public static void ExportPstFilesToXps()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -26,7 +27,7 @@ namespace BelviVel.Tests
             string path = Path.Combine(folder, "Work.pst");
             new XElement("folder", new XAttribute("name", "Root"),
                 new XElement("folder", new XAttribute("name", "Inbox"),
-                    deliveryTimes.Select(t => new XElement("message", new XAttribute("Subject", "Report"), new XAttribute("DeliveryTime", t.ToString("o")))))).Save(path);
+                    deliveryTimes.Select(t => new XElement("message", new XAttribute("Subject", "Report"), new XAttribute("SenderName", "Ann"), new XAttribute("DeliveryTime", t.ToString("o")))))).Save(path);
             return path;
         }
 
@@ -78,6 +79,54 @@ namespace BelviVel.Tests
             var inbox = storage.RootFolder.GetSubFolder("Inbox");
             var kept = inbox.GetContents().Select(m => (bool)inRange.Invoke(null, new object[] { storage.ExtractMessage(m) }));
             Assert.Equal(new[] { false, true, true, false }, kept);
+        }
+
+        /// <summary>Runs export with two same-subject messages of 14 March 2021 under each pattern, dates written day first.</summary>
+        static void ExportTwoMessagesNamed(Dictionary<string, string> patterns, Action<PersonalStorage, string, string> export, Action<string, string, string> check)
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            AppState.StopRequested = AppState.globeKorr = AppState.checkDate = false;
+            AppState.getCheckCreateNewMailbox = true;
+            try
+            {
+                foreach (var pair in patterns)
+                {
+                    string folder = NewFolder(), work = Directory.CreateDirectory(Path.Combine(folder, "work")).FullName + "/";
+                    AppState.getOutputTypeSelect = pair.Key;
+                    export(PersonalStorage.FromFile(Archive(folder, new DateTime(2021, 3, 14, 10, 5, 0), new DateTime(2021, 3, 14, 10, 5, 0))), folder + "/", work);
+                    check(pair.Value, folder, work);
+                }
+            }
+            finally { CultureInfo.CurrentCulture = culture; }
+        }
+
+        static string[] Names(string folder) => Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+
+        [Fact]
+        public void WordDocumentsAreNamedByThePatternAndRepeatsNumbered()
+        {
+            ExportTwoMessagesNamed(new Dictionary<string, string> { ["YYMMDDSenderSubject"] = "14-03-2021AnnReport", ["SenderYYMMDDSubject"] = "Ann2021-03-14Report", ["YYMMDDSubjectSender"] = "14-03-2021ReportAnn" },
+                (storage, target, work) => PstFolderExporter.ExportFolder(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root\\Inbox", target, storage, work),
+                (name, target, work) =>
+                {
+                    Assert.Equal(new[] { "Report-1.mht", "Report.mht" }, Names(work));
+                    var documents = Names(Path.Combine(target, "RootInbox"));
+                    Assert.Equal(2, documents.Length);
+                    Assert.Contains(name + ".doc", documents);
+                });
+        }
+
+        [Fact]
+        public void WordPdfsAreNamedByTheDatePatternAndTheMessageCopiesRemoved()
+        {
+            ExportTwoMessagesNamed(new Dictionary<string, string> { ["YYYY-DD-MM"] = "2021-14-03AnnReport" },
+                (storage, target, work) => PstFolderExporter.ExportFolders2(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root/Inbox", target, storage, work),
+                (name, target, work) =>
+                {
+                    Assert.Equal(new[] { name + "(1).pdf", name + ".pdf" }, Names(Path.Combine(target, "Root", "Inbox")));
+                    Assert.Empty(Directory.GetFiles(work));
+                });
         }
 
         [Fact]
