@@ -297,7 +297,7 @@ namespace PstExport {
 										String fileName = calendar.Subject.clean();
 										if (!File.Exists(outputRoot + folderPath + StringTable.Get(159) + fileName + StringTable.Get(2986)))
 										{
-											calendar.Save(outputRoot + folderPath.Replace(StringTable.Get(156), StringTable.Get(159)) + StringTable.Get(159) + fileName + StringTable.Get(2986), AppointmentSaveFormat.Ics);
+											calendar.Save(outputRoot + folderPath + StringTable.Get(159) + fileName + StringTable.Get(2986), AppointmentSaveFormat.Ics);
 										} else {
 											Int32 copyNumber = 1;
 											while (File.Exists(outputRoot + folderPath + StringTable.Get(159) + fileName + StringTable.Get(2342) + copyNumber + StringTable.Get(2995)))

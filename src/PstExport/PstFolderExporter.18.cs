@@ -98,9 +98,7 @@ namespace PstExport
                     else
                     {
                         parts = new List<String>();
-                        // In this branch parts is only filled when SanitizeFolderNames is set.
-                        // Otherwise no folders are built, and messages go into destinationFolder
-                        // as passed in.
+                        // The non-empty path parts, cleaned when SanitizeFolderNames is set.
                         if (ExportState.SanitizeFolderNames)
                         {
                             try
@@ -119,12 +117,12 @@ namespace PstExport
                             }
                             catch { }
                         }
+                        else parts.AddRange(pathParts.Where(pathPart => pathPart.Length > 0));
                         for (partIndex = 0; partIndex < parts.Count; partIndex++)
                         {
                             partName = parts[partIndex];
-                            // The names are compared by value, so any later part with the same
-                            // name as the first is also placed at the root.
-                            if (partName != parts[0])
+                            // Only the first part is placed at the root.
+                            if (partIndex != 0)
                             {
                                 existingFolder = destinationFolder.GetSubFolder(partName);
                                 if (existingFolder != null)
@@ -282,14 +280,13 @@ namespace PstExport
                                                 }
                                             }
                                         }
-                                        // A failed AddMessage is ignored, but SavedCount still
-                                        // goes up, so the cap counts attempts.
+                                        // A failed AddMessage is ignored and not counted.
                                         try
                                         {
                                             string entryId = destinationFolder.AddMessage(message);
+                                            ExportState.SavedCount++;
                                         }
                                         catch { }
-                                        ExportState.SavedCount++;
                                     }
                                     // ProcessedCount counts every message examined, including
                                     // those left out by the date filters.

@@ -66,10 +66,11 @@ namespace PstExport
                         // Ends with string 159 so the folder exporter can append names to it
                         // directly.
                         pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
                 }
-                openStorage.Dispose();
+                openStorage?.Dispose();
             }
             else
             {
@@ -146,10 +147,11 @@ namespace PstExport
                         ExportState.CurrentFileName = folderName + StringTable.GetString(225);
                         Directory.CreateDirectory(subdirectory + folderName);
                         pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
                 }
-                openStorage.Dispose();
+                openStorage?.Dispose();
             }
             else
             {
@@ -279,10 +281,11 @@ namespace PstExport
                         ExportState.CurrentFileName = folderName + StringTable.GetString(225);
                         Directory.CreateDirectory(subdirectory + folderName);
                         pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
                 }
-                openStorage.Dispose();
+                openStorage?.Dispose();
             }
             else
             {

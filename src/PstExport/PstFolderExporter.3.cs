@@ -94,6 +94,7 @@ namespace PstExport
 							ExportState.CurrentFileName = pstName + StringTable.Get(225);
 							DirectoryInfo pstFolder = Directory.CreateDirectory(rootPath + pstName);
 							outputPath = rootPath + pstName + StringTable.Get(159);
+							storage?.Dispose();
 							storage = PersonalStorage.FromFile(item);
 						}
 						else if (item.Contains(StringTable.Get(414)))
@@ -122,7 +123,7 @@ namespace PstExport
 					ExportFolders2(storage.RootFolder, selectedSubFolders, folderPath, outputPath, storage);
 				}
 			}
-			storage.Dispose();
+			storage?.Dispose();
 			// Set to the total even when the user stopped early.
 			ExportState.SavedCount = ExportState.TotalMessages;
 			if (ExportState.StopRequested)
@@ -195,6 +196,7 @@ namespace PstExport
 				oldFiles = Directory.GetFiles(OutputFolder + StringTable.Get(397));
 				foreach (string oldFile in oldFiles)
 					File.Delete(oldFile);
+				OutputFolder = OutputFolder + StringTable.Get(397);
 			}
 			else
 			{
@@ -246,13 +248,14 @@ namespace PstExport
 								ExportState.CurrentFileName = pstName + StringTable.Get(225);
 								Directory.CreateDirectory(outputPath + pstName);
 								storagePath = outputPath + pstName + StringTable.Get(159);
+								storage?.Dispose();
 								storage = PersonalStorage.FromFile(item);
 
 						}
 					}
 				}
-				// Only the storage opened last is disposed here.
-				storage.Dispose();
+				// Each earlier storage was disposed when the next one opened.
+				storage?.Dispose();
 			}
 			else
 			{
@@ -335,7 +338,7 @@ namespace PstExport
 				int page = 1;
 				while (page <= reader.NumberOfPages)
 				{
-					document.SetPageSize(reader.GetPageSize(page));
+					document.SetPageSize(reader.GetPageSizeWithRotation(page));
 					bool added = document.NewPage();
 					PdfContentByte content = writer.DirectContent;
 					PdfImportedPage importedPage = writer.GetImportedPage(reader, page);

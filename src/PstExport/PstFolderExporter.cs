@@ -19,16 +19,16 @@ namespace PstExport
         public static ExchangeFolderInfo ExchangeFolder;
         public static void EmbedAttachmentsIntoPdf(string pstfilelocation, string inputdir)
         {
-
+            iTextSharp.text.pdf.PdfReader reader = null;
             try
             {
                 // target.pdf must not already exist, because File.Copy here does not overwrite.
-                // Any exception in this method lands in the empty catch, so the PDF and the input
-                // files stay as they were.
+                // On any exception the copy is released and removed and the exception passed on,
+                // so the PDF and the input files stay as they were.
                 System.IO.File.Copy(pstfilelocation + ".pdf", OutputFolder + "\\target.pdf");
                 // The reader works on the copy in OutputFolder. That lets the original PDF be
                 // overwritten at the end while the reader is still open.
-                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(OutputFolder + "\\target.pdf");
+                reader = new iTextSharp.text.pdf.PdfReader(OutputFolder + "\\target.pdf");
                 iTextSharp.text.Document document = new iTextSharp.text.Document();
                 MemoryStream stream = new MemoryStream();
                 iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream);
@@ -46,7 +46,7 @@ namespace PstExport
                 {
                     // The size must be set before NewPage, because SetPageSize only affects the
                     // page that is started next.
-                    bool pageSizeSet = document.SetPageSize(reader.GetPageSize(page));
+                    bool pageSizeSet = document.SetPageSize(reader.GetPageSizeWithRotation(page));
                     document.NewPage();
 
 
@@ -103,9 +103,12 @@ namespace PstExport
             }
             catch (Exception)
             {
+                if (reader != null)
                 {
-
+                    reader.Close();
+                    System.IO.File.Delete(OutputFolder + "\\target.pdf");
                 }
+                throw;
             }
         }
         /// <summary>
@@ -168,10 +171,11 @@ namespace PstExport
                             string pstName = item.Substring(item.LastIndexOf(@"\") + 1);
                             pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
                             ExportState.PdfFileName = pstName + ".pdf";
-                            DirectoryInfo pstDir = Directory.CreateDirectory(outputDir + pstName);
-                            // outputDir is never reset, so each further archive's folder is
-                            // created inside the previous one.
-                            outputDir = outputDir + pstName + @"\";
+                            DirectoryInfo pstDir = Directory.CreateDirectory(outputPath + pstName);
+                            // Each archive's folder is created in the session folder, beside
+                            // the previous one.
+                            outputDir = outputPath + pstName + @"\";
+                            pstFile?.Dispose();
                             pstFile = PersonalStorage.FromFile(item);
                         }
                         else
@@ -202,7 +206,7 @@ namespace PstExport
                     if (folderPath.Contains(".pdf"))
                         ExportContacts(pstFile.RootFolder, subFolders, folderPath, outputDir, pstFile);
                 }
-                pstFile.Dispose();
+                pstFile?.Dispose();
 
                 // The saved count is reported from TotalMessages even when the run was stopped.
                 ExportState.SavedCount = ExportState.TotalMessages;
@@ -259,8 +263,6 @@ namespace PstExport
                 {
                     PersonalStorage storage = null;
                     string pstOutputDir = null;
-                    // SelectedDates must hold at least one archive path, because storage is
-                    // disposed unconditionally after the loop.
                     foreach (String item in ExportState.SelectedDates)
                     {
                         if (ExportState.StopRequested)
@@ -294,12 +296,13 @@ namespace PstExport
                             // pstOutputDir is rebuilt from outputDir for each archive, so the
                             // archives end up side by side rather than nested.
                             pstOutputDir = outputDir + pstName + @"\";
+                            storage?.Dispose();
                             storage = PersonalStorage.FromFile(item);
                         }
 
                     }
-                    // Only the archive opened last is disposed here.
-                    storage.Dispose();
+                    // Each earlier archive was disposed when the next one opened.
+                    storage?.Dispose();
                 }
                 else
                 {

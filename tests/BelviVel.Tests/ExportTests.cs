@@ -130,6 +130,35 @@ namespace BelviVel.Tests
         }
 
         [Fact]
+        public void ArchivesExportedTogetherGetFoldersSideBySide()
+        {
+            string folder = NewFolder(), first = Archive(folder, DateTime.Now), second = Path.Combine(folder, "Other.pst");
+            File.Copy(first, second);
+            AppState.newSATxTGLOB.Clear();
+            AppState.newSATxTGLOB.AddRange(new[] { first.Replace('/', '\\'), second.Replace('/', '\\') });
+            AppState.StopRequested = AppState.globeKorr = false;
+            AppState.getTextBoxPath = folder;
+            AppState.ExportOutlookSelect = "Session";
+            // The routine ends by opening the output folder in a program that this machine lacks.
+            Ui.Run(() => Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(PstFolderExporter.ExtractPstFolders)));
+            var session = Directory.GetDirectories(folder, "Session", SearchOption.AllDirectories).Single();
+            Assert.Equal(new[] { "Other", "Work" }, Directory.GetDirectories(session).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void CopiedMessagesKeepTheirFolderPathWhenNamesAreNotCleaned()
+        {
+            string folder = NewFolder();
+            var source = PersonalStorage.FromFile(Archive(folder, DateTime.Now));
+            var copy = PersonalStorage.Create(Path.Combine(folder, "copy.pst"), FileFormatVersion.Unicode);
+            AppState.StopRequested = AppState.globeKorr = AppState.checkDate = AppState.getAttachmentSize = AppState.getCheckCreateNewMailbox = false;
+            AppState.getReupload = true;
+            PstFolderExporter.CopyFolderTree(source.RootFolder, source.RootFolder.GetSubFolders(), "Root\\Inbox", copy.RootFolder, source, copy, folder + "/", "copy", "Root");
+            Assert.Equal(0, copy.RootFolder.ContentCount);
+            Assert.Equal(1, copy.RootFolder.GetSubFolder("Root\\Inbox").ContentCount);
+        }
+
+        [Fact]
         public void FileNameCleaningDropsTheCharactersAFileNameMayNotHold()
         {
             var invalid = new string(Path.GetInvalidFileNameChars());
@@ -149,7 +178,8 @@ namespace BelviVel.Tests
         {
             string folder = NewFolder(), messageFolder = Directory.CreateDirectory(Path.Combine(folder, "box.pst", "Inbox")).FullName;
             string attachments = Directory.CreateDirectory(Path.Combine(folder, "attachments")).FullName;
-            var document = new Document();
+            // A landscape page, stored as a portrait page turned a quarter.
+            var document = new Document(PageSize.A4.Rotate());
             using (var file = File.Create(Path.Combine(messageFolder, "report.pdf")))
             {
                 PdfWriter.GetInstance(document, file);
@@ -167,6 +197,8 @@ namespace BelviVel.Tests
             var names = reader.Catalog.GetAsDict(PdfName.Names).GetAsDict(PdfName.Embeddedfiles).GetAsArray(PdfName.Names);
             Assert.Equal(4, names.Size);
             Assert.Equal(1, reader.NumberOfPages);
+            var page = reader.GetPageSizeWithRotation(1);
+            Assert.Equal(new[] { PageSize.A4.Height, PageSize.A4.Width }, new[] { page.Width, page.Height });
             Assert.Empty(Directory.GetFiles(attachments));
             Assert.Empty(Directory.GetFiles(PstFolderExporter.OutputFolder));
         }
