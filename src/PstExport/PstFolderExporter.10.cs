@@ -465,7 +465,6 @@ namespace PstExport
                                         object originalFormat2 = Type.Missing;
                                         object routeDocument2 = Type.Missing;
                                         ((Microsoft.Office.Interop.Word._Application)application).Quit(ref saveChanges2, ref originalFormat2, ref routeDocument2);
-                                        ExportState.SavedCount++;
                                     }
                                     catch
                                     {
@@ -491,6 +490,10 @@ namespace PstExport
                                         {
                                         }
                                     }
+                                    // The inner catch swallows conversion errors, so a message
+                                    // counts as saved once it reaches this point, whether or not
+                                    // the .doc was written.
+                                    ExportState.SavedCount++;
                                 }
                                 // Every message that gets this far is counted, whether it was
                                 // included or not. A message whose processing threw is not

@@ -238,7 +238,7 @@ namespace PstExport
                                                         System.IO.File.Delete(file);
                                                     }
                                                 }
-                                                catch { }
+                                                catch { stream?.Close(); }
 
                                                 // This count rises even when the save above failed
                                                 // and was swallowed, so the cap counts attempts

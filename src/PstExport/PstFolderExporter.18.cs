@@ -280,13 +280,14 @@ namespace PstExport
                                                 }
                                             }
                                         }
-                                        // A failed AddMessage is ignored and not counted.
+                                        // A failed AddMessage is ignored, but SavedCount still
+                                        // goes up, so the cap counts attempts.
                                         try
                                         {
                                             string entryId = destinationFolder.AddMessage(message);
-                                            ExportState.SavedCount++;
                                         }
                                         catch { }
+                                        ExportState.SavedCount++;
                                     }
                                     // ProcessedCount counts every message examined, including
                                     // those left out by the date filters.

@@ -289,7 +289,6 @@ namespace PstExport
 
                                             ((Word._Document)document).Close(false);
                                             ((Word._Application)application).Quit();
-                                            ExportState.SavedCount++;
                                         }
                                         catch
                                         {
@@ -304,9 +303,11 @@ namespace PstExport
 
                                             }
                                         }                                        
-                                        // The temporary .msg is deleted even when the Word step
-                                        // threw, because the catch above does not rethrow.
+                                        // The temporary .msg is deleted and the message counted as
+                                        // saved even when the Word step threw, because the catch
+                                        // above does not rethrow.
                                         file.Delete();
+                                        ExportState.SavedCount++;
                                     }
                                     ExportState.ProcessedCount++;
                                 }

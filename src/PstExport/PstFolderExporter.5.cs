@@ -110,6 +110,7 @@ namespace PstExport
 											catch
 											{
 												MessageBox.Show(StringTable.GetString(701), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+												return;
 											}
 										}
 									}
@@ -167,6 +168,7 @@ namespace PstExport
 							notesDatabase.GrantAccess(StringTable.GetString(904), Domino.ACLLEVEL.ACLLEVEL_READER);
 							notesDatabase = notesDbDirectory.OpenDatabase(path + databaseName + StringTable.GetString(878), true);
 						}
+						personalStorage?.Dispose();
 						personalStorage = PersonalStorage.FromFile(item);
 					}
 					else
@@ -182,7 +184,7 @@ namespace PstExport
 						}
 					}
 				}
-				personalStorage.Dispose();
+				personalStorage?.Dispose();
 			}
 			else
 			{
@@ -263,6 +265,7 @@ namespace PstExport
 						text = item.Substring(item.LastIndexOf(StringTable.GetString(159)) + 1);
 						text = text.Substring(0, text.LastIndexOf(StringTable.GetString(222)));
 						ExportState.CurrentPstName = text + StringTable.GetString(225);
+						personalStorage?.Dispose();
 						personalStorage = PersonalStorage.FromFile(item);
 						// Any error from CreateFolder is ignored. The target folder is found
 						// afterwards by name in the root listing.
@@ -290,7 +293,7 @@ namespace PstExport
 						}
 					}
 				}
-				personalStorage.Dispose();
+				personalStorage?.Dispose();
 			}
 			else
 			{

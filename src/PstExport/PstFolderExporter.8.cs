@@ -38,10 +38,9 @@ namespace PstExport
             {
                 foreach (string file in files)
                 {
-                    // The extension keeps its leading separator. A name without one makes
-                    // LastIndexOf return -1, and Substring then throws outside any try, ending the
-                    // loop.
-                    string extension = file.Substring(file.LastIndexOf(StringTable.Get(0xde)));
+                    // The extension keeps its leading separator. A name without one has an empty
+                    // extension and is left as it is.
+                    string extension = file.LastIndexOf(StringTable.Get(0xde)) < 0 ? "" : file.Substring(file.LastIndexOf(StringTable.Get(0xde)));
                     // Created on every pass; CreateDirectory does nothing when the folder exists,
                     // and every converter needs it before writing.
                     Directory.CreateDirectory(rootPath + folderPath + StringTable.Get(0x569));
@@ -156,18 +155,23 @@ namespace PstExport
                         string htmlFile = file;
                         string outFile = null;
                         outFile = !ExportState.SeparateAttachments ? file.Replace(extension, StringTable.Get(0x82)).Replace(StringTable.Get(0x505), StringTable.Get(0x5e5)) : file.Replace(extension, StringTable.Get(0x82)).Replace(outputFolder + StringTable.Get(0x505), (rootPath + folderPath) + StringTable.Get(0x569));
-                        // This branch has no try, so a read or conversion error leaves the method.
-                        string html = File.ReadAllText(htmlFile);
-                        File.WriteAllBytes(outFile, new HtmlToPdfConverter().GeneratePdf(html));
+                        // A read or conversion error skips this file, as in the other branches.
+                        try
+                        {
+                            string html = File.ReadAllText(htmlFile);
+                            File.WriteAllBytes(outFile, new HtmlToPdfConverter().GeneratePdf(html));
+                        }
+                        catch
+                        {
+                        }
                     }
                     else if (extension == StringTable.Get(0x82))
                     {
                         if (!ExportState.SeparateAttachments)
                         {
                             // In this mode the source is copied and kept; in the other it is moved
-                            // out of the attachment folder. File.Copy throws if the target already
-                            // exists.
-                            File.Copy(file, file.Replace(StringTable.Get(0x505), StringTable.Get(0x5e5)));
+                            // out of the attachment folder. An existing target is overwritten.
+                            File.Copy(file, file.Replace(StringTable.Get(0x505), StringTable.Get(0x5e5)), true);
                         }
                         else
                         {
