@@ -216,7 +216,7 @@ namespace PstExport
                                         '-'
                                     }) : datePart.Split(new char[]
                                     {
-                                        '/'
+                                        '/', '.'
                                     });
                                     // A null sender name stays null, and concatenating it adds
                                     // nothing to the file name.

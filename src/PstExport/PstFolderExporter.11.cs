@@ -127,7 +127,7 @@ namespace PstExport
                                     if (datePart.Contains(StringTable.GetString(2364)))
                                         dateParts = datePart.Split('-');
                                     else
-                                        dateParts = datePart.Split('/');
+                                        dateParts = datePart.Split('/', '.');
                                     string fileName = message.Subject.clean();
                                     // A null sender becomes empty, and characters invalid in file
                                     // names are dropped.

@@ -135,7 +135,7 @@ namespace PstExport
                                     if (datePart.Contains(StringTable.Get(2364)))
                                         dateParts = datePart.Split('-');
                                     else
-                                        dateParts = datePart.Split('/');
+                                        dateParts = datePart.Split('/', '.');
                                     var fileName = message.Subject.clean();
                                     var sender = RemoveInvalidFileNameChars(message.SenderName);
                                     // The pattern from Get(2367), or any unmatched pattern, leaves

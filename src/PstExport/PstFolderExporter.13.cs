@@ -127,7 +127,7 @@ namespace PstExport {
 										{
 											dateParts = datePart.Split('-');
 										} else {
-											dateParts = datePart.Split('/');
+											dateParts = datePart.Split('/', '.');
 										}
 										String fileName = message.Subject.clean();
 										String senderName = (message.SenderName ?? "").clean();

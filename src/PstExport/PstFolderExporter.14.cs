@@ -224,7 +224,7 @@ namespace PstExport
                                     if (datePart.Contains(StringTable.Get(2364)))
                                         dateParts = datePart.Split('-');
                                     else
-                                        dateParts = datePart.Split('/');
+                                        dateParts = datePart.Split('/', '.');
 
                                     var subject = BelviVel.StringExtention.clean(message.Subject);
                                     var Email = BelviVel.StringExtention.clean(message.SenderName);

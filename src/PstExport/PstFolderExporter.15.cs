@@ -121,14 +121,14 @@ namespace PstExport
                                     var received = mapiMessage.DeliveryTime;
                                     var text = deliveryTime.Substring(0,
                                         received.ToString().IndexOf(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2361)));
-                                    // The date part is split on '-' or '/', so 14/03/2021 gives
+                                    // The date part is split on '-', '/' or '.', so 14/03/2021 gives
                                     // {14, 03, 2021}. The patterns below reorder those three parts
                                     // and index all three; with fewer parts the indexing throws,
                                     // and the outer catch skips the message without counting it as
                                     // processed.
                                     var strArray = text.Contains(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364))
                                         ? text.Split('-')
-                                        : text.Split('/');
+                                        : text.Split('/', '.');
 
                                     // Starts as the cleaned subject. Each pattern adds the date
                                     // parts and sometimes the sender in front, and a pattern

@@ -96,7 +96,7 @@ namespace PstExport
                                             string datePart = deliveryText.Substring(0, deliveryTime.ToString().IndexOf(StringTable.Get(2361)));
                                             if (datePart.Contains(StringTable.Get(2364)))
                                                 dateParts = datePart.Split('-');
-                                            else dateParts = datePart.Split('/');
+                                            else dateParts = datePart.Split('/', '.');
                                             string fileName = BelviVel.StringExtention.clean(message.Subject);
                                             string sender = BelviVel.StringExtention.clean(message.SenderName);
                                             if (File.Exists(outputFolder + fileName + StringTable.Get(1775)))

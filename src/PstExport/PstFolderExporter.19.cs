@@ -178,7 +178,7 @@ namespace PstExport
                                         string date2 = date.Substring(0, msg.DeliveryTime.ToString().IndexOf(StringTable.Get(2361)));
                                         string[] splt;
                                         // The date text is split on '-' when it contains entry
-                                        // 2364, otherwise on '/'. The pattern branches below index
+                                        // 2364, otherwise on '/' or '.'. The pattern branches below index
                                         // splt[0..2]. Fewer than three parts throws, and the outer
                                         // catch skips the message.
                                         if(date2.Contains(StringTable.Get(2364)))
@@ -187,7 +187,7 @@ namespace PstExport
                                         }
                                         else
                                         {
-                                            splt = date2.Split('/');
+                                            splt = date2.Split('/', '.');
                                         }
                                         // A null SenderName stays null here. Concatenating null
                                         // into a string gives empty text, so name2 then adds

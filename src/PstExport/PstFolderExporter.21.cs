@@ -172,7 +172,7 @@ namespace PstExport
                                         }
                                         else
                                         {
-                                            datearray = weiter.Split('/');
+                                            datearray = weiter.Split('/', '.');
                                         }
                                         // Email Title
                                         string senderName = message.SenderName;

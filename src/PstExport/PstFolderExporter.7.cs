@@ -73,6 +73,8 @@ namespace PstExport
                         Application.DoEvents();
                     if (!us.Contains(StringTable.Get(159)))
                     {
+                        // The folders of a file that could not be opened are skipped.
+                        if (db == null) continue;
                         FolderInfoCollection folderInfoCollection = db.RootFolder.GetSubFolders();
                         CopyFolderTree(db.RootFolder, folderInfoCollection, us, fs, db, outputPst, path, name, down);
                     }
@@ -100,7 +102,9 @@ namespace PstExport
                             name = split;
                             down = split;
                             // Each source file gets its own store, named after the file. fs is
-                            // left pointing at the last predefined folder created.
+                            // left pointing at the last predefined folder created. The previous
+                            // file's store is closed first.
+                            outputPst?.Dispose();
                             outputPst = PersonalStorage.Create(path + name + StringTable.Get(225), FileFormatVersion.Unicode);
                             fs = outputPst.CreatePredefinedFolder(StringTable.Get(1158), StandardIpmFolder.Appointments);
                             fs = outputPst.CreatePredefinedFolder(StringTable.Get(1169), StandardIpmFolder.Contacts);
@@ -113,8 +117,10 @@ namespace PstExport
                             fs = outputPst.CreatePredefinedFolder(StringTable.Get(1274), StandardIpmFolder.SentItems);
                         }
 
-                        // If the file cannot be opened, the error is ignored and db keeps its
-                        // previous value.
+                        // The previous file is closed. If this one cannot be opened, the error is
+                        // ignored and db stays null.
+                        db?.Dispose();
+                        db = null;
                         try
                         {
                             db = PersonalStorage.FromFile(us);
@@ -147,8 +153,8 @@ namespace PstExport
                 {
                     name = StringTable.Get(1129) + DateTime.Now.ToString(StringTable.Get(839));
                     outputPst = PersonalStorage.Create(path + name + StringTable.Get(225), FileFormatVersion.Unicode);
-                    // This subfolder assignment is replaced by the predefined folder calls that
-                    // follow, so CopyFolderTree receives the last of those as fs.
+                    // The predefined folder calls that follow replace fs, so the file's subfolder
+                    // is taken again after them for CopyFolderTree.
                     fs = outputPst.RootFolder.GetSubFolder(gg) ?? outputPst.RootFolder.AddSubFolder(gg);
                 }
                 fs = outputPst.CreatePredefinedFolder(StringTable.Get(1158), StandardIpmFolder.Appointments);
@@ -160,12 +166,13 @@ namespace PstExport
                 fs = outputPst.CreatePredefinedFolder(StringTable.Get(1242), StandardIpmFolder.Notes);
                 fs = outputPst.CreatePredefinedFolder(StringTable.Get(1255), StandardIpmFolder.Journal);
                 fs = outputPst.CreatePredefinedFolder(StringTable.Get(1274), StandardIpmFolder.SentItems);
+                if (ExportState.SeparatePstPerFile == false) fs = outputPst.RootFolder.GetSubFolder(gg);
                 down = gg;
                 CopyFolderTree(db.RootFolder, folderInfoCollection, tot, fs, db, outputPst, path, name, down);
                 db.Dispose();
             }
-            db.Dispose();
-            outputPst.Dispose();
+            db?.Dispose();
+            outputPst?.Dispose();
             // SavedCount is set to the total even when the export was stopped early.
             ExportState.SavedCount = ExportState.TotalMessages;
             if (ExportState.StopRequested)
@@ -252,10 +259,11 @@ namespace PstExport
                         f = path + split + StringTable.Get(159);
                         // Unlike SplitIntoPst, this open is not guarded, so an unreadable file
                         // ends the export with an exception.
+                        db?.Dispose();
                         db = PersonalStorage.FromFile(us);
                     }
                 }
-                db.Dispose();
+                db?.Dispose();
             }
             else
             {

@@ -82,7 +82,7 @@ internal partial class PstFolderExporter
                 ExportState.TotalMessages = totalCount;
 
                 offset = 0;
-                using (writer = System.IO.File.CreateText(outputRoot + directoryPath + StringTable.GetString(159) + folder.DisplayName + StringTable.GetString(2231)))
+                using (writer = System.IO.File.CreateText(outputRoot + directoryPath + StringTable.GetString(159) + BelviVel.StringExtention.clean(folder.DisplayName) + StringTable.GetString(2231)))
                 {
                     writer.WriteLine(StringTable.GetString(2240));
 
@@ -126,7 +126,7 @@ internal partial class PstFolderExporter
                                     {
                                         try
                                         {
-                                            writer.WriteLine(contact.NameInfo.DisplayName + StringTable.GetString(2331) + contact.Telephones.MobileTelephoneNumber + StringTable.GetString(2331) + contact.Telephones.HomeTelephoneNumber + StringTable.GetString(2336) + contact.ElectronicAddresses.Email1.EmailAddress + StringTable.GetString(2336) + StringTable.GetString(2336) + "");
+                                            writer.WriteLine(contact.NameInfo.DisplayName + StringTable.GetString(2331) + contact.Telephones?.MobileTelephoneNumber + StringTable.GetString(2331) + contact.Telephones?.HomeTelephoneNumber + StringTable.GetString(2336) + contact.ElectronicAddresses?.Email1?.EmailAddress + StringTable.GetString(2336) + StringTable.GetString(2336) + "");
                                             ExportState.SavedCount++;
                                         }
                                         catch

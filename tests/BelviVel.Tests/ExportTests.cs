@@ -81,11 +81,11 @@ namespace BelviVel.Tests
             Assert.Equal(new[] { false, true, true, false }, kept);
         }
 
-        /// <summary>Runs export with two same-subject messages of 14 March 2021 under each pattern, dates written day first.</summary>
-        static void ExportTwoMessagesNamed(Dictionary<string, string> patterns, Action<PersonalStorage, string, string> export, Action<string, string, string> check)
+        /// <summary>Runs export with two same-subject messages of 14 March 2021 under each pattern, in a culture that writes the day first.</summary>
+        static void ExportTwoMessagesNamed(string cultureName, Dictionary<string, string> patterns, Action<PersonalStorage, string, string> export, Action<string, string, string> check)
         {
             var culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+            CultureInfo.CurrentCulture = new CultureInfo(cultureName);
             AppState.StopRequested = AppState.globeKorr = AppState.checkDate = false;
             AppState.getCheckCreateNewMailbox = true;
             try
@@ -106,7 +106,7 @@ namespace BelviVel.Tests
         [Fact]
         public void WordDocumentsAreNamedByThePatternAndRepeatsNumbered()
         {
-            ExportTwoMessagesNamed(new Dictionary<string, string> { ["YYMMDDSenderSubject"] = "14-03-2021AnnReport", ["SenderYYMMDDSubject"] = "Ann2021-03-14Report", ["YYMMDDSubjectSender"] = "14-03-2021ReportAnn" },
+            ExportTwoMessagesNamed("en-GB", new Dictionary<string, string> { ["YYMMDDSenderSubject"] = "14-03-2021AnnReport", ["SenderYYMMDDSubject"] = "Ann2021-03-14Report", ["YYMMDDSubjectSender"] = "14-03-2021ReportAnn" },
                 (storage, target, work) => PstFolderExporter.ExportFolder(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root\\Inbox", target, storage, work),
                 (name, target, work) =>
                 {
@@ -120,7 +120,7 @@ namespace BelviVel.Tests
         [Fact]
         public void WordPdfsAreNamedByTheDatePatternAndTheMessageCopiesRemoved()
         {
-            ExportTwoMessagesNamed(new Dictionary<string, string> { ["YYYY-DD-MM"] = "2021-14-03AnnReport" },
+            ExportTwoMessagesNamed("de-DE", new Dictionary<string, string> { ["YYYY-DD-MM"] = "2021-14-03AnnReport" },
                 (storage, target, work) => PstFolderExporter.ExportFolders2(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root/Inbox", target, storage, work),
                 (name, target, work) =>
                 {
