@@ -47,7 +47,9 @@ namespace PstExport
                             folderName = folderName.Replace("|", "");
                             folderName = folderName.Replace(StringTable.Get(2182), "");
 
-                            if (folderName.Length == 0) { continue; }
+                            // A folder is skipped only when cleaning removed its whole parent path; a
+                            // top-level folder has none and is written to outputRoot.
+                            if (folderName.Length == 0 && folderPath.LastIndexOf('/') > 0) { continue; }
                         }
                         catch { }
                     }

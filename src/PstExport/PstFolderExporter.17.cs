@@ -226,21 +226,21 @@ namespace PstExport
                                 {
                                 }
                             }
-                            if (ExportState.MergeOutput) if (System.IO.Directory.GetFiles(outputFolder, StringTable.Get(440)).Count<string>() > 0)
-                                {
-                                    MergePdfFilesInFolder(outputFolder, subFolder.DisplayName, destinationRoot + relativePath.Substring(0, relativePath.LastIndexOf(StringTable.Get(156))));
-                                    if (ExportState.SeparateAttachments) ConvertFileToPdfWithAttachments(destinationRoot + relativePath.Substring(0, relativePath.LastIndexOf(StringTable.Get(156))), subFolder.DisplayName, outputFolder + StringTable.Get(1308));
-                                }
-                            if (ExportState.CreateIndex) ConvertFilesToPdf(destinationRoot, relativePath, outputFolder);
-                            foreach (string tempFile in Directory.GetFiles(outputFolder))
+                        }
+                        if (ExportState.MergeOutput) if (System.IO.Directory.GetFiles(outputFolder, StringTable.Get(440)).Count<string>() > 0)
                             {
-                                try
-                                {
-                                    File.Delete(tempFile);
-                                }
-                                catch
-                                {
-                                }
+                                MergePdfFilesInFolder(outputFolder, subFolder.DisplayName, destinationRoot + relativePath.Substring(0, relativePath.LastIndexOf(StringTable.Get(156))));
+                                if (ExportState.SeparateAttachments) ConvertFileToPdfWithAttachments(destinationRoot + relativePath.Substring(0, relativePath.LastIndexOf(StringTable.Get(156))), subFolder.DisplayName, outputFolder + StringTable.Get(1308));
+                            }
+                        if (ExportState.CreateIndex) ConvertFilesToPdf(destinationRoot, relativePath, outputFolder);
+                        foreach (string tempFile in Directory.GetFiles(outputFolder))
+                        {
+                            try
+                            {
+                                File.Delete(tempFile);
+                            }
+                            catch
+                            {
                             }
                         }
                         continue;
@@ -276,7 +276,7 @@ namespace PstExport
                     {
                         DateTime endDay = new DateTime(end.Year, end.Month, end.Day);
                         comparison = DateTime.Compare(messageDay, endDay);
-                        if (comparison < 0) matchedCount++;
+                        if (comparison <= 0) matchedCount++;
                     }
                 }
                 catch

@@ -239,10 +239,10 @@ namespace PstExport
             {
                 if (ExportState.StopRequested == true) break;
                 while (ExportState.PumpEvents) Application.DoEvents();
-                // A match that is not the last segment raises i before recursing. The loop then
-                // keeps scanning the remaining subfolders against the raised index.
+                // A match that is not the last segment recurses with the next index. The loop then
+                // keeps scanning the remaining subfolders against this segment.
                 if (f.DisplayName == paths[i])
-                    if (i >= paths.Length - 1) ExchangeFolder = f; else { i++; EnsureExchangeFolderPath(path, f, i); }
+                    if (i >= paths.Length - 1) ExchangeFolder = f; else { EnsureExchangeFolderPath(path, f, i + 1); }
             }
         }
         /// <summary>

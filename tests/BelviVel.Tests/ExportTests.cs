@@ -69,10 +69,10 @@ namespace BelviVel.Tests
         }
 
         [Fact]
-        public void DateRangeKeepsTheStartDayAndEndsBeforeTheEndDay()
+        public void DateRangeKeepsTheStartDayAndTheEndDay()
         {
             var storage = PersonalStorage.FromFile(Archive(NewFolder(),
-                new DateTime(2024, 2, 29, 23, 0, 0), new DateTime(2024, 3, 1, 8, 0, 0), new DateTime(2024, 3, 9, 23, 0, 0), new DateTime(2024, 3, 10, 0, 30, 0)));
+                new DateTime(2024, 2, 29, 23, 0, 0), new DateTime(2024, 3, 1, 8, 0, 0), new DateTime(2024, 3, 10, 23, 0, 0), new DateTime(2024, 3, 11, 0, 30, 0)));
             AppState.getCheckDateStart = new DateTime(2024, 3, 1, 12, 0, 0);
             AppState.getCheckDateEnd = new DateTime(2024, 3, 10, 12, 0, 0);
             var inRange = typeof(FormMain).Assembly.GetType("PstExport.PstFolderExporter").GetMethod("IsWithinDateRange", BindingFlags.NonPublic | BindingFlags.Static);
@@ -159,6 +159,20 @@ namespace BelviVel.Tests
         }
 
         [Fact]
+        public void TopLevelFolderIsWrittenAsAMailbox()
+        {
+            string folder = NewFolder(), archive = Archive(folder, DateTime.Now);
+            var xml = XDocument.Load(archive);
+            xml.Root.SetAttributeValue("name", "");
+            xml.Save(archive);
+            var storage = PersonalStorage.FromFile(archive);
+            AppState.StopRequested = AppState.globeKorr = false;
+            AppState.getCheckCreateNewMailbox = true;
+            PstFolderExporter.ExportFoldersToMbox(storage.RootFolder, storage.RootFolder.GetSubFolders(), "/Inbox", folder + "/out", storage, folder + "/");
+            Assert.True(File.Exists(Path.Combine(folder, "out", "Inbox.mbox")));
+        }
+
+        [Fact]
         public void FileNameCleaningDropsTheCharactersAFileNameMayNotHold()
         {
             var invalid = new string(Path.GetInvalidFileNameChars());
@@ -216,6 +230,11 @@ namespace BelviVel.Tests
             PstFolderExporter.EnsureExchangeFolderPath("a/d", top, 0);
             Assert.Equal(Path.Combine(top.Uri, "a", "d"), PstFolderExporter.ExchangeFolder.Uri);
             Assert.Equal(new[] { "b", "d" }, AppState.outlook.ListSubFolders(Path.Combine(top.Uri, "a")).Select(f => f.DisplayName));
+
+            // A sibling of "a" named like the next segment is not taken for it.
+            AppState.outlook.CreateFolder(top.Uri, "e");
+            PstFolderExporter.EnsureExchangeFolderPath("a/e", top, 0);
+            Assert.Equal(Path.Combine(top.Uri, "a", "e"), PstFolderExporter.ExchangeFolder.Uri);
         }
     }
 }
