@@ -5,8 +5,8 @@ namespace BelviVel
 {
     public static class StringExtention
     {
-        /// <summary>The text without the characters that a file name may not hold.</summary>
+        /// <summary>The text without the characters that a file name may not hold; empty for no text.</summary>
         public static string clean(this string text) =>
-            new string(text.Where(c => !Path.GetInvalidFileNameChars().Contains(c)).ToArray());
+            new string((text ?? "").Where(c => !Path.GetInvalidFileNameChars().Contains(c)).ToArray());
     }
 }

@@ -185,6 +185,8 @@ namespace BelviVel.Tests
                 Assert.Null(clean.Invoke(null, new object[] { null }));
             }
             Assert.Equal("Q1report", name.clean());
+            // A message without a subject still gets a name.
+            Assert.Equal("", ((string)null).clean());
         }
 
         [Fact]
