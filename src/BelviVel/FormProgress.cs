@@ -30,7 +30,7 @@ namespace BelviVel
             [3785] = PstFolderExporter.ExportPstFilesAndReport,
             [3792] = PstFolderExporter.ExportPstFiles,
             [3799] = PstFolderExporter.SplitIntoDirectories,
-            [3808] = PstFolderExporter.ExportPstFilesToXps,
+            [3808] = PstFolderExporter.ExportPstFilesThroughWord,
             [3815] = PstFolderExporter.ExportPstArchives,
             [3822] = PstFolderExporter.SplitIntoPst,
             [3835] = PstFolderExporter.ArchivePstToNotes,

@@ -167,6 +167,22 @@ namespace PstExport
                 : ExportState.SelectedDates.ToArray();
 
         /// <summary>
+        /// Opens the archive that a file entry names in place of the previous one, and makes its
+        /// directory under root, named after the file. Returns that directory with a trailing
+        /// StringTable.Get(159).
+        /// </summary>
+        static string OpenChosenFile(string entry, string root, ref PersonalStorage storage)
+        {
+            string name = entry.Substring(entry.LastIndexOf(StringTable.Get(159)) + 1);
+            name = name.Substring(0, name.LastIndexOf(StringTable.Get(222)));
+            ExportState.CurrentFileName = name + StringTable.Get(225);
+            Directory.CreateDirectory(root + name);
+            storage?.Dispose();
+            storage = PersonalStorage.FromFile(entry);
+            return root + name + StringTable.Get(159);
+        }
+
+        /// <summary>
         /// Exports the selected contact folders as vCard files, into one directory per source file
         /// under a subfolder named after ExportFormatName, as ExtractPstFoldersToNewOutput does
         /// for calendars.
@@ -183,18 +199,11 @@ namespace PstExport
                 if (ExportState.StopRequested) break;
                 while (ExportState.PumpEvents) Application.DoEvents();
                 if (item.Contains(StringTable.Get(159)))
-                {
-                    string pstName = item.Substring(item.LastIndexOf(StringTable.Get(159)) + 1);
-                    pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.Get(222)));
-                    ExportState.CurrentFileName = pstName + StringTable.Get(225);
-                    Directory.CreateDirectory(rootPath + pstName);
-                    outputPath = rootPath + pstName + StringTable.Get(159);
-                    storage = PersonalStorage.FromFile(item);
-                }
+                    outputPath = OpenChosenFile(item, rootPath, ref storage);
                 else if (item.Contains(StringTable.Get(234)))
                     ExportFolders(storage.RootFolder, storage.RootFolder.GetSubFolders(), item, outputPath, storage);
             }
-            storage.Dispose();
+            storage?.Dispose();
             ExportState.SavedCount = ExportState.TotalMessages;
             MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ExportState.ExportFinished = true;

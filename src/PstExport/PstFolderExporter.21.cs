@@ -335,7 +335,7 @@ namespace PstExport
         /// Exports the selected folders through the word processor to PDF, into one directory per
         /// source file under a subfolder named after ExportFormatName, as SplitIntoDirectories does.
         /// </summary>
-        public static void ExportPstFilesToXps()
+        public static void ExportPstFilesThroughWord()
         {
             ExportState.ProcessedCount = 0;
             string path = ExportState.OutputRoot + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
@@ -356,17 +356,9 @@ namespace PstExport
                     if (!entry.Contains(StringTable.Get(234)) && !entry.Contains(StringTable.Get(414)))
                         ExportFolders2(db.RootFolder, db.RootFolder.GetSubFolders(), entry, target, db, OutputFolder);
                 }
-                else
-                {
-                    string name = entry.Substring(entry.LastIndexOf(StringTable.Get(159)) + 1);
-                    name = name.Substring(0, name.LastIndexOf(StringTable.Get(222)));
-                    ExportState.CurrentFileName = name + StringTable.Get(225);
-                    Directory.CreateDirectory(path + name);
-                    target = path + name + StringTable.Get(159);
-                    db = PersonalStorage.FromFile(entry);
-                }
+                else target = OpenChosenFile(entry, path, ref db);
             }
-            db.Dispose();
+            db?.Dispose();
             ExportState.SavedCount = ExportState.TotalMessages;
             MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ExportState.ExportFinished = true;
