@@ -20,33 +20,33 @@ namespace BelviVel
             global::System.Windows.Forms.DataGridViewCellStyle rowHeaderStyle = new global::System.Windows.Forms.DataGridViewCellStyle();
             this.headerPanel = new global::System.Windows.Forms.Panel();
             this.dateLabel = new global::System.Windows.Forms.Label();
-            this.senderLabel = new global::System.Windows.Forms.Label();
-            this.subjectLabel = new global::System.Windows.Forms.Label();
-            this.recipientLabel = new global::System.Windows.Forms.Label();
             this.attachmentsLabel = new global::System.Windows.Forms.Label();
-            this.sizeLabel = new global::System.Windows.Forms.Label();
-            this.fileNameLabel = new global::System.Windows.Forms.Label();
+            this.subjectLabel = new global::System.Windows.Forms.Label();
+            this.bccLabel = new global::System.Windows.Forms.Label();
+            this.ccLabel = new global::System.Windows.Forms.Label();
+            this.toLabel = new global::System.Windows.Forms.Label();
+            this.fromLabel = new global::System.Windows.Forms.Label();
             this.moveFilesButton = new global::System.Windows.Forms.Button();
-            this.headerDescriptionLabel = new global::System.Windows.Forms.Label();
-            this.typeLabel = new global::System.Windows.Forms.Label();
-            this.flagsLabel = new global::System.Windows.Forms.Label();
-            this.importanceLabel = new global::System.Windows.Forms.Label();
-            this.categoryLabel = new global::System.Windows.Forms.Label();
-            this.bodyLabel = new global::System.Windows.Forms.Label();
-            this.priorityLabel = new global::System.Windows.Forms.Label();
+            this.dateCaptionLabel = new global::System.Windows.Forms.Label();
+            this.bccCaptionLabel = new global::System.Windows.Forms.Label();
+            this.ccCaptionLabel = new global::System.Windows.Forms.Label();
+            this.attachmentsCaptionLabel = new global::System.Windows.Forms.Label();
+            this.toCaptionLabel = new global::System.Windows.Forms.Label();
+            this.fromCaptionLabel = new global::System.Windows.Forms.Label();
+            this.subjectCaptionLabel = new global::System.Windows.Forms.Label();
             this.fileMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.exportMenuItem2 = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.deleteMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.aboutMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.exportMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
             this.openMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.deleteMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
             this.exitMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.toolsMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
-            this.viewMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.clearMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.supportMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
+            this.websiteMenuItem = new global::System.Windows.Forms.ToolStripMenuItem();
             this.mainMenuStrip = new global::System.Windows.Forms.MenuStrip();
             this.toolbarPanel = new global::System.Windows.Forms.Panel();
-            this.statusLabel2 = new global::System.Windows.Forms.Label();
-            this.statusLabel = new global::System.Windows.Forms.Label();
+            this.itemCountLabel = new global::System.Windows.Forms.Label();
+            this.itemCountCaptionLabel = new global::System.Windows.Forms.Label();
             this.cancelButton = new global::System.Windows.Forms.Button();
             this.progressCaptionLabel = new global::System.Windows.Forms.Label();
             this.progressBar = new global::System.Windows.Forms.ProgressBar();
@@ -54,83 +54,83 @@ namespace BelviVel
             this.loadingLabel = new global::System.Windows.Forms.Label();
             this.buttonPanel = new global::System.Windows.Forms.Panel();
             this.logoPictureBox = new global::System.Windows.Forms.PictureBox();
-            this.addFilesButton = new global::System.Windows.Forms.Button();
             this.addFolderButton = new global::System.Windows.Forms.Button();
+            this.addFilesButton = new global::System.Windows.Forms.Button();
             this.purchaseButton = new global::System.Windows.Forms.Button();
-            this.checkAllButton = new global::System.Windows.Forms.Button();
-            this.selectAllButton = new global::System.Windows.Forms.Button();
-            this.clearButton = new global::System.Windows.Forms.Button();
+            this.exportButton = new global::System.Windows.Forms.Button();
+            this.websiteButton = new global::System.Windows.Forms.Button();
+            this.supportButton = new global::System.Windows.Forms.Button();
             this.licenseButton = new global::System.Windows.Forms.Button();
-            this.nextButton = new global::System.Windows.Forms.Button();
+            this.aboutButton = new global::System.Windows.Forms.Button();
             this.mainSplitContainer = new global::System.Windows.Forms.SplitContainer();
             this.folderTree = new global::System.Windows.Forms.TreeView();
             this.iconImages = new global::System.Windows.Forms.ImageList(this.components);
             this.contentSplitContainer = new global::System.Windows.Forms.SplitContainer();
             this.leftIconBox = new global::System.Windows.Forms.PictureBox();
-            this.includeSubfoldersCheckBox = new global::System.Windows.Forms.CheckBox();
+            this.selectAllCheckBox = new global::System.Windows.Forms.CheckBox();
             this.loadingPictureBox = new global::System.Windows.Forms.PictureBox();
             this.itemsGrid = new global::System.Windows.Forms.DataGridView();
             this.browserPanel = new global::System.Windows.Forms.Panel();
             this.gridPanel = new global::System.Windows.Forms.Panel();
             this.detailsPanel = new global::System.Windows.Forms.Panel();
-            this.previewPanel = new global::System.Windows.Forms.Panel();
-            this.headersTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.bodyTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.headersLabel = new global::System.Windows.Forms.Label();
-            this.bodyCaptionLabel = new global::System.Windows.Forms.Label();
-            this.toLabel = new global::System.Windows.Forms.Label();
-            this.fromLabel = new global::System.Windows.Forms.Label();
-            this.ccLabel = new global::System.Windows.Forms.Label();
-            this.bccLabel = new global::System.Windows.Forms.Label();
-            this.dateCaptionLabel = new global::System.Windows.Forms.Label();
-            this.attachmentsPanel = new global::System.Windows.Forms.Panel();
-            this.recipientsPanel = new global::System.Windows.Forms.Panel();
-            this.toTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.ccTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.recipientsCaptionLabel = new global::System.Windows.Forms.Label();
-            this.subjectCaptionLabel = new global::System.Windows.Forms.Label();
-            this.senderCaptionLabel = new global::System.Windows.Forms.Label();
-            this.typeCaptionLabel = new global::System.Windows.Forms.Label();
-            this.attachmentCaptionLabel = new global::System.Windows.Forms.Label();
-            this.previewBrowser = new global::System.Windows.Forms.WebBrowser();
+            this.calendarPanel = new global::System.Windows.Forms.Panel();
+            this.endTimeTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.startTimeTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.calendarLocationLabel = new global::System.Windows.Forms.Label();
+            this.calendarSubjectLabel = new global::System.Windows.Forms.Label();
+            this.calendarFolderLabel = new global::System.Windows.Forms.Label();
+            this.calendarAttachmentsLabel = new global::System.Windows.Forms.Label();
+            this.recurrenceLabel = new global::System.Windows.Forms.Label();
+            this.calendarAttachmentsCaptionLabel = new global::System.Windows.Forms.Label();
+            this.recurrenceCaptionLabel = new global::System.Windows.Forms.Label();
+            this.endLinePanel = new global::System.Windows.Forms.Panel();
+            this.startLinePanel = new global::System.Windows.Forms.Panel();
+            this.endDateTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.startDateTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.endCaptionLabel = new global::System.Windows.Forms.Label();
+            this.startCaptionLabel = new global::System.Windows.Forms.Label();
+            this.calendarLocationCaptionLabel = new global::System.Windows.Forms.Label();
+            this.calendarSubjectCaptionLabel = new global::System.Windows.Forms.Label();
+            this.calendarFolderCaptionLabel = new global::System.Windows.Forms.Label();
+            this.calendarBrowser = new global::System.Windows.Forms.WebBrowser();
+            this.phoneTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.phoneTypeComboBox = new global::System.Windows.Forms.ComboBox();
             this.notesTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.sortComboBox = new global::System.Windows.Forms.ComboBox();
-            this.filterTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.summaryTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.bodyTextBox2 = new global::System.Windows.Forms.RichTextBox();
-            this.bodyFormatComboBox = new global::System.Windows.Forms.ComboBox();
-            this.footerPanel = new global::System.Windows.Forms.Panel();
-            this.footerLabel = new global::System.Windows.Forms.Label();
-            this.optionsPanel = new global::System.Windows.Forms.Panel();
-            this.optionsLabel = new global::System.Windows.Forms.Label();
-            this.filterPanel = new global::System.Windows.Forms.Panel();
-            this.filterLabel = new global::System.Windows.Forms.Label();
-            this.summaryPanel = new global::System.Windows.Forms.Panel();
-            this.summaryLabel = new global::System.Windows.Forms.Label();
-            this.titleTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.authorTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.keywordsTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.descriptionTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.commentsTextBox = new global::System.Windows.Forms.RichTextBox();
-            this.titleLabel = new global::System.Windows.Forms.Label();
-            this.authorLabel = new global::System.Windows.Forms.Label();
-            this.keywordsLabel = new global::System.Windows.Forms.Label();
-            this.descriptionLabel = new global::System.Windows.Forms.Label();
-            this.commentsLabel = new global::System.Windows.Forms.Label();
-            this.columnsPanel = new global::System.Windows.Forms.Panel();
-            this.emptyStateLabel = new global::System.Windows.Forms.Label();
+            this.emailTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.addressTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.addressTypeComboBox = new global::System.Windows.Forms.ComboBox();
+            this.notesLinePanel = new global::System.Windows.Forms.Panel();
+            this.notesCaptionLabel = new global::System.Windows.Forms.Label();
+            this.emailLinePanel = new global::System.Windows.Forms.Panel();
+            this.emailCaptionLabel = new global::System.Windows.Forms.Label();
+            this.phoneLinePanel = new global::System.Windows.Forms.Panel();
+            this.phoneCaptionLabel = new global::System.Windows.Forms.Label();
+            this.addressLinePanel = new global::System.Windows.Forms.Panel();
+            this.addressCaptionLabel = new global::System.Windows.Forms.Label();
+            this.anniversaryTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.spouseTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.birthdayTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.nicknameTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.displayNameTextBox = new global::System.Windows.Forms.RichTextBox();
+            this.anniversaryCaptionLabel = new global::System.Windows.Forms.Label();
+            this.spouseCaptionLabel = new global::System.Windows.Forms.Label();
+            this.birthdayCaptionLabel = new global::System.Windows.Forms.Label();
+            this.nicknameCaptionLabel = new global::System.Windows.Forms.Label();
+            this.displayNameCaptionLabel = new global::System.Windows.Forms.Label();
+            this.personalLinePanel = new global::System.Windows.Forms.Panel();
+            this.personalCaptionLabel = new global::System.Windows.Forms.Label();
             this.messageBrowser = new global::System.Windows.Forms.WebBrowser();
             this.loadWorker = new global::System.ComponentModel.BackgroundWorker();
             this.attachmentIconColumn = new global::System.Windows.Forms.DataGridViewImageColumn();
             this.selectColumn = new global::System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.typeIconColumn = new global::System.Windows.Forms.DataGridViewImageColumn();
             this.flagIconColumn = new global::System.Windows.Forms.DataGridViewImageColumn();
-            this.subjectColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.indexColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.senderColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dateColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.sizeColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.pathColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.folderColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.toColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.subjectColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sentColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.receivedColumn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.headerPanel.SuspendLayout();
             this.mainMenuStrip.SuspendLayout();
             this.toolbarPanel.SuspendLayout();
@@ -150,7 +150,7 @@ namespace BelviVel
             this.browserPanel.SuspendLayout();
             this.gridPanel.SuspendLayout();
             this.detailsPanel.SuspendLayout();
-            this.previewPanel.SuspendLayout();
+            this.calendarPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // headerPanel
@@ -158,20 +158,20 @@ namespace BelviVel
             this.headerPanel.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
             this.headerPanel.BackColor = global::System.Drawing.Color.AliceBlue;
             this.headerPanel.Controls.Add(this.dateLabel);
-            this.headerPanel.Controls.Add(this.senderLabel);
-            this.headerPanel.Controls.Add(this.subjectLabel);
-            this.headerPanel.Controls.Add(this.recipientLabel);
             this.headerPanel.Controls.Add(this.attachmentsLabel);
-            this.headerPanel.Controls.Add(this.sizeLabel);
-            this.headerPanel.Controls.Add(this.fileNameLabel);
+            this.headerPanel.Controls.Add(this.subjectLabel);
+            this.headerPanel.Controls.Add(this.bccLabel);
+            this.headerPanel.Controls.Add(this.ccLabel);
+            this.headerPanel.Controls.Add(this.toLabel);
+            this.headerPanel.Controls.Add(this.fromLabel);
             this.headerPanel.Controls.Add(this.moveFilesButton);
-            this.headerPanel.Controls.Add(this.headerDescriptionLabel);
-            this.headerPanel.Controls.Add(this.typeLabel);
-            this.headerPanel.Controls.Add(this.flagsLabel);
-            this.headerPanel.Controls.Add(this.importanceLabel);
-            this.headerPanel.Controls.Add(this.categoryLabel);
-            this.headerPanel.Controls.Add(this.bodyLabel);
-            this.headerPanel.Controls.Add(this.priorityLabel);
+            this.headerPanel.Controls.Add(this.dateCaptionLabel);
+            this.headerPanel.Controls.Add(this.bccCaptionLabel);
+            this.headerPanel.Controls.Add(this.ccCaptionLabel);
+            this.headerPanel.Controls.Add(this.attachmentsCaptionLabel);
+            this.headerPanel.Controls.Add(this.toCaptionLabel);
+            this.headerPanel.Controls.Add(this.fromCaptionLabel);
+            this.headerPanel.Controls.Add(this.subjectCaptionLabel);
             this.headerPanel.Location = new global::System.Drawing.Point(1, 0);
             this.headerPanel.Margin = new global::System.Windows.Forms.Padding(4);
             this.headerPanel.Name = AppContainer.StringTable.Get(12818);
@@ -188,14 +188,14 @@ namespace BelviVel
             this.dateLabel.Size = new global::System.Drawing.Size(0, 17);
             this.dateLabel.TabIndex = 57;
             // 
-            // senderLabel
+            // attachmentsLabel
             // 
-            this.senderLabel.AutoSize = true;
-            this.senderLabel.Location = new global::System.Drawing.Point(181, 127);
-            this.senderLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.senderLabel.Name = AppContainer.StringTable.Get(12852);
-            this.senderLabel.Size = new global::System.Drawing.Size(0, 17);
-            this.senderLabel.TabIndex = 56;
+            this.attachmentsLabel.AutoSize = true;
+            this.attachmentsLabel.Location = new global::System.Drawing.Point(181, 127);
+            this.attachmentsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.attachmentsLabel.Name = AppContainer.StringTable.Get(12852);
+            this.attachmentsLabel.Size = new global::System.Drawing.Size(0, 17);
+            this.attachmentsLabel.TabIndex = 56;
             // 
             // subjectLabel
             // 
@@ -206,41 +206,41 @@ namespace BelviVel
             this.subjectLabel.Size = new global::System.Drawing.Size(0, 17);
             this.subjectLabel.TabIndex = 55;
             // 
-            // recipientLabel
+            // bccLabel
             // 
-            this.recipientLabel.AutoSize = true;
-            this.recipientLabel.Location = new global::System.Drawing.Point(181, 82);
-            this.recipientLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.recipientLabel.Name = AppContainer.StringTable.Get(12890);
-            this.recipientLabel.Size = new global::System.Drawing.Size(0, 17);
-            this.recipientLabel.TabIndex = 54;
+            this.bccLabel.AutoSize = true;
+            this.bccLabel.Location = new global::System.Drawing.Point(181, 82);
+            this.bccLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.bccLabel.Name = AppContainer.StringTable.Get(12890);
+            this.bccLabel.Size = new global::System.Drawing.Size(0, 17);
+            this.bccLabel.TabIndex = 54;
             // 
-            // attachmentsLabel
+            // ccLabel
             // 
-            this.attachmentsLabel.AutoSize = true;
-            this.attachmentsLabel.Location = new global::System.Drawing.Point(181, 62);
-            this.attachmentsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.attachmentsLabel.Name = AppContainer.StringTable.Get(12911);
-            this.attachmentsLabel.Size = new global::System.Drawing.Size(0, 17);
-            this.attachmentsLabel.TabIndex = 53;
+            this.ccLabel.AutoSize = true;
+            this.ccLabel.Location = new global::System.Drawing.Point(181, 62);
+            this.ccLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ccLabel.Name = AppContainer.StringTable.Get(12911);
+            this.ccLabel.Size = new global::System.Drawing.Size(0, 17);
+            this.ccLabel.TabIndex = 53;
             // 
-            // sizeLabel
+            // toLabel
             // 
-            this.sizeLabel.AutoSize = true;
-            this.sizeLabel.Location = new global::System.Drawing.Point(181, 39);
-            this.sizeLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.sizeLabel.Name = AppContainer.StringTable.Get(12930);
-            this.sizeLabel.Size = new global::System.Drawing.Size(0, 17);
-            this.sizeLabel.TabIndex = 52;
+            this.toLabel.AutoSize = true;
+            this.toLabel.Location = new global::System.Drawing.Point(181, 39);
+            this.toLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.toLabel.Name = AppContainer.StringTable.Get(12930);
+            this.toLabel.Size = new global::System.Drawing.Size(0, 17);
+            this.toLabel.TabIndex = 52;
             // 
-            // fileNameLabel
+            // fromLabel
             // 
-            this.fileNameLabel.AutoSize = true;
-            this.fileNameLabel.Location = new global::System.Drawing.Point(181, 15);
-            this.fileNameLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.fileNameLabel.Name = AppContainer.StringTable.Get(12947);
-            this.fileNameLabel.Size = new global::System.Drawing.Size(0, 17);
-            this.fileNameLabel.TabIndex = 51;
+            this.fromLabel.AutoSize = true;
+            this.fromLabel.Location = new global::System.Drawing.Point(181, 15);
+            this.fromLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.fromLabel.Name = AppContainer.StringTable.Get(12947);
+            this.fromLabel.Size = new global::System.Drawing.Size(0, 17);
+            this.fromLabel.TabIndex = 51;
             // 
             // moveFilesButton
             // 
@@ -262,112 +262,112 @@ namespace BelviVel
             this.moveFilesButton.Visible = false;
             this.moveFilesButton.Click += new global::System.EventHandler(this.OnMoveFilesClick);
             // 
-            // headerDescriptionLabel
+            // dateCaptionLabel
             // 
-            this.headerDescriptionLabel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
-            this.headerDescriptionLabel.AutoSize = true;
-            this.headerDescriptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.headerDescriptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.headerDescriptionLabel.Location = new global::System.Drawing.Point(650, 11);
-            this.headerDescriptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.headerDescriptionLabel.Name = AppContainer.StringTable.Get(13026);
-            this.headerDescriptionLabel.Size = new global::System.Drawing.Size(114, 23);
-            this.headerDescriptionLabel.TabIndex = 49;
-            this.headerDescriptionLabel.Text = AppContainer.StringTable.Get(13045);
+            this.dateCaptionLabel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
+            this.dateCaptionLabel.AutoSize = true;
+            this.dateCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dateCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.dateCaptionLabel.Location = new global::System.Drawing.Point(650, 11);
+            this.dateCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.dateCaptionLabel.Name = AppContainer.StringTable.Get(13026);
+            this.dateCaptionLabel.Size = new global::System.Drawing.Size(114, 23);
+            this.dateCaptionLabel.TabIndex = 49;
+            this.dateCaptionLabel.Text = AppContainer.StringTable.Get(13045);
             // 
-            // typeLabel
+            // bccCaptionLabel
             // 
-            this.typeLabel.AutoSize = true;
-            this.typeLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.typeLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.typeLabel.Location = new global::System.Drawing.Point(32, 79);
-            this.typeLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.typeLabel.Name = AppContainer.StringTable.Get(13074);
-            this.typeLabel.Size = new global::System.Drawing.Size(50, 23);
-            this.typeLabel.TabIndex = 48;
-            this.typeLabel.Text = AppContainer.StringTable.Get(13087);
+            this.bccCaptionLabel.AutoSize = true;
+            this.bccCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.bccCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.bccCaptionLabel.Location = new global::System.Drawing.Point(32, 79);
+            this.bccCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.bccCaptionLabel.Name = AppContainer.StringTable.Get(13074);
+            this.bccCaptionLabel.Size = new global::System.Drawing.Size(50, 23);
+            this.bccCaptionLabel.TabIndex = 48;
+            this.bccCaptionLabel.Text = AppContainer.StringTable.Get(13087);
             // 
-            // flagsLabel
+            // ccCaptionLabel
             // 
-            this.flagsLabel.AutoSize = true;
-            this.flagsLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.flagsLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.flagsLabel.Location = new global::System.Drawing.Point(32, 58);
-            this.flagsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.flagsLabel.Name = AppContainer.StringTable.Get(13100);
-            this.flagsLabel.Size = new global::System.Drawing.Size(43, 23);
-            this.flagsLabel.TabIndex = 47;
-            this.flagsLabel.Text = AppContainer.StringTable.Get(13111);
+            this.ccCaptionLabel.AutoSize = true;
+            this.ccCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ccCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.ccCaptionLabel.Location = new global::System.Drawing.Point(32, 58);
+            this.ccCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.ccCaptionLabel.Name = AppContainer.StringTable.Get(13100);
+            this.ccCaptionLabel.Size = new global::System.Drawing.Size(43, 23);
+            this.ccCaptionLabel.TabIndex = 47;
+            this.ccCaptionLabel.Text = AppContainer.StringTable.Get(13111);
             // 
-            // importanceLabel
+            // attachmentsCaptionLabel
             // 
-            this.importanceLabel.AutoSize = true;
-            this.importanceLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.importanceLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.importanceLabel.Location = new global::System.Drawing.Point(31, 123);
-            this.importanceLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.importanceLabel.Name = AppContainer.StringTable.Get(13122);
-            this.importanceLabel.Size = new global::System.Drawing.Size(116, 23);
-            this.importanceLabel.TabIndex = 46;
-            this.importanceLabel.Text = AppContainer.StringTable.Get(13149);
+            this.attachmentsCaptionLabel.AutoSize = true;
+            this.attachmentsCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.attachmentsCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.attachmentsCaptionLabel.Location = new global::System.Drawing.Point(31, 123);
+            this.attachmentsCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.attachmentsCaptionLabel.Name = AppContainer.StringTable.Get(13122);
+            this.attachmentsCaptionLabel.Size = new global::System.Drawing.Size(116, 23);
+            this.attachmentsCaptionLabel.TabIndex = 46;
+            this.attachmentsCaptionLabel.Text = AppContainer.StringTable.Get(13149);
             // 
-            // categoryLabel
+            // toCaptionLabel
             // 
-            this.categoryLabel.AutoSize = true;
-            this.categoryLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.categoryLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.categoryLabel.Location = new global::System.Drawing.Point(32, 36);
-            this.categoryLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.categoryLabel.Name = AppContainer.StringTable.Get(13176);
-            this.categoryLabel.Size = new global::System.Drawing.Size(41, 23);
-            this.categoryLabel.TabIndex = 44;
-            this.categoryLabel.Text = AppContainer.StringTable.Get(13187);
+            this.toCaptionLabel.AutoSize = true;
+            this.toCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.toCaptionLabel.Location = new global::System.Drawing.Point(32, 36);
+            this.toCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.toCaptionLabel.Name = AppContainer.StringTable.Get(13176);
+            this.toCaptionLabel.Size = new global::System.Drawing.Size(41, 23);
+            this.toCaptionLabel.TabIndex = 44;
+            this.toCaptionLabel.Text = AppContainer.StringTable.Get(13187);
             // 
-            // bodyLabel
+            // fromCaptionLabel
             // 
-            this.bodyLabel.AutoSize = true;
-            this.bodyLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.bodyLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.bodyLabel.Location = new global::System.Drawing.Point(32, 11);
-            this.bodyLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.bodyLabel.Name = AppContainer.StringTable.Get(13198);
-            this.bodyLabel.Size = new global::System.Drawing.Size(64, 23);
-            this.bodyLabel.TabIndex = 45;
-            this.bodyLabel.Text = AppContainer.StringTable.Get(13213);
+            this.fromCaptionLabel.AutoSize = true;
+            this.fromCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.fromCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.fromCaptionLabel.Location = new global::System.Drawing.Point(32, 11);
+            this.fromCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.fromCaptionLabel.Name = AppContainer.StringTable.Get(13198);
+            this.fromCaptionLabel.Size = new global::System.Drawing.Size(64, 23);
+            this.fromCaptionLabel.TabIndex = 45;
+            this.fromCaptionLabel.Text = AppContainer.StringTable.Get(13213);
             // 
-            // priorityLabel
+            // subjectCaptionLabel
             // 
-            this.priorityLabel.AutoSize = true;
-            this.priorityLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.priorityLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
-            this.priorityLabel.Location = new global::System.Drawing.Point(31, 101);
-            this.priorityLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.priorityLabel.Name = AppContainer.StringTable.Get(13228);
-            this.priorityLabel.Size = new global::System.Drawing.Size(80, 23);
-            this.priorityLabel.TabIndex = 43;
-            this.priorityLabel.Text = AppContainer.StringTable.Get(13249);
+            this.subjectCaptionLabel.AutoSize = true;
+            this.subjectCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3548), 9.75F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.subjectCaptionLabel.ForeColor = global::System.Drawing.SystemColors.ControlText;
+            this.subjectCaptionLabel.Location = new global::System.Drawing.Point(31, 101);
+            this.subjectCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.subjectCaptionLabel.Name = AppContainer.StringTable.Get(13228);
+            this.subjectCaptionLabel.Size = new global::System.Drawing.Size(80, 23);
+            this.subjectCaptionLabel.TabIndex = 43;
+            this.subjectCaptionLabel.Text = AppContainer.StringTable.Get(13249);
             // 
             // fileMenuItem
             // 
             this.fileMenuItem.DropDownItems.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
-            this.exportMenuItem2,
+            this.openMenuItem,
             this.deleteMenuItem,
-            this.aboutMenuItem,
-            this.exportMenuItem,
-            this.openMenuItem});
+            this.exitMenuItem,
+            this.clearMenuItem,
+            this.supportMenuItem});
             this.fileMenuItem.ForeColor = global::System.Drawing.Color.Black;
             this.fileMenuItem.Name = AppContainer.StringTable.Get(13270);
             this.fileMenuItem.Size = new global::System.Drawing.Size(44, 24);
             this.fileMenuItem.Text = AppContainer.StringTable.Get(13313);
             this.fileMenuItem.Click += new global::System.EventHandler(this.UpdateMenuState);
             // 
-            // exportMenuItem2
+            // openMenuItem
             // 
-            this.exportMenuItem2.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13322))));
-            this.exportMenuItem2.Name = AppContainer.StringTable.Get(13383);
-            this.exportMenuItem2.Size = new global::System.Drawing.Size(141, 24);
-            this.exportMenuItem2.Text = AppContainer.StringTable.Get(13432);
-            this.exportMenuItem2.Click += new global::System.EventHandler(this.OnOpenPstMenuClick);
+            this.openMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13322))));
+            this.openMenuItem.Name = AppContainer.StringTable.Get(13383);
+            this.openMenuItem.Size = new global::System.Drawing.Size(141, 24);
+            this.openMenuItem.Text = AppContainer.StringTable.Get(13432);
+            this.openMenuItem.Click += new global::System.EventHandler(this.OnOpenPstMenuClick);
             // 
             // deleteMenuItem
             // 
@@ -377,62 +377,62 @@ namespace BelviVel
             this.deleteMenuItem.Text = AppContainer.StringTable.Get(13567);
             this.deleteMenuItem.Click += new global::System.EventHandler(this.OnDeleteNodeClicked);
             // 
-            // aboutMenuItem
-            // 
-            this.aboutMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13588))));
-            this.aboutMenuItem.Name = AppContainer.StringTable.Get(13643);
-            this.aboutMenuItem.Size = new global::System.Drawing.Size(141, 24);
-            this.aboutMenuItem.Text = AppContainer.StringTable.Get(13686);
-            this.aboutMenuItem.Click += new global::System.EventHandler(this.OnExitClicked);
-            // 
-            // exportMenuItem
-            // 
-            this.exportMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13695))));
-            this.exportMenuItem.Name = AppContainer.StringTable.Get(13758);
-            this.exportMenuItem.Size = new global::System.Drawing.Size(141, 24);
-            this.exportMenuItem.Text = AppContainer.StringTable.Get(13809);
-            this.exportMenuItem.Click += new global::System.EventHandler(this.OnClearTreeClicked);
-            // 
-            // openMenuItem
-            // 
-            this.openMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13828))));
-            this.openMenuItem.Name = AppContainer.StringTable.Get(13889);
-            this.openMenuItem.Size = new global::System.Drawing.Size(141, 24);
-            this.openMenuItem.Text = AppContainer.StringTable.Get(13938);
-            this.openMenuItem.Click += new global::System.EventHandler(this.OnSupportLinkClicked);
-            // 
             // exitMenuItem
             // 
-            this.exitMenuItem.DropDownItems.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
-            this.toolsMenuItem,
-            this.viewMenuItem});
-            this.exitMenuItem.ForeColor = global::System.Drawing.Color.Black;
-            this.exitMenuItem.Name = AppContainer.StringTable.Get(13953);
-            this.exitMenuItem.Size = new global::System.Drawing.Size(53, 24);
-            this.exitMenuItem.Text = AppContainer.StringTable.Get(13996);
+            this.exitMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13588))));
+            this.exitMenuItem.Name = AppContainer.StringTable.Get(13643);
+            this.exitMenuItem.Size = new global::System.Drawing.Size(141, 24);
+            this.exitMenuItem.Text = AppContainer.StringTable.Get(13686);
+            this.exitMenuItem.Click += new global::System.EventHandler(this.OnExitClicked);
             // 
-            // toolsMenuItem
+            // clearMenuItem
             // 
-            this.toolsMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14005))));
-            this.toolsMenuItem.Name = AppContainer.StringTable.Get(14066);
-            this.toolsMenuItem.Size = new global::System.Drawing.Size(172, 24);
-            this.toolsMenuItem.Text = AppContainer.StringTable.Get(14115);
-            this.toolsMenuItem.Click += new global::System.EventHandler(this.OnAboutClicked);
+            this.clearMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13695))));
+            this.clearMenuItem.Name = AppContainer.StringTable.Get(13758);
+            this.clearMenuItem.Size = new global::System.Drawing.Size(141, 24);
+            this.clearMenuItem.Text = AppContainer.StringTable.Get(13809);
+            this.clearMenuItem.Click += new global::System.EventHandler(this.OnClearTreeClicked);
             // 
-            // viewMenuItem
+            // supportMenuItem
             // 
-            this.viewMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14132))));
-            this.viewMenuItem.Name = AppContainer.StringTable.Get(14203);
-            this.viewMenuItem.Size = new global::System.Drawing.Size(172, 24);
-            this.viewMenuItem.Text = AppContainer.StringTable.Get(14262);
-            this.viewMenuItem.Click += new global::System.EventHandler(this.OnWebsiteClicked);
+            this.supportMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(13828))));
+            this.supportMenuItem.Name = AppContainer.StringTable.Get(13889);
+            this.supportMenuItem.Size = new global::System.Drawing.Size(141, 24);
+            this.supportMenuItem.Text = AppContainer.StringTable.Get(13938);
+            this.supportMenuItem.Click += new global::System.EventHandler(this.OnSupportLinkClicked);
+            // 
+            // helpMenuItem
+            // 
+            this.helpMenuItem.DropDownItems.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
+            this.aboutMenuItem,
+            this.websiteMenuItem});
+            this.helpMenuItem.ForeColor = global::System.Drawing.Color.Black;
+            this.helpMenuItem.Name = AppContainer.StringTable.Get(13953);
+            this.helpMenuItem.Size = new global::System.Drawing.Size(53, 24);
+            this.helpMenuItem.Text = AppContainer.StringTable.Get(13996);
+            // 
+            // aboutMenuItem
+            // 
+            this.aboutMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14005))));
+            this.aboutMenuItem.Name = AppContainer.StringTable.Get(14066);
+            this.aboutMenuItem.Size = new global::System.Drawing.Size(172, 24);
+            this.aboutMenuItem.Text = AppContainer.StringTable.Get(14115);
+            this.aboutMenuItem.Click += new global::System.EventHandler(this.OnAboutClicked);
+            // 
+            // websiteMenuItem
+            // 
+            this.websiteMenuItem.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14132))));
+            this.websiteMenuItem.Name = AppContainer.StringTable.Get(14203);
+            this.websiteMenuItem.Size = new global::System.Drawing.Size(172, 24);
+            this.websiteMenuItem.Text = AppContainer.StringTable.Get(14262);
+            this.websiteMenuItem.Click += new global::System.EventHandler(this.OnWebsiteClicked);
             // 
             // mainMenuStrip
             // 
             this.mainMenuStrip.BackColor = global::System.Drawing.Color.DarkOrange;
             this.mainMenuStrip.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
             this.fileMenuItem,
-            this.exitMenuItem});
+            this.helpMenuItem});
             this.mainMenuStrip.Location = new global::System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = AppContainer.StringTable.Get(14289);
             this.mainMenuStrip.Padding = new global::System.Windows.Forms.Padding(8, 2, 0, 2);
@@ -444,8 +444,8 @@ namespace BelviVel
             // 
             this.toolbarPanel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
             this.toolbarPanel.BackColor = global::System.Drawing.SystemColors.Control;
-            this.toolbarPanel.Controls.Add(this.statusLabel2);
-            this.toolbarPanel.Controls.Add(this.statusLabel);
+            this.toolbarPanel.Controls.Add(this.itemCountLabel);
+            this.toolbarPanel.Controls.Add(this.itemCountCaptionLabel);
             this.toolbarPanel.Controls.Add(this.cancelButton);
             this.toolbarPanel.Controls.Add(this.progressCaptionLabel);
             this.toolbarPanel.Controls.Add(this.progressBar);
@@ -457,33 +457,33 @@ namespace BelviVel
             this.toolbarPanel.Size = new global::System.Drawing.Size(1499, 30);
             this.toolbarPanel.TabIndex = 49;
             // 
-            // statusLabel2
+            // itemCountLabel
             // 
-            this.statusLabel2.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
-            this.statusLabel2.AutoSize = true;
-            this.statusLabel2.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3472), 8.25F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusLabel2.ForeColor = global::System.Drawing.Color.DarkGreen;
-            this.statusLabel2.Location = new global::System.Drawing.Point(1040, 7);
-            this.statusLabel2.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.statusLabel2.Name = AppContainer.StringTable.Get(14323);
-            this.statusLabel2.Size = new global::System.Drawing.Size(17, 19);
-            this.statusLabel2.TabIndex = 50;
-            this.statusLabel2.Text = AppContainer.StringTable.Get(14346);
-            this.statusLabel2.Visible = false;
+            this.itemCountLabel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
+            this.itemCountLabel.AutoSize = true;
+            this.itemCountLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3472), 8.25F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemCountLabel.ForeColor = global::System.Drawing.Color.DarkGreen;
+            this.itemCountLabel.Location = new global::System.Drawing.Point(1040, 7);
+            this.itemCountLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.itemCountLabel.Name = AppContainer.StringTable.Get(14323);
+            this.itemCountLabel.Size = new global::System.Drawing.Size(17, 19);
+            this.itemCountLabel.TabIndex = 50;
+            this.itemCountLabel.Text = AppContainer.StringTable.Get(14346);
+            this.itemCountLabel.Visible = false;
             // 
-            // statusLabel
+            // itemCountCaptionLabel
             // 
-            this.statusLabel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
-            this.statusLabel.AutoSize = true;
-            this.statusLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3472), 9F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusLabel.ForeColor = global::System.Drawing.Color.DarkGreen;
-            this.statusLabel.Location = new global::System.Drawing.Point(901, 7);
-            this.statusLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.statusLabel.Name = AppContainer.StringTable.Get(14349);
-            this.statusLabel.Size = new global::System.Drawing.Size(129, 20);
-            this.statusLabel.TabIndex = 49;
-            this.statusLabel.Text = AppContainer.StringTable.Get(14376);
-            this.statusLabel.Visible = false;
+            this.itemCountCaptionLabel.Anchor = (global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left);
+            this.itemCountCaptionLabel.AutoSize = true;
+            this.itemCountCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(3472), 9F, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemCountCaptionLabel.ForeColor = global::System.Drawing.Color.DarkGreen;
+            this.itemCountCaptionLabel.Location = new global::System.Drawing.Point(901, 7);
+            this.itemCountCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.itemCountCaptionLabel.Name = AppContainer.StringTable.Get(14349);
+            this.itemCountCaptionLabel.Size = new global::System.Drawing.Size(129, 20);
+            this.itemCountCaptionLabel.TabIndex = 49;
+            this.itemCountCaptionLabel.Text = AppContainer.StringTable.Get(14376);
+            this.itemCountCaptionLabel.Visible = false;
             // 
             // cancelButton
             // 
@@ -504,7 +504,7 @@ namespace BelviVel
             this.cancelButton.TextAlign = global::System.Drawing.ContentAlignment.TopCenter;
             this.cancelButton.UseVisualStyleBackColor = false;
             this.cancelButton.Visible = false;
-            this.cancelButton.Click += new global::System.EventHandler(this.OnConfirmCloseClick);
+            this.cancelButton.Click += new global::System.EventHandler(this.OnCancelLoadingClick);
             // 
             // progressCaptionLabel
             // 
@@ -555,14 +555,14 @@ namespace BelviVel
             this.buttonPanel.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
             this.buttonPanel.BackColor = global::System.Drawing.Color.AliceBlue;
             this.buttonPanel.Controls.Add(this.logoPictureBox);
-            this.buttonPanel.Controls.Add(this.addFilesButton);
             this.buttonPanel.Controls.Add(this.addFolderButton);
+            this.buttonPanel.Controls.Add(this.addFilesButton);
             this.buttonPanel.Controls.Add(this.purchaseButton);
-            this.buttonPanel.Controls.Add(this.checkAllButton);
-            this.buttonPanel.Controls.Add(this.selectAllButton);
-            this.buttonPanel.Controls.Add(this.clearButton);
+            this.buttonPanel.Controls.Add(this.exportButton);
+            this.buttonPanel.Controls.Add(this.websiteButton);
+            this.buttonPanel.Controls.Add(this.supportButton);
             this.buttonPanel.Controls.Add(this.licenseButton);
-            this.buttonPanel.Controls.Add(this.nextButton);
+            this.buttonPanel.Controls.Add(this.aboutButton);
             this.buttonPanel.Location = new global::System.Drawing.Point(0, 30);
             this.buttonPanel.Margin = new global::System.Windows.Forms.Padding(4);
             this.buttonPanel.Name = AppContainer.StringTable.Get(3989);
@@ -579,27 +579,6 @@ namespace BelviVel
             this.logoPictureBox.TabIndex = 34;
             this.logoPictureBox.TabStop = false;
             // 
-            // addFilesButton
-            // 
-            this.addFilesButton.AutoSize = true;
-            this.addFilesButton.BackColor = global::System.Drawing.Color.Transparent;
-            this.addFilesButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.addFilesButton.FlatAppearance.BorderSize = 0;
-            this.addFilesButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.addFilesButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.addFilesButton.ForeColor = global::System.Drawing.Color.Black;
-            this.addFilesButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14508))));
-            this.addFilesButton.Location = new global::System.Drawing.Point(144, 0);
-            this.addFilesButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.addFilesButton.Name = AppContainer.StringTable.Get(14545);
-            this.addFilesButton.Size = new global::System.Drawing.Size(113, 77);
-            this.addFilesButton.TabIndex = 33;
-            this.addFilesButton.Text = AppContainer.StringTable.Get(14570);
-            this.addFilesButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
-            this.addFilesButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.addFilesButton.UseVisualStyleBackColor = false;
-            this.addFilesButton.Click += new global::System.EventHandler(this.OnAddPstFolderClick);
-            // 
             // addFolderButton
             // 
             this.addFolderButton.AutoSize = true;
@@ -609,17 +588,38 @@ namespace BelviVel
             this.addFolderButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.addFolderButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.addFolderButton.ForeColor = global::System.Drawing.Color.Black;
-            this.addFolderButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14597))));
-            this.addFolderButton.Location = new global::System.Drawing.Point(4, 0);
+            this.addFolderButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14508))));
+            this.addFolderButton.Location = new global::System.Drawing.Point(144, 0);
             this.addFolderButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.addFolderButton.Name = AppContainer.StringTable.Get(14630);
-            this.addFolderButton.Size = new global::System.Drawing.Size(132, 82);
-            this.addFolderButton.TabIndex = 32;
-            this.addFolderButton.Text = AppContainer.StringTable.Get(14651);
+            this.addFolderButton.Name = AppContainer.StringTable.Get(14545);
+            this.addFolderButton.Size = new global::System.Drawing.Size(113, 77);
+            this.addFolderButton.TabIndex = 33;
+            this.addFolderButton.Text = AppContainer.StringTable.Get(14570);
             this.addFolderButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
             this.addFolderButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.addFolderButton.UseVisualStyleBackColor = false;
-            this.addFolderButton.Click += new global::System.EventHandler(this.OnAddPstFilesClick);
+            this.addFolderButton.Click += new global::System.EventHandler(this.OnAddPstFolderClick);
+            // 
+            // addFilesButton
+            // 
+            this.addFilesButton.AutoSize = true;
+            this.addFilesButton.BackColor = global::System.Drawing.Color.Transparent;
+            this.addFilesButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.addFilesButton.FlatAppearance.BorderSize = 0;
+            this.addFilesButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.addFilesButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.addFilesButton.ForeColor = global::System.Drawing.Color.Black;
+            this.addFilesButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14597))));
+            this.addFilesButton.Location = new global::System.Drawing.Point(4, 0);
+            this.addFilesButton.Margin = new global::System.Windows.Forms.Padding(4);
+            this.addFilesButton.Name = AppContainer.StringTable.Get(14630);
+            this.addFilesButton.Size = new global::System.Drawing.Size(132, 82);
+            this.addFilesButton.TabIndex = 32;
+            this.addFilesButton.Text = AppContainer.StringTable.Get(14651);
+            this.addFilesButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
+            this.addFilesButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.addFilesButton.UseVisualStyleBackColor = false;
+            this.addFilesButton.Click += new global::System.EventHandler(this.OnAddPstFilesClick);
             // 
             // purchaseButton
             // 
@@ -642,68 +642,68 @@ namespace BelviVel
             this.purchaseButton.UseVisualStyleBackColor = false;
             this.purchaseButton.Click += new global::System.EventHandler(this.OnHelpFileClick);
             // 
-            // checkAllButton
+            // exportButton
             // 
-            this.checkAllButton.AutoSize = true;
-            this.checkAllButton.BackColor = global::System.Drawing.Color.Transparent;
-            this.checkAllButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.checkAllButton.FlatAppearance.BorderSize = 0;
-            this.checkAllButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.checkAllButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.checkAllButton.ForeColor = global::System.Drawing.Color.Black;
-            this.checkAllButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14755))));
-            this.checkAllButton.Location = new global::System.Drawing.Point(276, 0);
-            this.checkAllButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.checkAllButton.Name = AppContainer.StringTable.Get(14786);
-            this.checkAllButton.Size = new global::System.Drawing.Size(102, 82);
-            this.checkAllButton.TabIndex = 30;
-            this.checkAllButton.Text = AppContainer.StringTable.Get(9294);
-            this.checkAllButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
-            this.checkAllButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.checkAllButton.UseVisualStyleBackColor = false;
-            this.checkAllButton.Click += new global::System.EventHandler(this.OnExportSelectedClick);
+            this.exportButton.AutoSize = true;
+            this.exportButton.BackColor = global::System.Drawing.Color.Transparent;
+            this.exportButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.exportButton.FlatAppearance.BorderSize = 0;
+            this.exportButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.exportButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.exportButton.ForeColor = global::System.Drawing.Color.Black;
+            this.exportButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14755))));
+            this.exportButton.Location = new global::System.Drawing.Point(276, 0);
+            this.exportButton.Margin = new global::System.Windows.Forms.Padding(4);
+            this.exportButton.Name = AppContainer.StringTable.Get(14786);
+            this.exportButton.Size = new global::System.Drawing.Size(102, 82);
+            this.exportButton.TabIndex = 30;
+            this.exportButton.Text = AppContainer.StringTable.Get(9294);
+            this.exportButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
+            this.exportButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.exportButton.UseVisualStyleBackColor = false;
+            this.exportButton.Click += new global::System.EventHandler(this.OnExportSelectedClick);
             // 
-            // selectAllButton
+            // websiteButton
             // 
-            this.selectAllButton.AutoSize = true;
-            this.selectAllButton.BackColor = global::System.Drawing.Color.Transparent;
-            this.selectAllButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.selectAllButton.FlatAppearance.BorderSize = 0;
-            this.selectAllButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.selectAllButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.selectAllButton.ForeColor = global::System.Drawing.Color.Black;
-            this.selectAllButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14805))));
-            this.selectAllButton.Location = new global::System.Drawing.Point(386, 0);
-            this.selectAllButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.selectAllButton.Name = AppContainer.StringTable.Get(14832);
-            this.selectAllButton.Size = new global::System.Drawing.Size(68, 81);
-            this.selectAllButton.TabIndex = 29;
-            this.selectAllButton.Text = AppContainer.StringTable.Get(13996);
-            this.selectAllButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
-            this.selectAllButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.selectAllButton.UseVisualStyleBackColor = false;
-            this.selectAllButton.Click += new global::System.EventHandler(this.OnWebsiteLinkClick);
+            this.websiteButton.AutoSize = true;
+            this.websiteButton.BackColor = global::System.Drawing.Color.Transparent;
+            this.websiteButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.websiteButton.FlatAppearance.BorderSize = 0;
+            this.websiteButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.websiteButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.websiteButton.ForeColor = global::System.Drawing.Color.Black;
+            this.websiteButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14805))));
+            this.websiteButton.Location = new global::System.Drawing.Point(386, 0);
+            this.websiteButton.Margin = new global::System.Windows.Forms.Padding(4);
+            this.websiteButton.Name = AppContainer.StringTable.Get(14832);
+            this.websiteButton.Size = new global::System.Drawing.Size(68, 81);
+            this.websiteButton.TabIndex = 29;
+            this.websiteButton.Text = AppContainer.StringTable.Get(13996);
+            this.websiteButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
+            this.websiteButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.websiteButton.UseVisualStyleBackColor = false;
+            this.websiteButton.Click += new global::System.EventHandler(this.OnWebsiteLinkClick);
             // 
-            // clearButton
+            // supportButton
             // 
-            this.clearButton.AutoSize = true;
-            this.clearButton.BackColor = global::System.Drawing.Color.Transparent;
-            this.clearButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.clearButton.FlatAppearance.BorderSize = 0;
-            this.clearButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.clearButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.clearButton.ForeColor = global::System.Drawing.Color.Black;
-            this.clearButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14847))));
-            this.clearButton.Location = new global::System.Drawing.Point(471, 0);
-            this.clearButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.clearButton.Name = AppContainer.StringTable.Get(14872);
-            this.clearButton.Size = new global::System.Drawing.Size(106, 82);
-            this.clearButton.TabIndex = 28;
-            this.clearButton.Text = AppContainer.StringTable.Get(14885);
-            this.clearButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
-            this.clearButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.clearButton.UseVisualStyleBackColor = false;
-            this.clearButton.Click += new global::System.EventHandler(this.OnSupportLinkClick);
+            this.supportButton.AutoSize = true;
+            this.supportButton.BackColor = global::System.Drawing.Color.Transparent;
+            this.supportButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.supportButton.FlatAppearance.BorderSize = 0;
+            this.supportButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.supportButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.supportButton.ForeColor = global::System.Drawing.Color.Black;
+            this.supportButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14847))));
+            this.supportButton.Location = new global::System.Drawing.Point(471, 0);
+            this.supportButton.Margin = new global::System.Windows.Forms.Padding(4);
+            this.supportButton.Name = AppContainer.StringTable.Get(14872);
+            this.supportButton.Size = new global::System.Drawing.Size(106, 82);
+            this.supportButton.TabIndex = 28;
+            this.supportButton.Text = AppContainer.StringTable.Get(14885);
+            this.supportButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
+            this.supportButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.supportButton.UseVisualStyleBackColor = false;
+            this.supportButton.Click += new global::System.EventHandler(this.OnSupportLinkClick);
             // 
             // licenseButton
             // 
@@ -724,26 +724,26 @@ namespace BelviVel
             this.licenseButton.Visible = false;
             this.licenseButton.Click += new global::System.EventHandler(this.OnExitClick);
             // 
-            // nextButton
+            // aboutButton
             // 
-            this.nextButton.AutoSize = true;
-            this.nextButton.BackColor = global::System.Drawing.Color.Transparent;
-            this.nextButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.nextButton.FlatAppearance.BorderSize = 0;
-            this.nextButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.nextButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nextButton.ForeColor = global::System.Drawing.Color.Black;
-            this.nextButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14948))));
-            this.nextButton.Location = new global::System.Drawing.Point(590, 0);
-            this.nextButton.Margin = new global::System.Windows.Forms.Padding(4);
-            this.nextButton.Name = AppContainer.StringTable.Get(14977);
-            this.nextButton.Size = new global::System.Drawing.Size(92, 84);
-            this.nextButton.TabIndex = 26;
-            this.nextButton.Text = AppContainer.StringTable.Get(14994);
-            this.nextButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
-            this.nextButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.nextButton.UseVisualStyleBackColor = false;
-            this.nextButton.Click += new global::System.EventHandler(this.OnAboutClick);
+            this.aboutButton.AutoSize = true;
+            this.aboutButton.BackColor = global::System.Drawing.Color.Transparent;
+            this.aboutButton.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.aboutButton.FlatAppearance.BorderSize = 0;
+            this.aboutButton.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.aboutButton.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4628), 10.2F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.aboutButton.ForeColor = global::System.Drawing.Color.Black;
+            this.aboutButton.Image = ((global::System.Drawing.Image)(resources.GetObject(AppContainer.StringTable.Get(14948))));
+            this.aboutButton.Location = new global::System.Drawing.Point(590, 0);
+            this.aboutButton.Margin = new global::System.Windows.Forms.Padding(4);
+            this.aboutButton.Name = AppContainer.StringTable.Get(14977);
+            this.aboutButton.Size = new global::System.Drawing.Size(92, 84);
+            this.aboutButton.TabIndex = 26;
+            this.aboutButton.Text = AppContainer.StringTable.Get(14994);
+            this.aboutButton.TextAlign = global::System.Drawing.ContentAlignment.BottomCenter;
+            this.aboutButton.TextImageRelation = global::System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.aboutButton.UseVisualStyleBackColor = false;
+            this.aboutButton.Click += new global::System.EventHandler(this.OnAboutClick);
             // 
             // mainSplitContainer
             // 
@@ -832,7 +832,7 @@ namespace BelviVel
             // 
             this.contentSplitContainer.Panel1.BackColor = global::System.Drawing.Color.AliceBlue;
             this.contentSplitContainer.Panel1.Controls.Add(this.leftIconBox);
-            this.contentSplitContainer.Panel1.Controls.Add(this.includeSubfoldersCheckBox);
+            this.contentSplitContainer.Panel1.Controls.Add(this.selectAllCheckBox);
             this.contentSplitContainer.Panel1.Controls.Add(this.loadingPictureBox);
             this.contentSplitContainer.Panel1.Controls.Add(this.itemsGrid);
             this.contentSplitContainer.Panel1MinSize = 115;
@@ -857,17 +857,17 @@ namespace BelviVel
             this.leftIconBox.TabIndex = 46;
             this.leftIconBox.TabStop = false;
             // 
-            // includeSubfoldersCheckBox
+            // selectAllCheckBox
             // 
-            this.includeSubfoldersCheckBox.AutoSize = true;
-            this.includeSubfoldersCheckBox.BackColor = global::System.Drawing.Color.DodgerBlue;
-            this.includeSubfoldersCheckBox.Location = new global::System.Drawing.Point(19, 5);
-            this.includeSubfoldersCheckBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.includeSubfoldersCheckBox.Name = AppContainer.StringTable.Get(15761);
-            this.includeSubfoldersCheckBox.Size = new global::System.Drawing.Size(18, 17);
-            this.includeSubfoldersCheckBox.TabIndex = 45;
-            this.includeSubfoldersCheckBox.UseVisualStyleBackColor = false;
-            this.includeSubfoldersCheckBox.CheckedChanged += new global::System.EventHandler(this.OnSelectAllCheckedChanged);
+            this.selectAllCheckBox.AutoSize = true;
+            this.selectAllCheckBox.BackColor = global::System.Drawing.Color.DodgerBlue;
+            this.selectAllCheckBox.Location = new global::System.Drawing.Point(19, 5);
+            this.selectAllCheckBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.selectAllCheckBox.Name = AppContainer.StringTable.Get(15761);
+            this.selectAllCheckBox.Size = new global::System.Drawing.Size(18, 17);
+            this.selectAllCheckBox.TabIndex = 45;
+            this.selectAllCheckBox.UseVisualStyleBackColor = false;
+            this.selectAllCheckBox.CheckedChanged += new global::System.EventHandler(this.OnSelectAllCheckedChanged);
             // 
             // loadingPictureBox
             // 
@@ -901,12 +901,12 @@ namespace BelviVel
             this.selectColumn,
             this.typeIconColumn,
             this.flagIconColumn,
-            this.subjectColumn,
+            this.indexColumn,
             this.senderColumn,
-            this.dateColumn,
-            this.sizeColumn,
-            this.pathColumn,
-            this.folderColumn});
+            this.toColumn,
+            this.subjectColumn,
+            this.sentColumn,
+            this.receivedColumn});
             defaultCellStyle.Alignment = global::System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             defaultCellStyle.BackColor = global::System.Drawing.SystemColors.Window;
             defaultCellStyle.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 8.25F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -935,9 +935,9 @@ namespace BelviVel
             this.itemsGrid.SelectionMode = global::System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.itemsGrid.Size = new global::System.Drawing.Size(1143, 205);
             this.itemsGrid.TabIndex = 43;
-            this.itemsGrid.CellContentClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellClicked);
-            this.itemsGrid.CellEnter += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridContentClicked);
-            this.itemsGrid.CellMouseClick += new global::System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellDoubleClick);
+            this.itemsGrid.CellContentClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellContentClick);
+            this.itemsGrid.CellEnter += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellEnter);
+            this.itemsGrid.CellMouseClick += new global::System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseClick);
             // 
             // browserPanel
             // 
@@ -972,561 +972,561 @@ namespace BelviVel
             | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
             this.detailsPanel.BackColor = global::System.Drawing.Color.AliceBlue;
-            this.detailsPanel.Controls.Add(this.previewPanel);
+            this.detailsPanel.Controls.Add(this.calendarPanel);
+            this.detailsPanel.Controls.Add(this.phoneTextBox);
+            this.detailsPanel.Controls.Add(this.phoneTypeComboBox);
             this.detailsPanel.Controls.Add(this.notesTextBox);
-            this.detailsPanel.Controls.Add(this.sortComboBox);
-            this.detailsPanel.Controls.Add(this.filterTextBox);
-            this.detailsPanel.Controls.Add(this.summaryTextBox);
-            this.detailsPanel.Controls.Add(this.bodyTextBox2);
-            this.detailsPanel.Controls.Add(this.bodyFormatComboBox);
-            this.detailsPanel.Controls.Add(this.footerPanel);
-            this.detailsPanel.Controls.Add(this.footerLabel);
-            this.detailsPanel.Controls.Add(this.optionsPanel);
-            this.detailsPanel.Controls.Add(this.optionsLabel);
-            this.detailsPanel.Controls.Add(this.filterPanel);
-            this.detailsPanel.Controls.Add(this.filterLabel);
-            this.detailsPanel.Controls.Add(this.summaryPanel);
-            this.detailsPanel.Controls.Add(this.summaryLabel);
-            this.detailsPanel.Controls.Add(this.titleTextBox);
-            this.detailsPanel.Controls.Add(this.authorTextBox);
-            this.detailsPanel.Controls.Add(this.keywordsTextBox);
-            this.detailsPanel.Controls.Add(this.descriptionTextBox);
-            this.detailsPanel.Controls.Add(this.commentsTextBox);
-            this.detailsPanel.Controls.Add(this.titleLabel);
-            this.detailsPanel.Controls.Add(this.authorLabel);
-            this.detailsPanel.Controls.Add(this.keywordsLabel);
-            this.detailsPanel.Controls.Add(this.descriptionLabel);
-            this.detailsPanel.Controls.Add(this.commentsLabel);
-            this.detailsPanel.Controls.Add(this.columnsPanel);
-            this.detailsPanel.Controls.Add(this.emptyStateLabel);
+            this.detailsPanel.Controls.Add(this.emailTextBox);
+            this.detailsPanel.Controls.Add(this.addressTextBox);
+            this.detailsPanel.Controls.Add(this.addressTypeComboBox);
+            this.detailsPanel.Controls.Add(this.notesLinePanel);
+            this.detailsPanel.Controls.Add(this.notesCaptionLabel);
+            this.detailsPanel.Controls.Add(this.emailLinePanel);
+            this.detailsPanel.Controls.Add(this.emailCaptionLabel);
+            this.detailsPanel.Controls.Add(this.phoneLinePanel);
+            this.detailsPanel.Controls.Add(this.phoneCaptionLabel);
+            this.detailsPanel.Controls.Add(this.addressLinePanel);
+            this.detailsPanel.Controls.Add(this.addressCaptionLabel);
+            this.detailsPanel.Controls.Add(this.anniversaryTextBox);
+            this.detailsPanel.Controls.Add(this.spouseTextBox);
+            this.detailsPanel.Controls.Add(this.birthdayTextBox);
+            this.detailsPanel.Controls.Add(this.nicknameTextBox);
+            this.detailsPanel.Controls.Add(this.displayNameTextBox);
+            this.detailsPanel.Controls.Add(this.anniversaryCaptionLabel);
+            this.detailsPanel.Controls.Add(this.spouseCaptionLabel);
+            this.detailsPanel.Controls.Add(this.birthdayCaptionLabel);
+            this.detailsPanel.Controls.Add(this.nicknameCaptionLabel);
+            this.detailsPanel.Controls.Add(this.displayNameCaptionLabel);
+            this.detailsPanel.Controls.Add(this.personalLinePanel);
+            this.detailsPanel.Controls.Add(this.personalCaptionLabel);
             this.detailsPanel.Location = new global::System.Drawing.Point(0, 0);
             this.detailsPanel.Margin = new global::System.Windows.Forms.Padding(4);
             this.detailsPanel.Name = AppContainer.StringTable.Get(15871);
             this.detailsPanel.Size = new global::System.Drawing.Size(1141, 278);
             this.detailsPanel.TabIndex = 49;
             // 
-            // previewPanel
+            // calendarPanel
             // 
-            this.previewPanel.BackColor = global::System.Drawing.Color.AliceBlue;
-            this.previewPanel.Controls.Add(this.headersTextBox);
-            this.previewPanel.Controls.Add(this.bodyTextBox);
-            this.previewPanel.Controls.Add(this.headersLabel);
-            this.previewPanel.Controls.Add(this.bodyCaptionLabel);
-            this.previewPanel.Controls.Add(this.toLabel);
-            this.previewPanel.Controls.Add(this.fromLabel);
-            this.previewPanel.Controls.Add(this.ccLabel);
-            this.previewPanel.Controls.Add(this.bccLabel);
-            this.previewPanel.Controls.Add(this.dateCaptionLabel);
-            this.previewPanel.Controls.Add(this.attachmentsPanel);
-            this.previewPanel.Controls.Add(this.recipientsPanel);
-            this.previewPanel.Controls.Add(this.toTextBox);
-            this.previewPanel.Controls.Add(this.ccTextBox);
-            this.previewPanel.Controls.Add(this.recipientsCaptionLabel);
-            this.previewPanel.Controls.Add(this.subjectCaptionLabel);
-            this.previewPanel.Controls.Add(this.senderCaptionLabel);
-            this.previewPanel.Controls.Add(this.typeCaptionLabel);
-            this.previewPanel.Controls.Add(this.attachmentCaptionLabel);
-            this.previewPanel.Controls.Add(this.previewBrowser);
-            this.previewPanel.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.previewPanel.Location = new global::System.Drawing.Point(0, 0);
-            this.previewPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.previewPanel.Name = AppContainer.StringTable.Get(15890);
-            this.previewPanel.Size = new global::System.Drawing.Size(1141, 278);
-            this.previewPanel.TabIndex = 51;
+            this.calendarPanel.BackColor = global::System.Drawing.Color.AliceBlue;
+            this.calendarPanel.Controls.Add(this.endTimeTextBox);
+            this.calendarPanel.Controls.Add(this.startTimeTextBox);
+            this.calendarPanel.Controls.Add(this.calendarLocationLabel);
+            this.calendarPanel.Controls.Add(this.calendarSubjectLabel);
+            this.calendarPanel.Controls.Add(this.calendarFolderLabel);
+            this.calendarPanel.Controls.Add(this.calendarAttachmentsLabel);
+            this.calendarPanel.Controls.Add(this.recurrenceLabel);
+            this.calendarPanel.Controls.Add(this.calendarAttachmentsCaptionLabel);
+            this.calendarPanel.Controls.Add(this.recurrenceCaptionLabel);
+            this.calendarPanel.Controls.Add(this.endLinePanel);
+            this.calendarPanel.Controls.Add(this.startLinePanel);
+            this.calendarPanel.Controls.Add(this.endDateTextBox);
+            this.calendarPanel.Controls.Add(this.startDateTextBox);
+            this.calendarPanel.Controls.Add(this.endCaptionLabel);
+            this.calendarPanel.Controls.Add(this.startCaptionLabel);
+            this.calendarPanel.Controls.Add(this.calendarLocationCaptionLabel);
+            this.calendarPanel.Controls.Add(this.calendarSubjectCaptionLabel);
+            this.calendarPanel.Controls.Add(this.calendarFolderCaptionLabel);
+            this.calendarPanel.Controls.Add(this.calendarBrowser);
+            this.calendarPanel.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.calendarPanel.Location = new global::System.Drawing.Point(0, 0);
+            this.calendarPanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.calendarPanel.Name = AppContainer.StringTable.Get(15890);
+            this.calendarPanel.Size = new global::System.Drawing.Size(1141, 278);
+            this.calendarPanel.TabIndex = 51;
             // 
-            // headersTextBox
+            // endTimeTextBox
             // 
-            this.headersTextBox.Enabled = false;
-            this.headersTextBox.Location = new global::System.Drawing.Point(632, 153);
-            this.headersTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.headersTextBox.Name = AppContainer.StringTable.Get(15913);
-            this.headersTextBox.Size = new global::System.Drawing.Size(348, 24);
-            this.headersTextBox.TabIndex = 34;
-            this.headersTextBox.Text = "";
+            this.endTimeTextBox.Enabled = false;
+            this.endTimeTextBox.Location = new global::System.Drawing.Point(632, 153);
+            this.endTimeTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.endTimeTextBox.Name = AppContainer.StringTable.Get(15913);
+            this.endTimeTextBox.Size = new global::System.Drawing.Size(348, 24);
+            this.endTimeTextBox.TabIndex = 34;
+            this.endTimeTextBox.Text = "";
             // 
-            // bodyTextBox
+            // startTimeTextBox
             // 
-            this.bodyTextBox.Enabled = false;
-            this.bodyTextBox.Location = new global::System.Drawing.Point(632, 106);
-            this.bodyTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.bodyTextBox.Name = AppContainer.StringTable.Get(15932);
-            this.bodyTextBox.Size = new global::System.Drawing.Size(348, 24);
-            this.bodyTextBox.TabIndex = 33;
-            this.bodyTextBox.Text = "";
+            this.startTimeTextBox.Enabled = false;
+            this.startTimeTextBox.Location = new global::System.Drawing.Point(632, 106);
+            this.startTimeTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.startTimeTextBox.Name = AppContainer.StringTable.Get(15932);
+            this.startTimeTextBox.Size = new global::System.Drawing.Size(348, 24);
+            this.startTimeTextBox.TabIndex = 33;
+            this.startTimeTextBox.Text = "";
             // 
-            // headersLabel
+            // calendarLocationLabel
             // 
-            this.headersLabel.AutoSize = true;
-            this.headersLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.headersLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.headersLabel.Location = new global::System.Drawing.Point(173, 68);
-            this.headersLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.headersLabel.Name = AppContainer.StringTable.Get(15953);
-            this.headersLabel.Size = new global::System.Drawing.Size(0, 18);
-            this.headersLabel.TabIndex = 32;
+            this.calendarLocationLabel.AutoSize = true;
+            this.calendarLocationLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarLocationLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarLocationLabel.Location = new global::System.Drawing.Point(173, 68);
+            this.calendarLocationLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarLocationLabel.Name = AppContainer.StringTable.Get(15953);
+            this.calendarLocationLabel.Size = new global::System.Drawing.Size(0, 18);
+            this.calendarLocationLabel.TabIndex = 32;
             // 
-            // bodyCaptionLabel
+            // calendarSubjectLabel
             // 
-            this.bodyCaptionLabel.AutoSize = true;
-            this.bodyCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.bodyCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.bodyCaptionLabel.Location = new global::System.Drawing.Point(173, 39);
-            this.bodyCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.bodyCaptionLabel.Name = AppContainer.StringTable.Get(15966);
-            this.bodyCaptionLabel.Size = new global::System.Drawing.Size(0, 18);
-            this.bodyCaptionLabel.TabIndex = 31;
+            this.calendarSubjectLabel.AutoSize = true;
+            this.calendarSubjectLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarSubjectLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarSubjectLabel.Location = new global::System.Drawing.Point(173, 39);
+            this.calendarSubjectLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarSubjectLabel.Name = AppContainer.StringTable.Get(15966);
+            this.calendarSubjectLabel.Size = new global::System.Drawing.Size(0, 18);
+            this.calendarSubjectLabel.TabIndex = 31;
             // 
-            // toLabel
+            // calendarFolderLabel
             // 
-            this.toLabel.AutoSize = true;
-            this.toLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.toLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toLabel.Location = new global::System.Drawing.Point(173, 9);
-            this.toLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.toLabel.Name = AppContainer.StringTable.Get(15985);
-            this.toLabel.Size = new global::System.Drawing.Size(0, 18);
-            this.toLabel.TabIndex = 30;
+            this.calendarFolderLabel.AutoSize = true;
+            this.calendarFolderLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarFolderLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarFolderLabel.Location = new global::System.Drawing.Point(173, 9);
+            this.calendarFolderLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarFolderLabel.Name = AppContainer.StringTable.Get(15985);
+            this.calendarFolderLabel.Size = new global::System.Drawing.Size(0, 18);
+            this.calendarFolderLabel.TabIndex = 30;
             // 
-            // fromLabel
+            // calendarAttachmentsLabel
             // 
-            this.fromLabel.AutoSize = true;
-            this.fromLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.fromLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.fromLabel.Location = new global::System.Drawing.Point(173, 229);
-            this.fromLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.fromLabel.Name = AppContainer.StringTable.Get(16000);
-            this.fromLabel.Size = new global::System.Drawing.Size(0, 18);
-            this.fromLabel.TabIndex = 29;
+            this.calendarAttachmentsLabel.AutoSize = true;
+            this.calendarAttachmentsLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarAttachmentsLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarAttachmentsLabel.Location = new global::System.Drawing.Point(173, 229);
+            this.calendarAttachmentsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarAttachmentsLabel.Name = AppContainer.StringTable.Get(16000);
+            this.calendarAttachmentsLabel.Size = new global::System.Drawing.Size(0, 18);
+            this.calendarAttachmentsLabel.TabIndex = 29;
             // 
-            // ccLabel
+            // recurrenceLabel
             // 
-            this.ccLabel.AutoSize = true;
-            this.ccLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.ccLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ccLabel.Location = new global::System.Drawing.Point(173, 193);
-            this.ccLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.ccLabel.Name = AppContainer.StringTable.Get(16023);
-            this.ccLabel.Size = new global::System.Drawing.Size(0, 18);
-            this.ccLabel.TabIndex = 28;
+            this.recurrenceLabel.AutoSize = true;
+            this.recurrenceLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.recurrenceLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.recurrenceLabel.Location = new global::System.Drawing.Point(173, 193);
+            this.recurrenceLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.recurrenceLabel.Name = AppContainer.StringTable.Get(16023);
+            this.recurrenceLabel.Size = new global::System.Drawing.Size(0, 18);
+            this.recurrenceLabel.TabIndex = 28;
             // 
-            // bccLabel
+            // calendarAttachmentsCaptionLabel
             // 
-            this.bccLabel.AutoSize = true;
-            this.bccLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.bccLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.bccLabel.Location = new global::System.Drawing.Point(20, 229);
-            this.bccLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.bccLabel.Name = AppContainer.StringTable.Get(16038);
-            this.bccLabel.Size = new global::System.Drawing.Size(108, 18);
-            this.bccLabel.TabIndex = 27;
-            this.bccLabel.Text = AppContainer.StringTable.Get(16053);
+            this.calendarAttachmentsCaptionLabel.AutoSize = true;
+            this.calendarAttachmentsCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarAttachmentsCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarAttachmentsCaptionLabel.Location = new global::System.Drawing.Point(20, 229);
+            this.calendarAttachmentsCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarAttachmentsCaptionLabel.Name = AppContainer.StringTable.Get(16038);
+            this.calendarAttachmentsCaptionLabel.Size = new global::System.Drawing.Size(108, 18);
+            this.calendarAttachmentsCaptionLabel.TabIndex = 27;
+            this.calendarAttachmentsCaptionLabel.Text = AppContainer.StringTable.Get(16053);
             // 
-            // dateCaptionLabel
+            // recurrenceCaptionLabel
             // 
-            this.dateCaptionLabel.AutoSize = true;
-            this.dateCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.dateCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dateCaptionLabel.Location = new global::System.Drawing.Point(20, 193);
-            this.dateCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.dateCaptionLabel.Name = AppContainer.StringTable.Get(16084);
-            this.dateCaptionLabel.Size = new global::System.Drawing.Size(93, 18);
-            this.dateCaptionLabel.TabIndex = 26;
-            this.dateCaptionLabel.Text = AppContainer.StringTable.Get(16099);
+            this.recurrenceCaptionLabel.AutoSize = true;
+            this.recurrenceCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.recurrenceCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.recurrenceCaptionLabel.Location = new global::System.Drawing.Point(20, 193);
+            this.recurrenceCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.recurrenceCaptionLabel.Name = AppContainer.StringTable.Get(16084);
+            this.recurrenceCaptionLabel.Size = new global::System.Drawing.Size(93, 18);
+            this.recurrenceCaptionLabel.TabIndex = 26;
+            this.recurrenceCaptionLabel.Text = AppContainer.StringTable.Get(16099);
             // 
-            // attachmentsPanel
+            // endLinePanel
             // 
-            this.attachmentsPanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.endLinePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
-            this.attachmentsPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.attachmentsPanel.Location = new global::System.Drawing.Point(20, 140);
-            this.attachmentsPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.attachmentsPanel.Name = AppContainer.StringTable.Get(16124);
-            this.attachmentsPanel.Size = new global::System.Drawing.Size(1115, 2);
-            this.attachmentsPanel.TabIndex = 25;
+            this.endLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.endLinePanel.Location = new global::System.Drawing.Point(20, 140);
+            this.endLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.endLinePanel.Name = AppContainer.StringTable.Get(16124);
+            this.endLinePanel.Size = new global::System.Drawing.Size(1115, 2);
+            this.endLinePanel.TabIndex = 25;
             // 
-            // recipientsPanel
+            // startLinePanel
             // 
-            this.recipientsPanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.startLinePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
-            this.recipientsPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.recipientsPanel.Location = new global::System.Drawing.Point(20, 95);
-            this.recipientsPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.recipientsPanel.Name = AppContainer.StringTable.Get(16139);
-            this.recipientsPanel.Size = new global::System.Drawing.Size(1115, 2);
-            this.recipientsPanel.TabIndex = 14;
+            this.startLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.startLinePanel.Location = new global::System.Drawing.Point(20, 95);
+            this.startLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.startLinePanel.Name = AppContainer.StringTable.Get(16139);
+            this.startLinePanel.Size = new global::System.Drawing.Size(1115, 2);
+            this.startLinePanel.TabIndex = 14;
             // 
-            // toTextBox
+            // endDateTextBox
             // 
-            this.toTextBox.Enabled = false;
-            this.toTextBox.Location = new global::System.Drawing.Point(177, 153);
-            this.toTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.toTextBox.Name = AppContainer.StringTable.Get(16154);
-            this.toTextBox.Size = new global::System.Drawing.Size(348, 24);
-            this.toTextBox.TabIndex = 12;
-            this.toTextBox.Text = "";
+            this.endDateTextBox.Enabled = false;
+            this.endDateTextBox.Location = new global::System.Drawing.Point(177, 153);
+            this.endDateTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.endDateTextBox.Name = AppContainer.StringTable.Get(16154);
+            this.endDateTextBox.Size = new global::System.Drawing.Size(348, 24);
+            this.endDateTextBox.TabIndex = 12;
+            this.endDateTextBox.Text = "";
             // 
-            // ccTextBox
+            // startDateTextBox
             // 
-            this.ccTextBox.Enabled = false;
-            this.ccTextBox.Location = new global::System.Drawing.Point(177, 107);
-            this.ccTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.ccTextBox.Name = AppContainer.StringTable.Get(16173);
-            this.ccTextBox.Size = new global::System.Drawing.Size(348, 24);
-            this.ccTextBox.TabIndex = 11;
-            this.ccTextBox.Text = "";
+            this.startDateTextBox.Enabled = false;
+            this.startDateTextBox.Location = new global::System.Drawing.Point(177, 107);
+            this.startDateTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.startDateTextBox.Name = AppContainer.StringTable.Get(16173);
+            this.startDateTextBox.Size = new global::System.Drawing.Size(348, 24);
+            this.startDateTextBox.TabIndex = 11;
+            this.startDateTextBox.Text = "";
             // 
-            // recipientsCaptionLabel
+            // endCaptionLabel
             // 
-            this.recipientsCaptionLabel.AutoSize = true;
-            this.recipientsCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.recipientsCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.recipientsCaptionLabel.Location = new global::System.Drawing.Point(20, 154);
-            this.recipientsCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.recipientsCaptionLabel.Name = AppContainer.StringTable.Get(16194);
-            this.recipientsCaptionLabel.Size = new global::System.Drawing.Size(79, 18);
-            this.recipientsCaptionLabel.TabIndex = 6;
-            this.recipientsCaptionLabel.Text = AppContainer.StringTable.Get(16209);
+            this.endCaptionLabel.AutoSize = true;
+            this.endCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.endCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.endCaptionLabel.Location = new global::System.Drawing.Point(20, 154);
+            this.endCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.endCaptionLabel.Name = AppContainer.StringTable.Get(16194);
+            this.endCaptionLabel.Size = new global::System.Drawing.Size(79, 18);
+            this.endCaptionLabel.TabIndex = 6;
+            this.endCaptionLabel.Text = AppContainer.StringTable.Get(16209);
             // 
-            // subjectCaptionLabel
+            // startCaptionLabel
             // 
-            this.subjectCaptionLabel.AutoSize = true;
-            this.subjectCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.subjectCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.subjectCaptionLabel.Location = new global::System.Drawing.Point(20, 108);
-            this.subjectCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.subjectCaptionLabel.Name = AppContainer.StringTable.Get(16230);
-            this.subjectCaptionLabel.Size = new global::System.Drawing.Size(84, 18);
-            this.subjectCaptionLabel.TabIndex = 5;
-            this.subjectCaptionLabel.Text = AppContainer.StringTable.Get(16245);
+            this.startCaptionLabel.AutoSize = true;
+            this.startCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.startCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.startCaptionLabel.Location = new global::System.Drawing.Point(20, 108);
+            this.startCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.startCaptionLabel.Name = AppContainer.StringTable.Get(16230);
+            this.startCaptionLabel.Size = new global::System.Drawing.Size(84, 18);
+            this.startCaptionLabel.TabIndex = 5;
+            this.startCaptionLabel.Text = AppContainer.StringTable.Get(16245);
             // 
-            // senderCaptionLabel
+            // calendarLocationCaptionLabel
             // 
-            this.senderCaptionLabel.AutoSize = true;
-            this.senderCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.senderCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.senderCaptionLabel.Location = new global::System.Drawing.Point(20, 65);
-            this.senderCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.senderCaptionLabel.Name = AppContainer.StringTable.Get(16270);
-            this.senderCaptionLabel.Size = new global::System.Drawing.Size(73, 18);
-            this.senderCaptionLabel.TabIndex = 4;
-            this.senderCaptionLabel.Text = AppContainer.StringTable.Get(16285);
+            this.calendarLocationCaptionLabel.AutoSize = true;
+            this.calendarLocationCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarLocationCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarLocationCaptionLabel.Location = new global::System.Drawing.Point(20, 65);
+            this.calendarLocationCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarLocationCaptionLabel.Name = AppContainer.StringTable.Get(16270);
+            this.calendarLocationCaptionLabel.Size = new global::System.Drawing.Size(73, 18);
+            this.calendarLocationCaptionLabel.TabIndex = 4;
+            this.calendarLocationCaptionLabel.Text = AppContainer.StringTable.Get(16285);
             // 
-            // typeCaptionLabel
+            // calendarSubjectCaptionLabel
             // 
-            this.typeCaptionLabel.AutoSize = true;
-            this.typeCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.typeCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.typeCaptionLabel.Location = new global::System.Drawing.Point(20, 37);
-            this.typeCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.typeCaptionLabel.Name = AppContainer.StringTable.Get(16306);
-            this.typeCaptionLabel.Size = new global::System.Drawing.Size(65, 18);
-            this.typeCaptionLabel.TabIndex = 3;
-            this.typeCaptionLabel.Text = AppContainer.StringTable.Get(2923);
+            this.calendarSubjectCaptionLabel.AutoSize = true;
+            this.calendarSubjectCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarSubjectCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarSubjectCaptionLabel.Location = new global::System.Drawing.Point(20, 37);
+            this.calendarSubjectCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarSubjectCaptionLabel.Name = AppContainer.StringTable.Get(16306);
+            this.calendarSubjectCaptionLabel.Size = new global::System.Drawing.Size(65, 18);
+            this.calendarSubjectCaptionLabel.TabIndex = 3;
+            this.calendarSubjectCaptionLabel.Text = AppContainer.StringTable.Get(2923);
             // 
-            // attachmentCaptionLabel
+            // calendarFolderCaptionLabel
             // 
-            this.attachmentCaptionLabel.AutoSize = true;
-            this.attachmentCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
-            this.attachmentCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.attachmentCaptionLabel.Location = new global::System.Drawing.Point(20, 9);
-            this.attachmentCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.attachmentCaptionLabel.Name = AppContainer.StringTable.Get(16321);
-            this.attachmentCaptionLabel.Size = new global::System.Drawing.Size(46, 18);
-            this.attachmentCaptionLabel.TabIndex = 2;
-            this.attachmentCaptionLabel.Text = AppContainer.StringTable.Get(16336);
+            this.calendarFolderCaptionLabel.AutoSize = true;
+            this.calendarFolderCaptionLabel.BackColor = global::System.Drawing.Color.Transparent;
+            this.calendarFolderCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.calendarFolderCaptionLabel.Location = new global::System.Drawing.Point(20, 9);
+            this.calendarFolderCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.calendarFolderCaptionLabel.Name = AppContainer.StringTable.Get(16321);
+            this.calendarFolderCaptionLabel.Size = new global::System.Drawing.Size(46, 18);
+            this.calendarFolderCaptionLabel.TabIndex = 2;
+            this.calendarFolderCaptionLabel.Text = AppContainer.StringTable.Get(16336);
             // 
-            // previewBrowser
+            // calendarBrowser
             // 
-            this.previewBrowser.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.previewBrowser.Location = new global::System.Drawing.Point(0, 0);
-            this.previewBrowser.Margin = new global::System.Windows.Forms.Padding(4);
-            this.previewBrowser.MinimumSize = new global::System.Drawing.Size(27, 25);
-            this.previewBrowser.Name = AppContainer.StringTable.Get(16349);
-            this.previewBrowser.Size = new global::System.Drawing.Size(1141, 278);
-            this.previewBrowser.TabIndex = 35;
+            this.calendarBrowser.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.calendarBrowser.Location = new global::System.Drawing.Point(0, 0);
+            this.calendarBrowser.Margin = new global::System.Windows.Forms.Padding(4);
+            this.calendarBrowser.MinimumSize = new global::System.Drawing.Size(27, 25);
+            this.calendarBrowser.Name = AppContainer.StringTable.Get(16349);
+            this.calendarBrowser.Size = new global::System.Drawing.Size(1141, 278);
+            this.calendarBrowser.TabIndex = 35;
+            // 
+            // phoneTextBox
+            // 
+            this.phoneTextBox.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            | global::System.Windows.Forms.AnchorStyles.Right);
+            this.phoneTextBox.Enabled = false;
+            this.phoneTextBox.Location = new global::System.Drawing.Point(787, 31);
+            this.phoneTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.phoneTextBox.Name = AppContainer.StringTable.Get(16372);
+            this.phoneTextBox.Size = new global::System.Drawing.Size(347, 25);
+            this.phoneTextBox.TabIndex = 26;
+            this.phoneTextBox.Text = "";
+            // 
+            // phoneTypeComboBox
+            // 
+            this.phoneTypeComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.phoneTypeComboBox.FormattingEnabled = true;
+            this.phoneTypeComboBox.Location = new global::System.Drawing.Point(603, 30);
+            this.phoneTypeComboBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.phoneTypeComboBox.Name = AppContainer.StringTable.Get(16395);
+            this.phoneTypeComboBox.Size = new global::System.Drawing.Size(168, 24);
+            this.phoneTypeComboBox.TabIndex = 25;
+            this.phoneTypeComboBox.SelectedIndexChanged += new global::System.EventHandler(this.OnPhoneTypeChanged);
             // 
             // notesTextBox
             // 
-            this.notesTextBox.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
-            | global::System.Windows.Forms.AnchorStyles.Right);
-            this.notesTextBox.Enabled = false;
-            this.notesTextBox.Location = new global::System.Drawing.Point(787, 31);
-            this.notesTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.notesTextBox.Name = AppContainer.StringTable.Get(16372);
-            this.notesTextBox.Size = new global::System.Drawing.Size(347, 25);
-            this.notesTextBox.TabIndex = 26;
-            this.notesTextBox.Text = "";
-            // 
-            // sortComboBox
-            // 
-            this.sortComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.sortComboBox.FormattingEnabled = true;
-            this.sortComboBox.Location = new global::System.Drawing.Point(603, 30);
-            this.sortComboBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.sortComboBox.Name = AppContainer.StringTable.Get(16395);
-            this.sortComboBox.Size = new global::System.Drawing.Size(168, 24);
-            this.sortComboBox.TabIndex = 25;
-            this.sortComboBox.SelectedIndexChanged += new global::System.EventHandler(this.OnViewTypeChanged);
-            // 
-            // filterTextBox
-            // 
-            this.filterTextBox.Anchor = (((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom) 
+            this.notesTextBox.Anchor = (((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom) 
             | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
-            this.filterTextBox.Enabled = false;
-            this.filterTextBox.Location = new global::System.Drawing.Point(603, 192);
-            this.filterTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.filterTextBox.Name = AppContainer.StringTable.Get(16416);
-            this.filterTextBox.Size = new global::System.Drawing.Size(533, 63);
-            this.filterTextBox.TabIndex = 24;
-            this.filterTextBox.Text = "";
+            this.notesTextBox.Enabled = false;
+            this.notesTextBox.Location = new global::System.Drawing.Point(603, 192);
+            this.notesTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.notesTextBox.Name = AppContainer.StringTable.Get(16416);
+            this.notesTextBox.Size = new global::System.Drawing.Size(533, 63);
+            this.notesTextBox.TabIndex = 24;
+            this.notesTextBox.Text = "";
             // 
-            // summaryTextBox
+            // emailTextBox
             // 
-            this.summaryTextBox.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom) 
+            this.emailTextBox.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom) 
             | global::System.Windows.Forms.AnchorStyles.Left);
-            this.summaryTextBox.Enabled = false;
-            this.summaryTextBox.Location = new global::System.Drawing.Point(200, 272);
-            this.summaryTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.summaryTextBox.Name = AppContainer.StringTable.Get(16433);
-            this.summaryTextBox.Size = new global::System.Drawing.Size(393, 0);
-            this.summaryTextBox.TabIndex = 23;
-            this.summaryTextBox.Text = "";
+            this.emailTextBox.Enabled = false;
+            this.emailTextBox.Location = new global::System.Drawing.Point(200, 272);
+            this.emailTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.emailTextBox.Name = AppContainer.StringTable.Get(16433);
+            this.emailTextBox.Size = new global::System.Drawing.Size(393, 0);
+            this.emailTextBox.TabIndex = 23;
+            this.emailTextBox.Text = "";
             // 
-            // bodyTextBox2
+            // addressTextBox
             // 
-            this.bodyTextBox2.Enabled = false;
-            this.bodyTextBox2.Location = new global::System.Drawing.Point(200, 191);
-            this.bodyTextBox2.Margin = new global::System.Windows.Forms.Padding(4);
-            this.bodyTextBox2.Name = AppContainer.StringTable.Get(16450);
-            this.bodyTextBox2.Size = new global::System.Drawing.Size(393, 64);
-            this.bodyTextBox2.TabIndex = 22;
-            this.bodyTextBox2.Text = "";
+            this.addressTextBox.Enabled = false;
+            this.addressTextBox.Location = new global::System.Drawing.Point(200, 191);
+            this.addressTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.addressTextBox.Name = AppContainer.StringTable.Get(16450);
+            this.addressTextBox.Size = new global::System.Drawing.Size(393, 64);
+            this.addressTextBox.TabIndex = 22;
+            this.addressTextBox.Text = "";
             // 
-            // bodyFormatComboBox
+            // addressTypeComboBox
             // 
-            this.bodyFormatComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.bodyFormatComboBox.FormattingEnabled = true;
-            this.bodyFormatComboBox.Location = new global::System.Drawing.Point(15, 192);
-            this.bodyFormatComboBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.bodyFormatComboBox.Name = AppContainer.StringTable.Get(16467);
-            this.bodyFormatComboBox.Size = new global::System.Drawing.Size(168, 24);
-            this.bodyFormatComboBox.TabIndex = 21;
-            this.bodyFormatComboBox.SelectedIndexChanged += new global::System.EventHandler(this.OnBodyFormatChanged);
+            this.addressTypeComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.addressTypeComboBox.FormattingEnabled = true;
+            this.addressTypeComboBox.Location = new global::System.Drawing.Point(15, 192);
+            this.addressTypeComboBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.addressTypeComboBox.Name = AppContainer.StringTable.Get(16467);
+            this.addressTypeComboBox.Size = new global::System.Drawing.Size(168, 24);
+            this.addressTypeComboBox.TabIndex = 21;
+            this.addressTypeComboBox.SelectedIndexChanged += new global::System.EventHandler(this.OnAddressTypeChanged);
             // 
-            // footerPanel
+            // notesLinePanel
             // 
-            this.footerPanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.notesLinePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
-            this.footerPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.footerPanel.Location = new global::System.Drawing.Point(653, 181);
-            this.footerPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.footerPanel.Name = AppContainer.StringTable.Get(16484);
-            this.footerPanel.Size = new global::System.Drawing.Size(481, 2);
-            this.footerPanel.TabIndex = 20;
+            this.notesLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.notesLinePanel.Location = new global::System.Drawing.Point(653, 181);
+            this.notesLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.notesLinePanel.Name = AppContainer.StringTable.Get(16484);
+            this.notesLinePanel.Size = new global::System.Drawing.Size(481, 2);
+            this.notesLinePanel.TabIndex = 20;
             // 
-            // footerLabel
+            // notesCaptionLabel
             // 
-            this.footerLabel.AutoSize = true;
-            this.footerLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.footerLabel.ForeColor = global::System.Drawing.Color.Chocolate;
-            this.footerLabel.Location = new global::System.Drawing.Point(599, 170);
-            this.footerLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.footerLabel.Name = AppContainer.StringTable.Get(16497);
-            this.footerLabel.Size = new global::System.Drawing.Size(48, 18);
-            this.footerLabel.TabIndex = 19;
-            this.footerLabel.Text = AppContainer.StringTable.Get(16512);
+            this.notesCaptionLabel.AutoSize = true;
+            this.notesCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.notesCaptionLabel.ForeColor = global::System.Drawing.Color.Chocolate;
+            this.notesCaptionLabel.Location = new global::System.Drawing.Point(599, 170);
+            this.notesCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.notesCaptionLabel.Name = AppContainer.StringTable.Get(16497);
+            this.notesCaptionLabel.Size = new global::System.Drawing.Size(48, 18);
+            this.notesCaptionLabel.TabIndex = 19;
+            this.notesCaptionLabel.Text = AppContainer.StringTable.Get(16512);
             // 
-            // optionsPanel
+            // emailLinePanel
             // 
-            this.optionsPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.optionsPanel.Location = new global::System.Drawing.Point(96, 263);
-            this.optionsPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.optionsPanel.Name = AppContainer.StringTable.Get(16525);
-            this.optionsPanel.Size = new global::System.Drawing.Size(500, 2);
-            this.optionsPanel.TabIndex = 18;
+            this.emailLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.emailLinePanel.Location = new global::System.Drawing.Point(96, 263);
+            this.emailLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.emailLinePanel.Name = AppContainer.StringTable.Get(16525);
+            this.emailLinePanel.Size = new global::System.Drawing.Size(500, 2);
+            this.emailLinePanel.TabIndex = 18;
             // 
-            // optionsLabel
+            // emailCaptionLabel
             // 
-            this.optionsLabel.AutoSize = true;
-            this.optionsLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.optionsLabel.ForeColor = global::System.Drawing.Color.Chocolate;
-            this.optionsLabel.Location = new global::System.Drawing.Point(13, 252);
-            this.optionsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.optionsLabel.Name = AppContainer.StringTable.Get(4639);
-            this.optionsLabel.Size = new global::System.Drawing.Size(61, 18);
-            this.optionsLabel.TabIndex = 17;
-            this.optionsLabel.Text = AppContainer.StringTable.Get(16538);
+            this.emailCaptionLabel.AutoSize = true;
+            this.emailCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.emailCaptionLabel.ForeColor = global::System.Drawing.Color.Chocolate;
+            this.emailCaptionLabel.Location = new global::System.Drawing.Point(13, 252);
+            this.emailCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.emailCaptionLabel.Name = AppContainer.StringTable.Get(4639);
+            this.emailCaptionLabel.Size = new global::System.Drawing.Size(61, 18);
+            this.emailCaptionLabel.TabIndex = 17;
+            this.emailCaptionLabel.Text = AppContainer.StringTable.Get(16538);
             // 
-            // filterPanel
+            // phoneLinePanel
             // 
-            this.filterPanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
+            this.phoneLinePanel.Anchor = ((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right);
-            this.filterPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.filterPanel.Location = new global::System.Drawing.Point(740, 17);
-            this.filterPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.filterPanel.Name = AppContainer.StringTable.Get(16555);
-            this.filterPanel.Size = new global::System.Drawing.Size(395, 2);
-            this.filterPanel.TabIndex = 16;
+            this.phoneLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.phoneLinePanel.Location = new global::System.Drawing.Point(740, 17);
+            this.phoneLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.phoneLinePanel.Name = AppContainer.StringTable.Get(16555);
+            this.phoneLinePanel.Size = new global::System.Drawing.Size(395, 2);
+            this.phoneLinePanel.TabIndex = 16;
             // 
-            // filterLabel
+            // phoneCaptionLabel
             // 
-            this.filterLabel.AutoSize = true;
-            this.filterLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.filterLabel.ForeColor = global::System.Drawing.Color.Chocolate;
-            this.filterLabel.Location = new global::System.Drawing.Point(599, 6);
-            this.filterLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.filterLabel.Name = AppContainer.StringTable.Get(4654);
-            this.filterLabel.Size = new global::System.Drawing.Size(117, 18);
-            this.filterLabel.TabIndex = 15;
-            this.filterLabel.Text = AppContainer.StringTable.Get(16568);
+            this.phoneCaptionLabel.AutoSize = true;
+            this.phoneCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.phoneCaptionLabel.ForeColor = global::System.Drawing.Color.Chocolate;
+            this.phoneCaptionLabel.Location = new global::System.Drawing.Point(599, 6);
+            this.phoneCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.phoneCaptionLabel.Name = AppContainer.StringTable.Get(4654);
+            this.phoneCaptionLabel.Size = new global::System.Drawing.Size(117, 18);
+            this.phoneCaptionLabel.TabIndex = 15;
+            this.phoneCaptionLabel.Text = AppContainer.StringTable.Get(16568);
             // 
-            // summaryPanel
+            // addressLinePanel
             // 
-            this.summaryPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.summaryPanel.Location = new global::System.Drawing.Point(93, 181);
-            this.summaryPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.summaryPanel.Name = AppContainer.StringTable.Get(16603);
-            this.summaryPanel.Size = new global::System.Drawing.Size(503, 2);
-            this.summaryPanel.TabIndex = 14;
+            this.addressLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.addressLinePanel.Location = new global::System.Drawing.Point(93, 181);
+            this.addressLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.addressLinePanel.Name = AppContainer.StringTable.Get(16603);
+            this.addressLinePanel.Size = new global::System.Drawing.Size(503, 2);
+            this.addressLinePanel.TabIndex = 14;
             // 
-            // summaryLabel
+            // addressCaptionLabel
             // 
-            this.summaryLabel.AutoSize = true;
-            this.summaryLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.summaryLabel.ForeColor = global::System.Drawing.Color.Chocolate;
-            this.summaryLabel.Location = new global::System.Drawing.Point(11, 170);
-            this.summaryLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.summaryLabel.Name = AppContainer.StringTable.Get(16616);
-            this.summaryLabel.Size = new global::System.Drawing.Size(70, 18);
-            this.summaryLabel.TabIndex = 13;
-            this.summaryLabel.Text = AppContainer.StringTable.Get(16631);
+            this.addressCaptionLabel.AutoSize = true;
+            this.addressCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.addressCaptionLabel.ForeColor = global::System.Drawing.Color.Chocolate;
+            this.addressCaptionLabel.Location = new global::System.Drawing.Point(11, 170);
+            this.addressCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.addressCaptionLabel.Name = AppContainer.StringTable.Get(16616);
+            this.addressCaptionLabel.Size = new global::System.Drawing.Size(70, 18);
+            this.addressCaptionLabel.TabIndex = 13;
+            this.addressCaptionLabel.Text = AppContainer.StringTable.Get(16631);
             // 
-            // titleTextBox
+            // anniversaryTextBox
             // 
-            this.titleTextBox.Enabled = false;
-            this.titleTextBox.Location = new global::System.Drawing.Point(200, 148);
-            this.titleTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.titleTextBox.Name = AppContainer.StringTable.Get(16650);
-            this.titleTextBox.Size = new global::System.Drawing.Size(393, 24);
-            this.titleTextBox.TabIndex = 12;
-            this.titleTextBox.Text = "";
+            this.anniversaryTextBox.Enabled = false;
+            this.anniversaryTextBox.Location = new global::System.Drawing.Point(200, 148);
+            this.anniversaryTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.anniversaryTextBox.Name = AppContainer.StringTable.Get(16650);
+            this.anniversaryTextBox.Size = new global::System.Drawing.Size(393, 24);
+            this.anniversaryTextBox.TabIndex = 12;
+            this.anniversaryTextBox.Text = "";
             // 
-            // authorTextBox
+            // spouseTextBox
             // 
-            this.authorTextBox.Enabled = false;
-            this.authorTextBox.Location = new global::System.Drawing.Point(200, 117);
-            this.authorTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.authorTextBox.Name = AppContainer.StringTable.Get(16669);
-            this.authorTextBox.Size = new global::System.Drawing.Size(393, 24);
-            this.authorTextBox.TabIndex = 11;
-            this.authorTextBox.Text = "";
+            this.spouseTextBox.Enabled = false;
+            this.spouseTextBox.Location = new global::System.Drawing.Point(200, 117);
+            this.spouseTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.spouseTextBox.Name = AppContainer.StringTable.Get(16669);
+            this.spouseTextBox.Size = new global::System.Drawing.Size(393, 24);
+            this.spouseTextBox.TabIndex = 11;
+            this.spouseTextBox.Text = "";
             // 
-            // keywordsTextBox
+            // birthdayTextBox
             // 
-            this.keywordsTextBox.Enabled = false;
-            this.keywordsTextBox.Location = new global::System.Drawing.Point(200, 87);
-            this.keywordsTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.keywordsTextBox.Name = AppContainer.StringTable.Get(16688);
-            this.keywordsTextBox.Size = new global::System.Drawing.Size(393, 24);
-            this.keywordsTextBox.TabIndex = 10;
-            this.keywordsTextBox.Text = "";
+            this.birthdayTextBox.Enabled = false;
+            this.birthdayTextBox.Location = new global::System.Drawing.Point(200, 87);
+            this.birthdayTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.birthdayTextBox.Name = AppContainer.StringTable.Get(16688);
+            this.birthdayTextBox.Size = new global::System.Drawing.Size(393, 24);
+            this.birthdayTextBox.TabIndex = 10;
+            this.birthdayTextBox.Text = "";
             // 
-            // descriptionTextBox
+            // nicknameTextBox
             // 
-            this.descriptionTextBox.Enabled = false;
-            this.descriptionTextBox.Location = new global::System.Drawing.Point(200, 59);
-            this.descriptionTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.descriptionTextBox.Name = AppContainer.StringTable.Get(16703);
-            this.descriptionTextBox.Size = new global::System.Drawing.Size(393, 24);
-            this.descriptionTextBox.TabIndex = 9;
-            this.descriptionTextBox.Text = "";
+            this.nicknameTextBox.Enabled = false;
+            this.nicknameTextBox.Location = new global::System.Drawing.Point(200, 59);
+            this.nicknameTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.nicknameTextBox.Name = AppContainer.StringTable.Get(16703);
+            this.nicknameTextBox.Size = new global::System.Drawing.Size(393, 24);
+            this.nicknameTextBox.TabIndex = 9;
+            this.nicknameTextBox.Text = "";
             // 
-            // commentsTextBox
+            // displayNameTextBox
             // 
-            this.commentsTextBox.Enabled = false;
-            this.commentsTextBox.Location = new global::System.Drawing.Point(200, 31);
-            this.commentsTextBox.Margin = new global::System.Windows.Forms.Padding(4);
-            this.commentsTextBox.Name = AppContainer.StringTable.Get(16726);
-            this.commentsTextBox.Size = new global::System.Drawing.Size(393, 24);
-            this.commentsTextBox.TabIndex = 8;
-            this.commentsTextBox.Text = "";
+            this.displayNameTextBox.Enabled = false;
+            this.displayNameTextBox.Location = new global::System.Drawing.Point(200, 31);
+            this.displayNameTextBox.Margin = new global::System.Windows.Forms.Padding(4);
+            this.displayNameTextBox.Name = AppContainer.StringTable.Get(16726);
+            this.displayNameTextBox.Size = new global::System.Drawing.Size(393, 24);
+            this.displayNameTextBox.TabIndex = 8;
+            this.displayNameTextBox.Text = "";
             // 
-            // titleLabel
+            // anniversaryCaptionLabel
             // 
-            this.titleLabel.AutoSize = true;
-            this.titleLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.titleLabel.Location = new global::System.Drawing.Point(20, 149);
-            this.titleLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.titleLabel.Name = AppContainer.StringTable.Get(9762);
-            this.titleLabel.Size = new global::System.Drawing.Size(92, 18);
-            this.titleLabel.TabIndex = 6;
-            this.titleLabel.Text = AppContainer.StringTable.Get(16743);
+            this.anniversaryCaptionLabel.AutoSize = true;
+            this.anniversaryCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.anniversaryCaptionLabel.Location = new global::System.Drawing.Point(20, 149);
+            this.anniversaryCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.anniversaryCaptionLabel.Name = AppContainer.StringTable.Get(9762);
+            this.anniversaryCaptionLabel.Size = new global::System.Drawing.Size(92, 18);
+            this.anniversaryCaptionLabel.TabIndex = 6;
+            this.anniversaryCaptionLabel.Text = AppContainer.StringTable.Get(16743);
             // 
-            // authorLabel
+            // spouseCaptionLabel
             // 
-            this.authorLabel.AutoSize = true;
-            this.authorLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.authorLabel.Location = new global::System.Drawing.Point(20, 118);
-            this.authorLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.authorLabel.Name = AppContainer.StringTable.Get(16770);
-            this.authorLabel.Size = new global::System.Drawing.Size(67, 18);
-            this.authorLabel.TabIndex = 5;
-            this.authorLabel.Text = AppContainer.StringTable.Get(16785);
+            this.spouseCaptionLabel.AutoSize = true;
+            this.spouseCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.spouseCaptionLabel.Location = new global::System.Drawing.Point(20, 118);
+            this.spouseCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.spouseCaptionLabel.Name = AppContainer.StringTable.Get(16770);
+            this.spouseCaptionLabel.Size = new global::System.Drawing.Size(67, 18);
+            this.spouseCaptionLabel.TabIndex = 5;
+            this.spouseCaptionLabel.Text = AppContainer.StringTable.Get(16785);
             // 
-            // keywordsLabel
+            // birthdayCaptionLabel
             // 
-            this.keywordsLabel.AutoSize = true;
-            this.keywordsLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.keywordsLabel.Location = new global::System.Drawing.Point(20, 89);
-            this.keywordsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.keywordsLabel.Name = AppContainer.StringTable.Get(9699);
-            this.keywordsLabel.Size = new global::System.Drawing.Size(81, 18);
-            this.keywordsLabel.TabIndex = 4;
-            this.keywordsLabel.Text = AppContainer.StringTable.Get(16802);
+            this.birthdayCaptionLabel.AutoSize = true;
+            this.birthdayCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.birthdayCaptionLabel.Location = new global::System.Drawing.Point(20, 89);
+            this.birthdayCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.birthdayCaptionLabel.Name = AppContainer.StringTable.Get(9699);
+            this.birthdayCaptionLabel.Size = new global::System.Drawing.Size(81, 18);
+            this.birthdayCaptionLabel.TabIndex = 4;
+            this.birthdayCaptionLabel.Text = AppContainer.StringTable.Get(16802);
             // 
-            // descriptionLabel
+            // nicknameCaptionLabel
             // 
-            this.descriptionLabel.AutoSize = true;
-            this.descriptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.descriptionLabel.Location = new global::System.Drawing.Point(20, 60);
-            this.descriptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.descriptionLabel.Name = AppContainer.StringTable.Get(16827);
-            this.descriptionLabel.Size = new global::System.Drawing.Size(90, 18);
-            this.descriptionLabel.TabIndex = 3;
-            this.descriptionLabel.Text = AppContainer.StringTable.Get(16840);
+            this.nicknameCaptionLabel.AutoSize = true;
+            this.nicknameCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.nicknameCaptionLabel.Location = new global::System.Drawing.Point(20, 60);
+            this.nicknameCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.nicknameCaptionLabel.Name = AppContainer.StringTable.Get(16827);
+            this.nicknameCaptionLabel.Size = new global::System.Drawing.Size(90, 18);
+            this.nicknameCaptionLabel.TabIndex = 3;
+            this.nicknameCaptionLabel.Text = AppContainer.StringTable.Get(16840);
             // 
-            // commentsLabel
+            // displayNameCaptionLabel
             // 
-            this.commentsLabel.AutoSize = true;
-            this.commentsLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.commentsLabel.Location = new global::System.Drawing.Point(20, 30);
-            this.commentsLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.commentsLabel.Name = AppContainer.StringTable.Get(16863);
-            this.commentsLabel.Size = new global::System.Drawing.Size(56, 18);
-            this.commentsLabel.TabIndex = 2;
-            this.commentsLabel.Text = AppContainer.StringTable.Get(16876);
+            this.displayNameCaptionLabel.AutoSize = true;
+            this.displayNameCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.displayNameCaptionLabel.Location = new global::System.Drawing.Point(20, 30);
+            this.displayNameCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.displayNameCaptionLabel.Name = AppContainer.StringTable.Get(16863);
+            this.displayNameCaptionLabel.Size = new global::System.Drawing.Size(56, 18);
+            this.displayNameCaptionLabel.TabIndex = 2;
+            this.displayNameCaptionLabel.Text = AppContainer.StringTable.Get(16876);
             // 
-            // columnsPanel
+            // personalLinePanel
             // 
-            this.columnsPanel.BackColor = global::System.Drawing.Color.Chocolate;
-            this.columnsPanel.Location = new global::System.Drawing.Point(152, 16);
-            this.columnsPanel.Margin = new global::System.Windows.Forms.Padding(4);
-            this.columnsPanel.Name = AppContainer.StringTable.Get(4615);
-            this.columnsPanel.Size = new global::System.Drawing.Size(443, 2);
-            this.columnsPanel.TabIndex = 1;
+            this.personalLinePanel.BackColor = global::System.Drawing.Color.Chocolate;
+            this.personalLinePanel.Location = new global::System.Drawing.Point(152, 16);
+            this.personalLinePanel.Margin = new global::System.Windows.Forms.Padding(4);
+            this.personalLinePanel.Name = AppContainer.StringTable.Get(4615);
+            this.personalLinePanel.Size = new global::System.Drawing.Size(443, 2);
+            this.personalLinePanel.TabIndex = 1;
             // 
-            // emptyStateLabel
+            // personalCaptionLabel
             // 
-            this.emptyStateLabel.AutoSize = true;
-            this.emptyStateLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.emptyStateLabel.ForeColor = global::System.Drawing.Color.Chocolate;
-            this.emptyStateLabel.Location = new global::System.Drawing.Point(11, 5);
-            this.emptyStateLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.emptyStateLabel.Name = AppContainer.StringTable.Get(16889);
-            this.emptyStateLabel.Size = new global::System.Drawing.Size(124, 18);
-            this.emptyStateLabel.TabIndex = 0;
-            this.emptyStateLabel.Text = AppContainer.StringTable.Get(16902);
+            this.personalCaptionLabel.AutoSize = true;
+            this.personalCaptionLabel.Font = new global::System.Drawing.Font(AppContainer.StringTable.Get(4268), 9F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.personalCaptionLabel.ForeColor = global::System.Drawing.Color.Chocolate;
+            this.personalCaptionLabel.Location = new global::System.Drawing.Point(11, 5);
+            this.personalCaptionLabel.Margin = new global::System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.personalCaptionLabel.Name = AppContainer.StringTable.Get(16889);
+            this.personalCaptionLabel.Size = new global::System.Drawing.Size(124, 18);
+            this.personalCaptionLabel.TabIndex = 0;
+            this.personalCaptionLabel.Text = AppContainer.StringTable.Get(16902);
             // 
             // messageBrowser
             // 
@@ -1585,14 +1585,14 @@ namespace BelviVel
             this.flagIconColumn.SortMode = global::System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.flagIconColumn.Width = 38;
             // 
-            // subjectColumn
+            // indexColumn
             // 
-            this.subjectColumn.FillWeight = 50F;
-            this.subjectColumn.HeaderText = AppContainer.StringTable.Get(12652);
-            this.subjectColumn.MinimumWidth = 50;
-            this.subjectColumn.Name = AppContainer.StringTable.Get(17131);
-            this.subjectColumn.ReadOnly = true;
-            this.subjectColumn.Width = 50;
+            this.indexColumn.FillWeight = 50F;
+            this.indexColumn.HeaderText = AppContainer.StringTable.Get(12652);
+            this.indexColumn.MinimumWidth = 50;
+            this.indexColumn.Name = AppContainer.StringTable.Get(17131);
+            this.indexColumn.ReadOnly = true;
+            this.indexColumn.Width = 50;
             // 
             // senderColumn
             // 
@@ -1604,39 +1604,39 @@ namespace BelviVel
             this.senderColumn.ReadOnly = true;
             this.senderColumn.Width = 50;
             // 
-            // dateColumn
+            // toColumn
             // 
-            this.dateColumn.FillWeight = 60F;
-            this.dateColumn.HeaderText = AppContainer.StringTable.Get(17161);
-            this.dateColumn.MinimumWidth = 60;
-            this.dateColumn.Name = AppContainer.StringTable.Get(17166);
-            this.dateColumn.ReadOnly = true;
-            this.dateColumn.Width = 60;
+            this.toColumn.FillWeight = 60F;
+            this.toColumn.HeaderText = AppContainer.StringTable.Get(17161);
+            this.toColumn.MinimumWidth = 60;
+            this.toColumn.Name = AppContainer.StringTable.Get(17166);
+            this.toColumn.ReadOnly = true;
+            this.toColumn.Width = 60;
             // 
-            // sizeColumn
+            // subjectColumn
             // 
-            this.sizeColumn.HeaderText = AppContainer.StringTable.Get(2367);
-            this.sizeColumn.MinimumWidth = 100;
-            this.sizeColumn.Name = AppContainer.StringTable.Get(2367);
-            this.sizeColumn.ReadOnly = true;
+            this.subjectColumn.HeaderText = AppContainer.StringTable.Get(2367);
+            this.subjectColumn.MinimumWidth = 100;
+            this.subjectColumn.Name = AppContainer.StringTable.Get(2367);
+            this.subjectColumn.ReadOnly = true;
             // 
-            // pathColumn
+            // sentColumn
             // 
-            this.pathColumn.FillWeight = 50F;
-            this.pathColumn.HeaderText = AppContainer.StringTable.Get(17181);
-            this.pathColumn.MinimumWidth = 50;
-            this.pathColumn.Name = AppContainer.StringTable.Get(17190);
-            this.pathColumn.ReadOnly = true;
-            this.pathColumn.Width = 50;
+            this.sentColumn.FillWeight = 50F;
+            this.sentColumn.HeaderText = AppContainer.StringTable.Get(17181);
+            this.sentColumn.MinimumWidth = 50;
+            this.sentColumn.Name = AppContainer.StringTable.Get(17190);
+            this.sentColumn.ReadOnly = true;
+            this.sentColumn.Width = 50;
             // 
-            // folderColumn
+            // receivedColumn
             // 
-            this.folderColumn.FillWeight = 80F;
-            this.folderColumn.HeaderText = AppContainer.StringTable.Get(17205);
-            this.folderColumn.MinimumWidth = 50;
-            this.folderColumn.Name = AppContainer.StringTable.Get(17222);
-            this.folderColumn.ReadOnly = true;
-            this.folderColumn.Width = 80;
+            this.receivedColumn.FillWeight = 80F;
+            this.receivedColumn.HeaderText = AppContainer.StringTable.Get(17205);
+            this.receivedColumn.MinimumWidth = 50;
+            this.receivedColumn.Name = AppContainer.StringTable.Get(17222);
+            this.receivedColumn.ReadOnly = true;
+            this.receivedColumn.Width = 80;
             // 
             // FormMain
             // 
@@ -1681,8 +1681,8 @@ namespace BelviVel
             this.gridPanel.ResumeLayout(false);
             this.detailsPanel.ResumeLayout(false);
             this.detailsPanel.PerformLayout();
-            this.previewPanel.ResumeLayout(false);
-            this.previewPanel.PerformLayout();
+            this.calendarPanel.ResumeLayout(false);
+            this.calendarPanel.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

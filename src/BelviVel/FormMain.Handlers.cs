@@ -8,14 +8,14 @@ namespace BelviVel
     {
         private void OnSelectAllCheckedChanged(object sender, EventArgs e)
         {
-            this.checkAllButton.Enabled = false;
+            this.exportButton.Enabled = false;
             this.folderTree.Enabled = false;
-            // Every row's first-column checkbox takes the state of includeSubfoldersCheckBox,
+            // Every row's first-column checkbox takes the state of selectAllCheckBox,
             // whichever control raised the event, so the whole grid ends up all checked or all
             // unchecked.
             for (int rowIndex = 0; rowIndex <= this.itemsGrid.RowCount - 1; rowIndex++)
             {
-                if (!this.includeSubfoldersCheckBox.Checked)
+                if (!this.selectAllCheckBox.Checked)
                 {
                     this.itemsGrid.Rows[rowIndex].Cells[0].Value = false;
                 }
@@ -24,7 +24,7 @@ namespace BelviVel
                     this.itemsGrid.Rows[rowIndex].Cells[0].Value = true;
                 }
             }
-            this.checkAllButton.Enabled = true;
+            this.exportButton.Enabled = true;
             this.folderTree.Enabled = true;
         }
 
@@ -68,53 +68,53 @@ namespace BelviVel
             }
         }
 
-        private void OnBodyFormatChanged(object sender, EventArgs e)
+        private void OnAddressTypeChanged(object sender, EventArgs e)
         {
-            if (this.bodyFormatComboBox.SelectedIndex != -1)
+            if (this.addressTypeComboBox.SelectedIndex != -1)
             {
-                if (this.bodyFormatComboBox.Text == StringTable.Get(12552))
+                if (this.addressTypeComboBox.Text == StringTable.Get(12552))
                 {
-                    this.bodyTextBox2.Text = this.firstViewText;
+                    this.addressTextBox.Text = this.homeAddress;
                 }
-                else if (this.bodyFormatComboBox.Text == StringTable.Get(12561))
+                else if (this.addressTypeComboBox.Text == StringTable.Get(12561))
                 {
-                    this.bodyTextBox2.Text = this.recipientText;
+                    this.addressTextBox.Text = this.workAddress;
                 }
-                else if (this.bodyFormatComboBox.Text == StringTable.Get(12578))
+                else if (this.addressTypeComboBox.Text == StringTable.Get(12578))
                 {
-                    this.bodyTextBox2.Text = this.subjectText;
+                    this.addressTextBox.Text = this.otherAddress;
                 }
             }
         }
 
-        private void OnViewTypeChanged(object sender, EventArgs e)
+        private void OnPhoneTypeChanged(object sender, EventArgs e)
         {
-            if (this.sortComboBox.SelectedIndex != -1)
+            if (this.phoneTypeComboBox.SelectedIndex != -1)
             {
-                if (this.sortComboBox.Text == StringTable.Get(12589))
+                if (this.phoneTypeComboBox.Text == StringTable.Get(12589))
                 {
-                    this.notesTextBox.Text = this.pendingFilePath;
+                    this.phoneTextBox.Text = this.defaultPhone;
                 }
-                else if (this.sortComboBox.Text == StringTable.Get(12616))
+                else if (this.phoneTypeComboBox.Text == StringTable.Get(12616))
                 {
-                    this.notesTextBox.Text = this.hexTextBody;
+                    this.phoneTextBox.Text = this.mobilePhone;
                 }
-                else if (this.sortComboBox.Text == StringTable.Get(12641))
+                else if (this.phoneTypeComboBox.Text == StringTable.Get(12641))
                 {
-                    this.notesTextBox.Text = this.pendingFilePath;
+                    this.phoneTextBox.Text = this.defaultPhone;
                 }
-                else if (this.sortComboBox.Text == StringTable.Get(12552))
+                else if (this.phoneTypeComboBox.Text == StringTable.Get(12552))
                 {
-                    this.notesTextBox.Text = this.htmlTextBody;
+                    this.phoneTextBox.Text = this.homePhone;
                 }
-                else if (this.sortComboBox.Text == StringTable.Get(12561))
+                else if (this.phoneTypeComboBox.Text == StringTable.Get(12561))
                 {
-                    this.notesTextBox.Text = this.exportFolderPath;
+                    this.phoneTextBox.Text = this.businessPhone;
                 }
             }
         }
 
-        private void OnGridCellDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void OnGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {
@@ -143,8 +143,7 @@ namespace BelviVel
                     string nodePath = this.folderTree.SelectedNode.FullPath.Replace(StringTable.Get(1812), "");
                     if (nodePath.Contains(StringTable.Get(156)))
                     {
-                        string child_ = nodePath.Substring(nodePath.LastIndexOf(StringTable.Get(156)) + 1);
-                        string dosya_ = nodePath.Substring(nodePath.IndexOf(StringTable.Get(156)) + 1);
+                        string folderPath = nodePath.Substring(nodePath.IndexOf(StringTable.Get(156)) + 1);
                         string filePath = nodePath.Substring(0, nodePath.IndexOf(StringTable.Get(156)));
                         // The storage is kept in personalStorage and opened again only when the
                         // selected node belongs to another file than the one it holds.
@@ -154,7 +153,6 @@ namespace BelviVel
                             this.personalStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(filePath);
                             this.personalStoragePath = filePath;
                         }
-                        string filePath2 = nodePath.Substring(0, nodePath.IndexOf(StringTable.Get(156)));
                         // Viewing only happens when exactly one row is selected.
                         if (this.itemsGrid.SelectedRows.Count == 1)
                         {
@@ -170,26 +168,26 @@ namespace BelviVel
                                         // StringTable.Get(234) text means contacts, the
                                         // StringTable.Get(414) text means calendar, and anything
                                         // else is treated as messages.
-                                        if (dosya_.Contains(StringTable.Get(234)))
+                                        if (folderPath.Contains(StringTable.Get(234)))
                                         {
                                             if (this.itemsGrid.Rows[rowIndex].Cells[3].Value.ToString() != null)
                                             {
                                                 Aspose.Email.Storage.Pst.FolderInfoCollection folders = this.personalStorage.RootFolder.GetSubFolders();
-                                                viewContact(itemIndex, this.personalStorage.RootFolder, folders, dosya_, this.personalStorage);
+                                                viewContact(itemIndex, this.personalStorage.RootFolder, folders, folderPath, this.personalStorage);
                                             }
                                         }
-                                        else if (dosya_.Contains(StringTable.Get(414)))
+                                        else if (folderPath.Contains(StringTable.Get(414)))
                                         {
                                             if (this.itemsGrid.Rows[rowIndex].Cells[3].Value.ToString() != null)
                                             {
                                                 Aspose.Email.Storage.Pst.FolderInfoCollection folders2 = this.personalStorage.RootFolder.GetSubFolders();
-                                                viewCalendar(itemIndex, this.personalStorage.RootFolder, folders2, dosya_, this.personalStorage);
+                                                viewCalendar(itemIndex, this.personalStorage.RootFolder, folders2, folderPath, this.personalStorage);
                                             }
                                         }
                                         else if (this.itemsGrid.Rows[rowIndex].Cells[6].Value.ToString() != null)
                                         {
                                             Aspose.Email.Storage.Pst.FolderInfoCollection folders3 = this.personalStorage.RootFolder.GetSubFolders();
-                                            viewMessage(itemIndex, this.personalStorage.RootFolder, folders3, dosya_, this.personalStorage);
+                                            viewMessage(itemIndex, this.personalStorage.RootFolder, folders3, folderPath, this.personalStorage);
                                         }
                                     }
                                 }
@@ -229,12 +227,12 @@ namespace BelviVel
             // tree.
             if (this.folderTree.Nodes.Count != 0)
             {
-                this.exportMenuItem.Enabled = true;
+                this.clearMenuItem.Enabled = true;
                 this.deleteMenuItem.Enabled = true;
             }
             else
             {
-                this.exportMenuItem.Enabled = false;
+                this.clearMenuItem.Enabled = false;
                 this.deleteMenuItem.Enabled = false;
             }
         }
@@ -328,20 +326,20 @@ namespace BelviVel
         {
             this.CheckProductMacros();
             this.ApplyLicense();
-            // These item strings must match the texts compared in OnViewTypeChanged and
-            // OnBodyFormatChanged, or a selection shows nothing.
-            this.sortComboBox.Items.Clear();
-            this.bodyFormatComboBox.Items.Clear();
-            int sortIndex1 = this.sortComboBox.Items.Add(StringTable.Get(12589));
-            int sortIndex2 = this.sortComboBox.Items.Add(StringTable.Get(12616));
-            int sortIndex3 = this.sortComboBox.Items.Add(StringTable.Get(12641));
-            int sortIndex4 = this.sortComboBox.Items.Add(StringTable.Get(12552));
-            this.sortComboBox.Items.Add(StringTable.Get(12561));
-            this.bodyFormatComboBox.Items.Add(StringTable.Get(12552));
-            int formatIndex2 = this.bodyFormatComboBox.Items.Add(StringTable.Get(12561));
-            int formatIndex3 = this.bodyFormatComboBox.Items.Add(StringTable.Get(12578));
+            // These item strings must match the texts compared in OnPhoneTypeChanged and
+            // OnAddressTypeChanged, or a selection shows nothing.
+            this.phoneTypeComboBox.Items.Clear();
+            this.addressTypeComboBox.Items.Clear();
+            int sortIndex1 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12589));
+            int sortIndex2 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12616));
+            int sortIndex3 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12641));
+            int sortIndex4 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12552));
+            this.phoneTypeComboBox.Items.Add(StringTable.Get(12561));
+            this.addressTypeComboBox.Items.Add(StringTable.Get(12552));
+            int formatIndex2 = this.addressTypeComboBox.Items.Add(StringTable.Get(12561));
+            int formatIndex3 = this.addressTypeComboBox.Items.Add(StringTable.Get(12578));
             this.gridPanel.Visible = false;
-            this.previewPanel.Visible = false;
+            this.calendarPanel.Visible = false;
             this.leftIconBox.BackgroundImage = this.iconImages.Images[0];
             this.loadingPictureBox.BackgroundImage = this.iconImages.Images[1];
             this.messageBrowser.DocumentText = StringTable.Get(11395);

@@ -183,7 +183,7 @@ namespace BelviVel
                         folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                         i = 0;
                         // Stays true only while rows for the matched folder are being added.
-                        confirmOnClose = true;
+                        loadingItems = true;
                         j = folderInfo1.ContentCount;
                         // The progress bar maximum equals the item count, and the 1-based count
                         // passed to each row call becomes progressBar.Value, ending at j.
@@ -213,7 +213,7 @@ namespace BelviVel
                                 catch { }
                             }
                         }
-                        confirmOnClose = false;
+                        loadingItems = false;
                     }
 
                     if (folderInfo.HasSubFolders)
@@ -239,7 +239,7 @@ namespace BelviVel
                         int j;
                         folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                         i = 0;
-                        confirmOnClose = true;
+                        loadingItems = true;
                         j = folderInfo1.ContentCount;
                         SetProgressMaximum(j);
                         while (!cancelRequested & i < j)
@@ -262,7 +262,7 @@ namespace BelviVel
 
                             }
                         }
-                        confirmOnClose = false;
+                        loadingItems = false;
                     }
 
                     if (folderInfo.HasSubFolders)
@@ -354,7 +354,7 @@ namespace BelviVel
                             int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[20], this.iconImages.Images[0], count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
                         }
                     }
-                    statusLabel2.Text = count.ToString();
+                    itemCountLabel.Text = count.ToString();
                     progressBar.Value = count;
                 }
                 else
@@ -394,7 +394,7 @@ namespace BelviVel
                         int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[9]
                             , this.iconImages.Images[0], count.ToString(), newMapiCalendar.Subject, newMapiCalendar.Location, newMapiCalendar.StartDate, newMapiCalendar.EndDate, newMapiCalendar.Categories);
                     }
-                    statusLabel2.Text = count.ToString();
+                    itemCountLabel.Text = count.ToString();
                     progressBar.Value = count;
                 }
                 else
@@ -435,7 +435,7 @@ namespace BelviVel
                             , mapiContact.Telephones.BusinessTelephoneNumber, mapiContact.Telephones.HomeTelephoneNumber
                             , mapiContact.Telephones.MobileTelephoneNumber);
                     }
-                    statusLabel2.Text = count.ToString();
+                    itemCountLabel.Text = count.ToString();
                     progressBar.Value = count;
                 }
                 else
@@ -466,7 +466,7 @@ namespace BelviVel
                     int j;
                     folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                     i = 0;
-                    confirmOnClose = true;
+                    loadingItems = true;
                     j = folderInfo1.ContentCount;
                     SetProgressMaximum(j);
                     while (!cancelRequested & i < j)
@@ -488,7 +488,7 @@ namespace BelviVel
                             catch { }
                         }
                     }
-                    confirmOnClose = false;
+                    loadingItems = false;
                 }
                 if (folderInfo.HasSubFolders)
                     loadMessage(folderInfo, folderInfo.GetSubFolders(), fldrPath, ost);
@@ -499,7 +499,7 @@ namespace BelviVel
         /// nodes are still visited. A path containing 156 adds its part before the first 156 once,
         /// then everything after it.
         /// </summary>
-        public void PrintNodesRecursive(System.Windows.Forms.TreeNode oParentNode)
+        public void CollectCheckedNodes(System.Windows.Forms.TreeNode oParentNode)
         {
             string selectedNodes;
             if (oParentNode.Checked == true)
@@ -518,7 +518,7 @@ namespace BelviVel
             }
             foreach (System.Windows.Forms.TreeNode oSubNode in oParentNode.Nodes)
             {
-                PrintNodesRecursive(oSubNode);
+                CollectCheckedNodes(oSubNode);
             }
         }
         /// <summary>

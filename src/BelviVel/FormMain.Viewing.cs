@@ -30,8 +30,8 @@ namespace BelviVel
                 string text = folderTree.SelectedNode.FullPath.Replace(StringTable.Get(1812), "");
                 loadingLabel.Visible = true;
                 progressBar.Visible = true;
-                statusLabel.Visible = true;
-                statusLabel2.Visible = true;
+                itemCountCaptionLabel.Visible = true;
+                itemCountLabel.Visible = true;
                 
                 if (text.Contains(StringTable.Get(156)))
                 {
@@ -41,7 +41,7 @@ namespace BelviVel
                         if (text.Contains(StringTable.Get(234)))
                         {
                             gridPanel.Visible = true;
-                            previewPanel.Visible = false;
+                            calendarPanel.Visible = false;
                             Application.DoEvents();
                             itemsGrid.ColumnCount = 10;
                             itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
@@ -58,7 +58,7 @@ namespace BelviVel
                         else if (!text.Contains(StringTable.Get(414)))
                         {
                             gridPanel.Visible = false;
-                            previewPanel.Visible = false;
+                            calendarPanel.Visible = false;
                             itemsGrid.ColumnCount = 9;
                             itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
                             itemsGrid.Columns[4].HeaderText = StringTable.Get(3120);
@@ -72,7 +72,7 @@ namespace BelviVel
                         else
                         {
                             gridPanel.Visible = true;
-                            previewPanel.Visible = true;
+                            calendarPanel.Visible = true;
                             Application.DoEvents();
                             itemsGrid.ColumnCount = 9;
                             itemsGrid.Columns[3].HeaderText = StringTable.Get(12652);
@@ -145,18 +145,18 @@ namespace BelviVel
                                     }
                                 }
                                 Application.DoEvents();
-                                toLabel.Text = folderTree.SelectedNode.FullPath.Substring(folderTree.SelectedNode.FullPath.LastIndexOf(StringTable.Get(159))).Replace(StringTable.Get(156), StringTable.Get(159));
-                                bodyCaptionLabel.Text = mapiCalendar.Subject;
-                                headersLabel.Text = mapiCalendar.Location;
+                                calendarFolderLabel.Text = folderTree.SelectedNode.FullPath.Substring(folderTree.SelectedNode.FullPath.LastIndexOf(StringTable.Get(159))).Replace(StringTable.Get(156), StringTable.Get(159));
+                                calendarSubjectLabel.Text = mapiCalendar.Subject;
+                                calendarLocationLabel.Text = mapiCalendar.Location;
                                 string text2 = mapiCalendar.StartDate.ToString();
-                                ccTextBox.Text = text2.Substring(0, text2.IndexOf(StringTable.Get(2361)));
-                                bodyTextBox.Text = text2.Substring(text2.IndexOf(StringTable.Get(2361)) + 1);
+                                startDateTextBox.Text = text2.Substring(0, text2.IndexOf(StringTable.Get(2361)));
+                                startTimeTextBox.Text = text2.Substring(text2.IndexOf(StringTable.Get(2361)) + 1);
                                 string text3 = mapiCalendar.EndDate.ToString();
-                                toTextBox.Text = text3.Substring(0, text3.IndexOf(StringTable.Get(2361)));
-                                headersTextBox.Text = text3.Substring(text3.IndexOf(StringTable.Get(2361)) + 1);
-                                ccLabel.Text = mapiCalendar.Recurrence?.ClipStart.Date.ToString();
-                                fromLabel.Text = text;
-                                previewBrowser.DocumentText = mapiCalendar.BodyHtml;
+                                endDateTextBox.Text = text3.Substring(0, text3.IndexOf(StringTable.Get(2361)));
+                                endTimeTextBox.Text = text3.Substring(text3.IndexOf(StringTable.Get(2361)) + 1);
+                                recurrenceLabel.Text = mapiCalendar.Recurrence?.ClipStart.Date.ToString();
+                                calendarAttachmentsLabel.Text = text;
+                                calendarBrowser.DocumentText = mapiCalendar.BodyHtml;
                                 Application.DoEvents();
                                 isLoaded = true;
                                 return;
@@ -185,36 +185,36 @@ namespace BelviVel
                                 MessageInfo current2 = enumerator2.Current;
                                 MapiContact mapiContact = (MapiContact)ost.ExtractMessage(current2).ToMapiMessageItem();
                                 Application.DoEvents();
-                                bodyFormatComboBox.Text = StringTable.Get(12552);
-                                sortComboBox.Text = StringTable.Get(12589);
-                                commentsTextBox.Text = mapiContact.NameInfo.DisplayName;
-                                descriptionTextBox.Text = mapiContact.NameInfo.Nickname;
+                                addressTypeComboBox.Text = StringTable.Get(12552);
+                                phoneTypeComboBox.Text = StringTable.Get(12589);
+                                displayNameTextBox.Text = mapiContact.NameInfo.DisplayName;
+                                nicknameTextBox.Text = mapiContact.NameInfo.Nickname;
                                 if (mapiContact.Events.Birthday.Date.ToString() != mapiContact.Events.WeddingAnniversary.Date.ToString())
                                 {
-                                    keywordsTextBox.Text = mapiContact.Events.Birthday.Date.ToString();
-                                    titleTextBox.Text = mapiContact.Events.WeddingAnniversary.Date.ToString();
+                                    birthdayTextBox.Text = mapiContact.Events.Birthday.Date.ToString();
+                                    anniversaryTextBox.Text = mapiContact.Events.WeddingAnniversary.Date.ToString();
                                 }
                               
                                 else
                                 {
-                                    keywordsTextBox.Text = "";
-                                    titleTextBox.Text = "";
+                                    birthdayTextBox.Text = "";
+                                    anniversaryTextBox.Text = "";
                                 }
-                                authorTextBox.Text = mapiContact.PersonalInfo.SpouseName;
-                                notesTextBox.Text = mapiContact.Telephones.DefaultTelephoneNumber;
-                                pendingFilePath = mapiContact.Telephones.DefaultTelephoneNumber;
-                                htmlTextBody = mapiContact.Telephones.HomeTelephoneNumber;
-                                exportFolderPath = mapiContact.Telephones.BusinessTelephoneNumber;
-                                hexTextBody = mapiContact.Telephones.MobileTelephoneNumber;
-                                searchFilter = mapiContact.Telephones.PagerTelephoneNumber;
+                                spouseTextBox.Text = mapiContact.PersonalInfo.SpouseName;
+                                phoneTextBox.Text = mapiContact.Telephones.DefaultTelephoneNumber;
+                                defaultPhone = mapiContact.Telephones.DefaultTelephoneNumber;
+                                homePhone = mapiContact.Telephones.HomeTelephoneNumber;
+                                businessPhone = mapiContact.Telephones.BusinessTelephoneNumber;
+                                mobilePhone = mapiContact.Telephones.MobileTelephoneNumber;
+                                pagerPhone = mapiContact.Telephones.PagerTelephoneNumber;
 
-                                bodyTextBox2.Text = mapiContact.PhysicalAddresses.HomeAddress.Address;
-                                firstViewText = mapiContact.PhysicalAddresses.HomeAddress.Address;
-                                recipientText = mapiContact.PhysicalAddresses.WorkAddress.Address;
-                                subjectText = mapiContact.PhysicalAddresses.OtherAddress.Address;
+                                addressTextBox.Text = mapiContact.PhysicalAddresses.HomeAddress.Address;
+                                homeAddress = mapiContact.PhysicalAddresses.HomeAddress.Address;
+                                workAddress = mapiContact.PhysicalAddresses.WorkAddress.Address;
+                                otherAddress = mapiContact.PhysicalAddresses.OtherAddress.Address;
 
-                                summaryTextBox.Text = mapiContact.ElectronicAddresses.Email1.EmailAddress;
-                                filterTextBox.Text = mapiContact.PersonalInfo.Notes;
+                                emailTextBox.Text = mapiContact.ElectronicAddresses.Email1.EmailAddress;
+                                notesTextBox.Text = mapiContact.PersonalInfo.Notes;
                                 Application.DoEvents();
                                 isLoaded = true;
                                 return;
@@ -301,13 +301,13 @@ namespace BelviVel
                                     moveFilesButton.Enabled = false;
                                 }
                                 Application.DoEvents();
-                                fileNameLabel.Text = mapiMessage.SenderEmailAddress;
-                                sizeLabel.Text = mapiMessage.DisplayTo;
-                                attachmentsLabel.Text = mapiMessage.DisplayCc;
-                                recipientLabel.Text = mapiMessage.DisplayBcc;
+                                fromLabel.Text = mapiMessage.SenderEmailAddress;
+                                toLabel.Text = mapiMessage.DisplayTo;
+                                ccLabel.Text = mapiMessage.DisplayCc;
+                                bccLabel.Text = mapiMessage.DisplayBcc;
                                 subjectLabel.Text = mapiMessage.Subject;
                                 dateLabel.Text = mapiMessage.DeliveryTime.ToString();
-                                senderLabel.Text = text2;
+                                attachmentsLabel.Text = text2;
                                 isLoaded = true;
                                 return;
                             }
@@ -335,7 +335,7 @@ namespace BelviVel
             System.Diagnostics.Process process = System.Diagnostics.Process.Start(StringTable.Get(11964));
         }
 
-        private void OnGridCellClicked(object sender, DataGridViewCellEventArgs e)
+        private void OnGridCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
         }
 
@@ -354,7 +354,6 @@ namespace BelviVel
                 
                 if (text.Contains(StringTable.Get(156)))
                 {
-                        string cfs = text.Substring(text.LastIndexOf(StringTable.Get(156)) + 1);
                         string text2 = text.Substring(text.IndexOf(StringTable.Get(156)) + 1);
                         string text3 = text.Substring(0, text.IndexOf(StringTable.Get(156)));
                         if (personalStorage != null)
@@ -368,17 +367,17 @@ namespace BelviVel
                         if (text.Contains(StringTable.Get(234)))
                         {
                             loadContact(personalStorage.RootFolder, subFolders, text2, personalStorage);
-                            OnGridCellDoubleClick(null, null);
+                            OnGridCellMouseClick(null, null);
                         }
                         else if (!text.Contains(StringTable.Get(414)))
                         {
                             loadMessage(personalStorage.RootFolder, subFolders, text2, personalStorage);
-                            OnGridCellDoubleClick(null, null);
+                            OnGridCellMouseClick(null, null);
                         }
                         else
                         {
                             loadCalendar(personalStorage.RootFolder, subFolders, text2, personalStorage);
-                            OnGridCellDoubleClick(null, null);
+                            OnGridCellMouseClick(null, null);
                         }
                         FinishLoading();
                 }
@@ -396,7 +395,7 @@ namespace BelviVel
 
         private delegate void AddContactRowDelegate(MessageInfo content, int num);
 
-        private void OnGridContentClicked(object sender, DataGridViewCellEventArgs e)
+        private void OnGridCellEnter(object sender, DataGridViewCellEventArgs e)
         {
         }
    

@@ -21,57 +21,57 @@ namespace BelviVel
         TreeNode lastAddedNode = null;
         Boolean cancelRequested = false;
         bool isLoaded = false;
-        bool confirmOnClose = false;
+        bool loadingItems = false;
         PersonalStorage personalStorage;
         string personalStoragePath;
-        string pendingFilePath, htmlTextBody, exportFolderPath, hexTextBody, searchFilter, firstViewText, subjectText, recipientText, dateText;
+        string defaultPhone, homePhone, businessPhone, mobilePhone, pagerPhone, homeAddress, otherAddress, workAddress, dateText;
         FormAddingFile addingFileForm = new FormAddingFile();
 
         private System.ComponentModel.IContainer components;
         private Panel headerPanel;
         private Label dateLabel;
-        private Label senderLabel;
-        private Label subjectLabel;
-        private Label recipientLabel;
         private Label attachmentsLabel;
-        private Label sizeLabel;
-        private Label fileNameLabel;
+        private Label subjectLabel;
+        private Label bccLabel;
+        private Label ccLabel;
+        private Label toLabel;
+        private Label fromLabel;
         private Button moveFilesButton;
-        private Label headerDescriptionLabel;
-        private Label typeLabel;
-        private Label flagsLabel;
-        private Label importanceLabel;
-        private Label categoryLabel;
-        private Label bodyLabel;
-        private Label priorityLabel;
+        private Label dateCaptionLabel;
+        private Label bccCaptionLabel;
+        private Label ccCaptionLabel;
+        private Label attachmentsCaptionLabel;
+        private Label toCaptionLabel;
+        private Label fromCaptionLabel;
+        private Label subjectCaptionLabel;
         private ToolStripMenuItem fileMenuItem;
-        private ToolStripMenuItem exportMenuItem2;
-        private ToolStripMenuItem deleteMenuItem;
-        private ToolStripMenuItem aboutMenuItem;
-        private ToolStripMenuItem exportMenuItem;
         private ToolStripMenuItem openMenuItem;
+        private ToolStripMenuItem deleteMenuItem;
         private ToolStripMenuItem exitMenuItem;
-        private ToolStripMenuItem toolsMenuItem;
-        private ToolStripMenuItem viewMenuItem;
+        private ToolStripMenuItem clearMenuItem;
+        private ToolStripMenuItem supportMenuItem;
+        private ToolStripMenuItem helpMenuItem;
+        private ToolStripMenuItem aboutMenuItem;
+        private ToolStripMenuItem websiteMenuItem;
         private MenuStrip mainMenuStrip;
         private Panel toolbarPanel;
-        private Label statusLabel2;
-        private Label statusLabel;
+        private Label itemCountLabel;
+        private Label itemCountCaptionLabel;
         private Button cancelButton;
         private Label progressCaptionLabel;
         private ProgressBar progressBar;
         private Label progressPercentLabel;
         private Label loadingLabel;
         private PictureBox logoPictureBox;
-        internal Button addFilesButton;
         internal Button addFolderButton;
+        internal Button addFilesButton;
         internal Button purchaseButton;
-        internal Button checkAllButton;
+        internal Button exportButton;
         private Panel buttonPanel;
-        internal Button selectAllButton;
-        internal Button clearButton;
+        internal Button websiteButton;
+        internal Button supportButton;
         internal Button licenseButton;
-        internal Button nextButton;
+        internal Button aboutButton;
         private SplitContainer mainSplitContainer;
         private ImageList iconImages;
         private SplitContainer contentSplitContainer;
@@ -80,67 +80,67 @@ namespace BelviVel
         private System.ComponentModel.BackgroundWorker loadWorker;
         private TreeView folderTree;
         private PictureBox leftIconBox;
-        private CheckBox includeSubfoldersCheckBox;
+        private CheckBox selectAllCheckBox;
         private PictureBox loadingPictureBox;
         private DataGridView itemsGrid;
         private Panel gridPanel;
         private Panel detailsPanel;
-        private Panel previewPanel;
-        private WebBrowser previewBrowser;
-        private RichTextBox headersTextBox;
-        private RichTextBox bodyTextBox;
-        private Label headersLabel;
-        private Label bodyCaptionLabel;
-        private Label toLabel;
-        private Label fromLabel;
-        private Label ccLabel;
-        private Label bccLabel;
-        private Label dateCaptionLabel;
-        private Panel attachmentsPanel;
-        private Panel recipientsPanel;
-        private RichTextBox toTextBox;
-        private RichTextBox ccTextBox;
-        private Label recipientsCaptionLabel;
-        private Label subjectCaptionLabel;
-        private Label senderCaptionLabel;
-        private Label typeCaptionLabel;
-        private Label attachmentCaptionLabel;
+        private Panel calendarPanel;
+        private WebBrowser calendarBrowser;
+        private RichTextBox endTimeTextBox;
+        private RichTextBox startTimeTextBox;
+        private Label calendarLocationLabel;
+        private Label calendarSubjectLabel;
+        private Label calendarFolderLabel;
+        private Label calendarAttachmentsLabel;
+        private Label recurrenceLabel;
+        private Label calendarAttachmentsCaptionLabel;
+        private Label recurrenceCaptionLabel;
+        private Panel endLinePanel;
+        private Panel startLinePanel;
+        private RichTextBox endDateTextBox;
+        private RichTextBox startDateTextBox;
+        private Label endCaptionLabel;
+        private Label startCaptionLabel;
+        private Label calendarLocationCaptionLabel;
+        private Label calendarSubjectCaptionLabel;
+        private Label calendarFolderCaptionLabel;
+        private RichTextBox phoneTextBox;
+        private ComboBox phoneTypeComboBox;
         private RichTextBox notesTextBox;
-        private ComboBox sortComboBox;
-        private RichTextBox filterTextBox;
-        private RichTextBox summaryTextBox;
-        private RichTextBox bodyTextBox2;
-        private ComboBox bodyFormatComboBox;
-        private Panel footerPanel;
-        private Label footerLabel;
-        private Panel optionsPanel;
-        private Label optionsLabel;
-        private Panel filterPanel;
-        private Label filterLabel;
-        private Panel summaryPanel;
-        private Label summaryLabel;
-        private RichTextBox titleTextBox;
-        private RichTextBox authorTextBox;
-        private RichTextBox keywordsTextBox;
-        private RichTextBox descriptionTextBox;
-        private RichTextBox commentsTextBox;
-        private Label titleLabel;
-        private Label authorLabel;
-        private Label keywordsLabel;
-        private Label descriptionLabel;
-        private Label commentsLabel;
-        private Panel columnsPanel;
+        private RichTextBox emailTextBox;
+        private RichTextBox addressTextBox;
+        private ComboBox addressTypeComboBox;
+        private Panel notesLinePanel;
+        private Label notesCaptionLabel;
+        private Panel emailLinePanel;
+        private Label emailCaptionLabel;
+        private Panel phoneLinePanel;
+        private Label phoneCaptionLabel;
+        private Panel addressLinePanel;
+        private Label addressCaptionLabel;
+        private RichTextBox anniversaryTextBox;
+        private RichTextBox spouseTextBox;
+        private RichTextBox birthdayTextBox;
+        private RichTextBox nicknameTextBox;
+        private RichTextBox displayNameTextBox;
+        private Label anniversaryCaptionLabel;
+        private Label spouseCaptionLabel;
+        private Label birthdayCaptionLabel;
+        private Label nicknameCaptionLabel;
+        private Label displayNameCaptionLabel;
+        private Panel personalLinePanel;
         private DataGridViewImageColumn attachmentIconColumn;
         private DataGridViewCheckBoxColumn selectColumn;
         private DataGridViewImageColumn typeIconColumn;
         private DataGridViewImageColumn flagIconColumn;
-        private DataGridViewTextBoxColumn subjectColumn;
+        private DataGridViewTextBoxColumn indexColumn;
         private DataGridViewTextBoxColumn senderColumn;
-        private DataGridViewTextBoxColumn dateColumn;
-        private DataGridViewTextBoxColumn sizeColumn;
-        private DataGridViewTextBoxColumn pathColumn;
-        private DataGridViewTextBoxColumn folderColumn;
-        private Label emptyStateLabel;
+        private DataGridViewTextBoxColumn toColumn;
+        private DataGridViewTextBoxColumn subjectColumn;
+        private DataGridViewTextBoxColumn sentColumn;
+        private DataGridViewTextBoxColumn receivedColumn;
+        private Label personalCaptionLabel;
 
         public FormMain()
         {
@@ -156,18 +156,18 @@ namespace BelviVel
         {
             // The browser, counters, grid and detail labels are reset to their empty state.
             messageBrowser.DocumentText= StringCipher.Decrypt("2cnOTDLCTG6r7IhK50iMg5uViuEOBvDXQMO9i/TktHMgTRNUXHVaYnhQcTaULbqFyShcnuIlbrk6xUKLq8hxDqyI/+3NCn7UKypksrGW2Kb1K/fDGgBrpP5k13uIRGsvnno87nFdyhHHCL1gtf0kOCkeVadcGCpvaeJWGcBqqq39/hg/eBEf/NLumR8AGL2K7rZFXBLFxDd9hSlCzGE8BwxnxyJg1EAxYtERHsJLAIOGRMwqU7HXvYt6MxwynV53ajY156Eh0dOXZHOjykJvBXgQD/hukD5ufroV4HVp81TMngoCieCG3CJ8xhq2GkwqL2HS6QXFKcA/j30lek92YIY31nuu6X/nOnsXwnoTcCi4S/8mZRTp8kvQpS6eagpH068Ml3aIiMSVYZqGZxEHUAWoS4pRUtzmNkFQlxrF8uDzH+x053DvXoHNuyDHIGG555gJR1Ae6n42I0SAIA8zPfVeM6j2lZzwDP69rsQG+TgIKaFpp6QoHpvFec9WACI0uGIFxsS9GM1NRjT1x7tvq8clb5bdYv6WiB2Z4WdmwWQMttPX8Ffrs0j4edjoF/NrJy3SMl2N8sfV1HMC2FOZyS2w6KjdPgDGbOWz/1ZUn3lBDYcdZ+SkaSIAra9Iia3vxcWDbD4nvkp48LddmE5BBx5L08m1UVTBbFwL0K6u6wOuLzD1xCwyShvk1WNvG2V6EfaujtIf28rQ87xKEsgD8NP9sVYW7Iy1NfJuJEfzOBRLG/CMTRwQvaFA2avBpXDKjsFxXrTGLVXDrCzS7Dt5I3Cp2vJYGA/311ElbrKA6EsD8bSCpiDFKID+Ov7BKhyYRkTlq5OVSy4HrQKq458KjTEtgDnc73jkk4KVuyhJMtAdWUC3O2N1tPzHEP5m+J66WrKXanPlFkgqLuZAiNB4mcFSR0J8YyucoXrg7k8MxrqvG/pACb6jLNrEILWwqIHPQ7lbmUkic7TOuETk1WEKC5fUX/b+MYqvMSwQMtNK+HXn4FwbCMizv/Je4259JXK73VGnjE+mUl06hg==");
-            this.statusLabel2.Text = 0.ToString();
+            this.itemCountLabel.Text = 0.ToString();
             this.progressBar.Value = 0;
             this.itemsGrid.Rows.Clear();
             // DoEvents lets the cleared grid repaint before the labels are reset.
             Application.DoEvents();
 
-            this.fileNameLabel.Text = string.Empty;
-            this.sizeLabel.Text = string.Empty;
-            this.attachmentsLabel.Text = string.Empty;
-            this.recipientLabel.Text = string.Empty;
+            this.fromLabel.Text = string.Empty;
+            this.toLabel.Text = string.Empty;
+            this.ccLabel.Text = string.Empty;
+            this.bccLabel.Text = string.Empty;
             this.subjectLabel.Text = string.Empty;
-            this.senderLabel.Text = string.Empty;
+            this.attachmentsLabel.Text = string.Empty;
             this.dateLabel.Text = string.Empty;
         }
         private void OnAboutClick(object sender, EventArgs e)
@@ -372,13 +372,13 @@ namespace BelviVel
                 }
             }
             // If no row is ticked, globeKorr is false and every root node is walked with
-            // PrintNodesRecursive. Otherwise globeKorr is true and selPath1 records the selected
+            // CollectCheckedNodes. Otherwise globeKorr is true and selPath1 records the selected
             // node's path.
             if (AppState.newSATxTGLOB.Count == 0)
             {
                 AppState.globeKorr = false;
                 for (int i = 0; i <= folderTree.Nodes.Count - 1; i++)
-                    PrintNodesRecursive(folderTree.Nodes[i]);
+                    CollectCheckedNodes(folderTree.Nodes[i]);
             }
             else
             {
@@ -439,11 +439,11 @@ namespace BelviVel
                 DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("EMW/3F0TOyzaIfrkaI7iiUnfgWXR1shK2I9pCyp+eismnbXeZ/+yW7VnchjUm6TXgxUV8pWvTmRu9XR0y576s5FRzDAf5OXi3g/FR+6F2DY="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void OnConfirmCloseClick(object sender, EventArgs e)
+        private void OnCancelLoadingClick(object sender, EventArgs e)
         {
-            // The cancel flag is set only when confirmation is turned on and the user answers Yes.
+            // The cancel flag is set only while items are loading and the user answers Yes.
             // Otherwise the flag keeps its previous value.
-            if (confirmOnClose)
+            if (loadingItems)
                 if (MessageBox.Show(StringCipher.Decrypt("/bbG+TWvtf0JhY7STMehU2tgSF3sTfqr0BOZE2mjIiJUcs/Ynb7jtZz5LEH0ZyQyE4NvwoYBUzB/4RhrnE/yOQ=="), AppState.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     cancelRequested = true;
         }

@@ -33,14 +33,14 @@ namespace BelviVel.Tests
             var seen = Ui.Run(() =>
             {
                 form = Open();
-                Ui.Field<ToolStripMenuItem>(form, "aboutMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(form, "exitMenuItem").PerformClick();
                 Assert.True(form.Visible);
             }, DialogResult.No);
             Assert.Equal(new[] { StringTable.Get(12740) }, seen);
 
             seen = Ui.Run(() =>
             {
-                Ui.Field<ToolStripMenuItem>(form, "aboutMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(form, "exitMenuItem").PerformClick();
                 Ui.Pump();
                 Assert.True(form.IsDisposed || !form.Visible);
             }, DialogResult.Yes);
@@ -53,10 +53,10 @@ namespace BelviVel.Tests
             var seen = Ui.Run(() =>
             {
                 var form = Open();
-                Ui.Field<ToolStripMenuItem>(form, "exportMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(form, "clearMenuItem").PerformClick();
                 Assert.Empty(Ui.Field<TreeView>(form, "folderTree").Nodes);
                 Assert.Equal(0, Ui.Field<DataGridView>(form, "itemsGrid").RowCount);
-                Assert.Equal("0", Ui.Field<Label>(form, "statusLabel2").Text);
+                Assert.Equal("0", Ui.Field<Label>(form, "itemCountLabel").Text);
                 form.Dispose();
             }, DialogResult.Yes);
             Assert.Equal(new[] { StringTable.Get(12317) }, seen);
@@ -68,7 +68,7 @@ namespace BelviVel.Tests
             var seen = Ui.Run(() =>
             {
                 var form = Open();
-                Ui.Field<Button>(form, "nextButton").PerformClick();
+                Ui.Field<Button>(form, "aboutButton").PerformClick();
                 form.Dispose();
             });
             Assert.Equal(new[] { nameof(FormAbout) }, seen);
@@ -94,7 +94,7 @@ namespace BelviVel.Tests
             var seen = Ui.Run(() =>
             {
                 var form = Open();
-                Ui.Field<Button>(form, "checkAllButton").PerformClick();
+                Ui.Field<Button>(form, "exportButton").PerformClick();
                 form.Dispose();
             });
             Assert.Equal(new[] { "qq7N5yrdpCwiSBXwQc1p+E7e9U6cSC/rUpii14n8m5Kq4q9HsbrN+CcbgYSOIYS32WC7b54GzppDUQ6AmHRmdOHDXT9R1wpNiiKmxY2yuzw=" }, seen);
