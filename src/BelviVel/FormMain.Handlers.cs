@@ -42,7 +42,7 @@ namespace BelviVel
         {
             if (this.folderTree.SelectedNode == null)
             {
-                DialogResult dialogResult = MessageBox.Show(StringTable.Get(12400), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.Get(12400), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else if (MessageBox.Show(StringTable.Get(12465), AppState.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
@@ -244,7 +244,7 @@ namespace BelviVel
         /// </summary>
         public void folderAdd(Aspose.Email.Storage.Pst.FolderInfoCollection folderInfoCollection, string filePath)
         {
-            foreach (Aspose.Email.Storage.Pst.FolderInfo current in (System.Collections.Generic.List<Aspose.Email.Storage.Pst.FolderInfo>)folderInfoCollection)
+            foreach (Aspose.Email.Storage.Pst.FolderInfo current in folderInfoCollection)
             {
                 this.addingFileForm.label2.Text = StringTable.Get(12659) + current.RetrieveFullPath();
                 // Lets the progress label repaint while large archives are being walked.
@@ -330,14 +330,14 @@ namespace BelviVel
             // OnAddressTypeChanged, or a selection shows nothing.
             this.phoneTypeComboBox.Items.Clear();
             this.addressTypeComboBox.Items.Clear();
-            int sortIndex1 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12589));
-            int sortIndex2 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12616));
-            int sortIndex3 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12641));
-            int sortIndex4 = this.phoneTypeComboBox.Items.Add(StringTable.Get(12552));
+            this.phoneTypeComboBox.Items.Add(StringTable.Get(12589));
+            this.phoneTypeComboBox.Items.Add(StringTable.Get(12616));
+            this.phoneTypeComboBox.Items.Add(StringTable.Get(12641));
+            this.phoneTypeComboBox.Items.Add(StringTable.Get(12552));
             this.phoneTypeComboBox.Items.Add(StringTable.Get(12561));
             this.addressTypeComboBox.Items.Add(StringTable.Get(12552));
-            int formatIndex2 = this.addressTypeComboBox.Items.Add(StringTable.Get(12561));
-            int formatIndex3 = this.addressTypeComboBox.Items.Add(StringTable.Get(12578));
+            this.addressTypeComboBox.Items.Add(StringTable.Get(12561));
+            this.addressTypeComboBox.Items.Add(StringTable.Get(12578));
             this.gridPanel.Visible = false;
             this.calendarPanel.Visible = false;
             this.leftIconBox.BackgroundImage = this.iconImages.Images[0];

@@ -289,7 +289,7 @@ namespace BelviVel
                     FinishLoadingDelegate finishLoading = new FinishLoadingDelegate(FinishLoading);
                     // Invoke blocks the calling thread until the UI thread has run this method
                     // again.
-                    object result = this.Invoke(finishLoading);
+                    this.Invoke(finishLoading);
                 }
             }
             catch { }
@@ -306,10 +306,7 @@ namespace BelviVel
                 else
                 {
                     FormMain.MailCountHandler handler = new FormMain.MailCountHandler(SetProgressMaximum);
-                    object[] objArray = new object[1];
-                    objArray[0] = maximum;
-                    object[] args = objArray;
-                    object result = this.Invoke(handler, args);
+                    this.Invoke(handler, maximum);
                 }
             }
             catch { }
@@ -334,24 +331,24 @@ namespace BelviVel
                     {
                         if (oMapiAttachmentCollection.Count == 0)
                         {
-                            int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[21], null
+                            this.itemsGrid.Rows.Add(null, this.iconImages.Images[21], null
                                 , count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
                         }
                         else
                         {
-                            int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[21], this.iconImages.Images[0], count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
+                            this.itemsGrid.Rows.Add(null, this.iconImages.Images[21], this.iconImages.Images[0], count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
                         }
                     }
                     else
                     {
                         if (oMapiAttachmentCollection.Count == 0)
                         {
-                            int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[20], null
+                            this.itemsGrid.Rows.Add(null, this.iconImages.Images[20], null
                                 , count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
                         }
                         else
                         {
-                            int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[20], this.iconImages.Images[0], count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
+                            this.itemsGrid.Rows.Add(null, this.iconImages.Images[20], this.iconImages.Images[0], count.ToString(), mapiMessage.SenderEmailAddress, mapiMessage.DisplayTo, mapiMessage.Subject, mapiMessage.ClientSubmitTime, mapiMessage.DeliveryTime, longer.ToString());
                         }
                     }
                     itemCountLabel.Text = count.ToString();
@@ -360,11 +357,7 @@ namespace BelviVel
                 else
                 {
                     AddMessageRowDelegate addRow = new AddMessageRowDelegate(AddMessageRow);
-                    object[] objArray = new object[2];
-                    objArray[0] = messageInfo;
-                    objArray[1] = count;
-                    object[] args = objArray;
-                    this.Invoke(addRow, args);
+                    this.Invoke(addRow, messageInfo, count);
                 }
             }
             catch
@@ -386,12 +379,12 @@ namespace BelviVel
                     MapiAttachmentCollection attachmentsCalendar = personalStorage.ExtractAttachments(messageInfo);
                     if (attachmentsCalendar.Count == 0)
                     {
-                        int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[9], null
+                        this.itemsGrid.Rows.Add(null, this.iconImages.Images[9], null
                             , count.ToString(), newMapiCalendar.Subject, newMapiCalendar.Location, newMapiCalendar.StartDate, newMapiCalendar.EndDate, newMapiCalendar.Categories);
                     }
                     else
                     {
-                        int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[9]
+                        this.itemsGrid.Rows.Add(null, this.iconImages.Images[9]
                             , this.iconImages.Images[0], count.ToString(), newMapiCalendar.Subject, newMapiCalendar.Location, newMapiCalendar.StartDate, newMapiCalendar.EndDate, newMapiCalendar.Categories);
                     }
                     itemCountLabel.Text = count.ToString();
@@ -400,11 +393,7 @@ namespace BelviVel
                 else
                 {
                     AddCalendarRowDelegate addRow = new AddCalendarRowDelegate(AddCalendarRow);
-                    object[] objArray = new object[2];
-                    objArray[0] = messageInfo;
-                    objArray[1] = count;
-                    object[] args = objArray;
-                    this.Invoke(addRow, args);
+                    this.Invoke(addRow, messageInfo, count);
                 }
             }
             catch { }
@@ -422,14 +411,14 @@ namespace BelviVel
                     MapiAttachmentCollection contactAttachments = personalStorage.ExtractAttachments(messageInfo);
                     if (contactAttachments.Count == 0)
                     {
-                        int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[19], null
+                        this.itemsGrid.Rows.Add(null, this.iconImages.Images[19], null
                             , count.ToString(), mapiContact.NameInfo.DisplayName, mapiContact.Companies, mapiContact.NameInfo.FileUnder
                             , mapiContact.Telephones.BusinessTelephoneNumber, mapiContact.Telephones.HomeTelephoneNumber
                             , mapiContact.Telephones.MobileTelephoneNumber);
                     }
                     else
                     {
-                        int oRowIndex = this.itemsGrid.Rows.Add(null, this.iconImages.Images[19]
+                        this.itemsGrid.Rows.Add(null, this.iconImages.Images[19]
                             , this.iconImages.Images[0], count.ToString(), mapiContact.NameInfo.DisplayName, mapiContact.Companies
                             , mapiContact.NameInfo.FileUnder
                             , mapiContact.Telephones.BusinessTelephoneNumber, mapiContact.Telephones.HomeTelephoneNumber
@@ -441,11 +430,7 @@ namespace BelviVel
                 else
                 {
                     AddContactRowDelegate addRow = new AddContactRowDelegate(AddContactRow);
-                    object[] objArray = new object[2];
-                    objArray[0] = messageInfo;
-                    objArray[1] = count;
-                    object[] args = objArray;
-                    object result = this.Invoke(addRow, args);
+                    this.Invoke(addRow, messageInfo, count);
                 }
             }
             catch { }

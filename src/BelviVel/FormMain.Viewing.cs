@@ -258,7 +258,7 @@ namespace BelviVel
                                 {
                                     if (!Directory.Exists(tempFolderPath + StringTable.Get(1285)))
                                     {
-                                        DirectoryInfo directoryInfo = Directory.CreateDirectory(tempFolderPath + StringTable.Get(1285));
+                                        Directory.CreateDirectory(tempFolderPath + StringTable.Get(1285));
                                     }
                                     else
                                     {
@@ -327,12 +327,12 @@ namespace BelviVel
 
         private void OnAboutClicked(object sender, EventArgs e)
         {
-            DialogResult dialogResult = new FormAbout().ShowDialog();
+            new FormAbout().ShowDialog();
         }
 
         private void OnWebsiteClicked(object sender, EventArgs e)
         {
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(StringTable.Get(11964));
+            System.Diagnostics.Process.Start(StringTable.Get(11964));
         }
 
         private void OnGridCellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -343,7 +343,7 @@ namespace BelviVel
 
         private void OnSupportLinkClicked(object sender, EventArgs e)
         {
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(StringTable.Get(11964));
+            System.Diagnostics.Process.Start(StringTable.Get(11964));
         }
 
         private void OnLoadPstWork(object sender, DoWorkEventArgs e)

@@ -217,7 +217,7 @@ namespace BelviVel
                     foreach (TreeNode x in this.folderTree.Nodes)
                         if (x.Text == path)
                         {
-                            DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                 }
@@ -260,7 +260,7 @@ namespace BelviVel
                         // The error is shown for this file only, and the loop goes on to the next
                         // one.
                         pstReader?.Dispose();
-                        DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("XLN8J7tR7MzzSKjom7pYFLqAWEatkkQ3pOh8+DXBy/T2xeX8W6bMJSj2JUDj2Sq5") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(StringCipher.Decrypt("XLN8J7tR7MzzSKjom7pYFLqAWEatkkQ3pOh8+DXBy/T2xeX8W6bMJSj2JUDj2Sq5") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 addingFileForm.Hide();
@@ -294,7 +294,7 @@ namespace BelviVel
                     foreach (TreeNode x in this.folderTree.Nodes)
                         if (x.Text == path)
                         {
-                            DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
                 //Dateien suchen
@@ -325,7 +325,7 @@ namespace BelviVel
                     catch
                     {
                         pstReader?.Dispose();
-                        DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("Mg7b4/IfGERelz0BRPvSVGxJluxdnS8NG8Nj5RyJ/nEwSmF4oIJxfdy0wqh1HmhB+Scizehc1W7/fBXKZTu39TI/NA5iComzK4JzhJERGHw=") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(StringCipher.Decrypt("Mg7b4/IfGERelz0BRPvSVGxJluxdnS8NG8Nj5RyJ/nEwSmF4oIJxfdy0wqh1HmhB+Scizehc1W7/fBXKZTu39TI/NA5iComzK4JzhJERGHw=") + System.Environment.NewLine + StringCipher.Decrypt("LE3WuEQPT/vFcIbvjyrXbIlGCroeCJRmgND4K1oVQ985zd5Gyp1vWGsEbZwTBNq+FSKjPu6m0AOZ7Ph6nvIMerjQGz3ma2Kkf8la97C2Tg4="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 addingFileForm.Hide();
@@ -334,7 +334,7 @@ namespace BelviVel
         private void OnSupportLinkClick(object sender, EventArgs e)
         {
             // The decrypted target is passed to the shell to open.
-            Process p = System.Diagnostics.Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
+            Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
         }
         //Ende
         private void OnExitClick(object sender, EventArgs e)
@@ -351,7 +351,7 @@ namespace BelviVel
             AppState.newSATxTGLOB.Clear();
             if (folderTree.Nodes.Count <= 0)
             {
-                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("qq7N5yrdpCwiSBXwQc1p+E7e9U6cSC/rUpii14n8m5Kq4q9HsbrN+CcbgYSOIYS32WC7b54GzppDUQ6AmHRmdOHDXT9R1wpNiiKmxY2yuzw="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(StringCipher.Decrypt("qq7N5yrdpCwiSBXwQc1p+E7e9U6cSC/rUpii14n8m5Kq4q9HsbrN+CcbgYSOIYS32WC7b54GzppDUQ6AmHRmdOHDXT9R1wpNiiKmxY2yuzw="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
             AppState.newSATxTGLOB.Clear();
@@ -389,7 +389,7 @@ namespace BelviVel
             // newSATxTGLOB empty.
             if (AppState.newSATxTGLOB.Count <= 0)
             {
-                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("Pvr0+id6vxyUNB4UBEwCBanx0Cwms6o7Tp6xNGx25HbUj2J1aOrIreaU6o7blafvD9Uw7iWZml9GikZmK7TEAQ=="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(StringCipher.Decrypt("Pvr0+id6vxyUNB4UBEwCBanx0Cwms6o7Tp6xNGx25HbUj2J1aOrIreaU6o7blafvD9Uw7iWZml9GikZmK7TEAQ=="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
             try
@@ -404,11 +404,11 @@ namespace BelviVel
             }
             catch { }
             FormExport formExport = new FormExport();
-            DialogResult openAufrufExport = formExport.ShowDialog();
+            formExport.ShowDialog();
         }
         private void OnWebsiteLinkClick(object sender, EventArgs e)
         {
-            Process p = System.Diagnostics.Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
+            Process.Start(StringCipher.Decrypt("vr0ypnfcCwRvCRWm7fNGTkfQLuIL9e28KxYnyTc1McUaqWdvPChXAQ==")); 
         }
         private void OnMoveFilesClick(object sender, EventArgs e)
         {
@@ -436,7 +436,7 @@ namespace BelviVel
                 // The button is hidden and disabled even when some moves failed.
                 moveFilesButton.Visible = false;
                 moveFilesButton.Enabled = false;
-                DialogResult myMessage = MessageBox.Show(StringCipher.Decrypt("EMW/3F0TOyzaIfrkaI7iiUnfgWXR1shK2I9pCyp+eismnbXeZ/+yW7VnchjUm6TXgxUV8pWvTmRu9XR0y576s5FRzDAf5OXi3g/FR+6F2DY="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringCipher.Decrypt("EMW/3F0TOyzaIfrkaI7iiUnfgWXR1shK2I9pCyp+eismnbXeZ/+yW7VnchjUm6TXgxUV8pWvTmRu9XR0y576s5FRzDAf5OXi3g/FR+6F2DY="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         private void OnCancelLoadingClick(object sender, EventArgs e)
