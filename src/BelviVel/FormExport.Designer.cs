@@ -16,25 +16,25 @@ namespace BelviVel
         System.Windows.Forms.Button buttonNext;
         System.Windows.Forms.Panel panelMain;
         System.Windows.Forms.Label labelFileType;
-        System.Windows.Forms.ComboBox comboBoxSubFolder;
+        System.Windows.Forms.ComboBox comboBoxFileType;
         System.Windows.Forms.Button buttonExport;
         System.Windows.Forms.Panel panelOutputType;
         System.Windows.Forms.Label labelOutputType;
         System.Windows.Forms.ComboBox comboBoxOutputType;
         System.Windows.Forms.Panel panelDate;
         System.Windows.Forms.Panel panelAttachmentSize;
-        System.Windows.Forms.Label labelToPdf;
+        System.Windows.Forms.Label labelSizeLimit;
         System.Windows.Forms.CheckBox checkBoxAttachmentSize;
         System.Windows.Forms.CheckBox checkBoxReExport;
         System.Windows.Forms.Panel panelSaveOptions;
-        System.Windows.Forms.CheckBox checkBoxLogging;
+        System.Windows.Forms.CheckBox checkBoxDateRange;
         System.Windows.Forms.DateTimePicker dateTimePickerEnd;
         System.Windows.Forms.DateTimePicker dateTimePickerStart;
         System.Windows.Forms.CheckBox checkBoxSubFolder;
         System.Windows.Forms.RadioButton radioButtonOnlyExportEmlAttachments;
         System.Windows.Forms.RadioButton radioButtonCloneContent;
         System.Windows.Forms.Label labelSaveAs;
-        System.Windows.Forms.Panel panel_Ews;
+        System.Windows.Forms.Panel panelEws;
         System.Windows.Forms.Label labelPassword;
         System.Windows.Forms.Label labelUsername;
         System.Windows.Forms.Label labelEwsAccount;
@@ -42,17 +42,17 @@ namespace BelviVel
         System.Windows.Forms.Label labelFrom;
         System.Windows.Forms.TextBox textBoxPassword;
         System.Windows.Forms.TextBox textBoxUsername;
-        System.Windows.Forms.Button buttonClosing;
+        System.Windows.Forms.Button buttonExchangeMail;
         System.Windows.Forms.Panel panelSaveAttachments;
         System.Windows.Forms.RadioButton radioButtonNo;
         System.Windows.Forms.RadioButton radioButtonYes;
         System.Windows.Forms.Label labelSaveAttachments;
-        System.Windows.Forms.ComboBox comboBoxAttachmentPdf;
-        System.Windows.Forms.NumericUpDown numericUpDownAttachmentPdf;
-        System.Windows.Forms.LinkLabel linkLabelAbort;
+        System.Windows.Forms.ComboBox comboBoxSizeUnit;
+        System.Windows.Forms.NumericUpDown numericUpDownSizeLimit;
+        System.Windows.Forms.LinkLabel linkLabelOutlookVersion;
         System.Windows.Forms.CheckBox checkBoxCreateNewMailbox;
         System.Windows.Forms.LinkLabel linkLabelSystemFolders;
-        System.Windows.Forms.ImageList imageListC34;
+        System.Windows.Forms.ImageList imageListButtons;
         System.Windows.Forms.CheckBox checkBoxPstToExchange;
 
         protected override void Dispose(bool disposing)
@@ -69,7 +69,7 @@ namespace BelviVel
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormExport));
             this.buttonUpload = new System.Windows.Forms.Button();
-            this.imageListC34 = new System.Windows.Forms.ImageList(this.components);
+            this.imageListButtons = new System.Windows.Forms.ImageList(this.components);
             this.labelOutput = new System.Windows.Forms.Label();
             this.textBoxPath = new System.Windows.Forms.TextBox();
             this.buttonBrowse = new System.Windows.Forms.Button();
@@ -77,24 +77,24 @@ namespace BelviVel
             this.panelMain = new System.Windows.Forms.Panel();
             this.checkBoxPstToExchange = new System.Windows.Forms.CheckBox();
             this.labelFileType = new System.Windows.Forms.Label();
-            this.comboBoxSubFolder = new System.Windows.Forms.ComboBox();
+            this.comboBoxFileType = new System.Windows.Forms.ComboBox();
             this.panelOutputType = new System.Windows.Forms.Panel();
             this.labelOutputType = new System.Windows.Forms.Label();
             this.comboBoxOutputType = new System.Windows.Forms.ComboBox();
             this.panelDate = new System.Windows.Forms.Panel();
             this.labelTo = new System.Windows.Forms.Label();
             this.labelFrom = new System.Windows.Forms.Label();
-            this.checkBoxLogging = new System.Windows.Forms.CheckBox();
+            this.checkBoxDateRange = new System.Windows.Forms.CheckBox();
             this.dateTimePickerStart = new System.Windows.Forms.DateTimePicker();
             this.dateTimePickerEnd = new System.Windows.Forms.DateTimePicker();
-            this.panel_Ews = new System.Windows.Forms.Panel();
+            this.panelEws = new System.Windows.Forms.Panel();
             this.textBoxPassword = new System.Windows.Forms.TextBox();
             this.textBoxUsername = new System.Windows.Forms.TextBox();
             this.labelPassword = new System.Windows.Forms.Label();
             this.labelUsername = new System.Windows.Forms.Label();
             this.labelEwsAccount = new System.Windows.Forms.Label();
             this.panelSaveOptions = new System.Windows.Forms.Panel();
-            this.linkLabelAbort = new System.Windows.Forms.LinkLabel();
+            this.linkLabelOutlookVersion = new System.Windows.Forms.LinkLabel();
             this.panelSaveAttachments = new System.Windows.Forms.Panel();
             this.radioButtonNo = new System.Windows.Forms.RadioButton();
             this.radioButtonYes = new System.Windows.Forms.RadioButton();
@@ -105,22 +105,22 @@ namespace BelviVel
             this.labelSaveAs = new System.Windows.Forms.Label();
             this.buttonExport = new System.Windows.Forms.Button();
             this.panelAttachmentSize = new System.Windows.Forms.Panel();
-            this.numericUpDownAttachmentPdf = new System.Windows.Forms.NumericUpDown();
-            this.comboBoxAttachmentPdf = new System.Windows.Forms.ComboBox();
-            this.labelToPdf = new System.Windows.Forms.Label();
+            this.numericUpDownSizeLimit = new System.Windows.Forms.NumericUpDown();
+            this.comboBoxSizeUnit = new System.Windows.Forms.ComboBox();
+            this.labelSizeLimit = new System.Windows.Forms.Label();
             this.checkBoxAttachmentSize = new System.Windows.Forms.CheckBox();
             this.checkBoxReExport = new System.Windows.Forms.CheckBox();
-            this.buttonClosing = new System.Windows.Forms.Button();
+            this.buttonExchangeMail = new System.Windows.Forms.Button();
             this.checkBoxCreateNewMailbox = new System.Windows.Forms.CheckBox();
             this.linkLabelSystemFolders = new System.Windows.Forms.LinkLabel();
             this.panelMain.SuspendLayout();
             this.panelOutputType.SuspendLayout();
             this.panelDate.SuspendLayout();
-            this.panel_Ews.SuspendLayout();
+            this.panelEws.SuspendLayout();
             this.panelSaveOptions.SuspendLayout();
             this.panelSaveAttachments.SuspendLayout();
             this.panelAttachmentSize.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAttachmentPdf)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSizeLimit)).BeginInit();
             this.SuspendLayout();
             // 
             // buttonUpload
@@ -130,7 +130,7 @@ namespace BelviVel
             this.buttonUpload.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonUpload.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonUpload.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonUpload.ImageList = this.imageListC34;
+            this.buttonUpload.ImageList = this.imageListButtons;
             this.buttonUpload.Location = new System.Drawing.Point(369, 44);
             this.buttonUpload.Margin = new System.Windows.Forms.Padding(4);
             this.buttonUpload.Name = StringTable.Get(8885);
@@ -140,16 +140,16 @@ namespace BelviVel
             this.buttonUpload.UseVisualStyleBackColor = false;
             this.buttonUpload.Click += new System.EventHandler(this.PstToOutlook_Click);
             // 
-            // imageListC34
+            // imageListButtons
             // 
-            this.imageListC34.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListC34.ImageStream")));
-            this.imageListC34.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageListC34.Images.SetKeyName(0, "imapUpload.png");
-            this.imageListC34.Images.SetKeyName(1, "imapOutlook.png");
-            this.imageListC34.Images.SetKeyName(2, "oft.png");
-            this.imageListC34.Images.SetKeyName(3, "oftSelect.png");
-            this.imageListC34.Images.SetKeyName(4, "exportSelect.png");
-            this.imageListC34.Images.SetKeyName(5, "uploadSelect.png");
+            this.imageListButtons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListButtons.ImageStream")));
+            this.imageListButtons.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageListButtons.Images.SetKeyName(0, "imapUpload.png");
+            this.imageListButtons.Images.SetKeyName(1, "imapOutlook.png");
+            this.imageListButtons.Images.SetKeyName(2, "oft.png");
+            this.imageListButtons.Images.SetKeyName(3, "oftSelect.png");
+            this.imageListButtons.Images.SetKeyName(4, "exportSelect.png");
+            this.imageListButtons.Images.SetKeyName(5, "uploadSelect.png");
             // 
             // labelOutput
             // 
@@ -214,7 +214,7 @@ namespace BelviVel
             // 
             this.panelMain.Controls.Add(this.checkBoxPstToExchange);
             this.panelMain.Controls.Add(this.labelFileType);
-            this.panelMain.Controls.Add(this.comboBoxSubFolder);
+            this.panelMain.Controls.Add(this.comboBoxFileType);
             this.panelMain.Controls.Add(this.panelOutputType);
             this.panelMain.Controls.Add(this.panelDate);
             this.panelMain.Location = new System.Drawing.Point(36, 84);
@@ -248,17 +248,17 @@ namespace BelviVel
             this.labelFileType.TabIndex = 16;
             this.labelFileType.Text = "File Type:";
             // 
-            // comboBoxSubFolder
+            // comboBoxFileType
             // 
-            this.comboBoxSubFolder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSubFolder.Font = new System.Drawing.Font(StringTable.Get(4268), 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.comboBoxSubFolder.FormattingEnabled = true;
-            this.comboBoxSubFolder.Location = new System.Drawing.Point(241, 34);
-            this.comboBoxSubFolder.Margin = new System.Windows.Forms.Padding(4);
-            this.comboBoxSubFolder.Name = StringTable.Get(9500);
-            this.comboBoxSubFolder.Size = new System.Drawing.Size(419, 28);
-            this.comboBoxSubFolder.TabIndex = 17;
-            this.comboBoxSubFolder.SelectedIndexChanged += new System.EventHandler(this.ComboBoxSubFolder_SelectedIndexChanged);
+            this.comboBoxFileType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFileType.Font = new System.Drawing.Font(StringTable.Get(4268), 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.comboBoxFileType.FormattingEnabled = true;
+            this.comboBoxFileType.Location = new System.Drawing.Point(241, 34);
+            this.comboBoxFileType.Margin = new System.Windows.Forms.Padding(4);
+            this.comboBoxFileType.Name = StringTable.Get(9500);
+            this.comboBoxFileType.Size = new System.Drawing.Size(419, 28);
+            this.comboBoxFileType.TabIndex = 17;
+            this.comboBoxFileType.SelectedIndexChanged += new System.EventHandler(this.ComboBoxFileType_SelectedIndexChanged);
             // 
             // panelOutputType
             // 
@@ -296,7 +296,7 @@ namespace BelviVel
             // 
             this.panelDate.Controls.Add(this.labelTo);
             this.panelDate.Controls.Add(this.labelFrom);
-            this.panelDate.Controls.Add(this.checkBoxLogging);
+            this.panelDate.Controls.Add(this.checkBoxDateRange);
             this.panelDate.Controls.Add(this.dateTimePickerStart);
             this.panelDate.Controls.Add(this.dateTimePickerEnd);
             this.panelDate.Location = new System.Drawing.Point(45, 164);
@@ -331,19 +331,19 @@ namespace BelviVel
             this.labelFrom.TabIndex = 119;
             this.labelFrom.Text = StringTable.Get(9777);
             // 
-            // checkBoxLogging
+            // checkBoxDateRange
             // 
-            this.checkBoxLogging.AutoSize = true;
-            this.checkBoxLogging.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.checkBoxLogging.ForeColor = System.Drawing.Color.Black;
-            this.checkBoxLogging.Location = new System.Drawing.Point(8, 10);
-            this.checkBoxLogging.Margin = new System.Windows.Forms.Padding(4);
-            this.checkBoxLogging.Name = StringTable.Get(9800);
-            this.checkBoxLogging.Size = new System.Drawing.Size(167, 27);
-            this.checkBoxLogging.TabIndex = 46;
-            this.checkBoxLogging.Text = StringTable.Get(9831);
-            this.checkBoxLogging.UseVisualStyleBackColor = true;
-            this.checkBoxLogging.CheckedChanged += new System.EventHandler(this.CheckBoxLogging_CheckedChanged);
+            this.checkBoxDateRange.AutoSize = true;
+            this.checkBoxDateRange.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkBoxDateRange.ForeColor = System.Drawing.Color.Black;
+            this.checkBoxDateRange.Location = new System.Drawing.Point(8, 10);
+            this.checkBoxDateRange.Margin = new System.Windows.Forms.Padding(4);
+            this.checkBoxDateRange.Name = StringTable.Get(9800);
+            this.checkBoxDateRange.Size = new System.Drawing.Size(167, 27);
+            this.checkBoxDateRange.TabIndex = 46;
+            this.checkBoxDateRange.Text = StringTable.Get(9831);
+            this.checkBoxDateRange.UseVisualStyleBackColor = true;
+            this.checkBoxDateRange.CheckedChanged += new System.EventHandler(this.CheckBoxDateRange_CheckedChanged);
             // 
             // dateTimePickerStart
             // 
@@ -363,18 +363,18 @@ namespace BelviVel
             this.dateTimePickerEnd.Size = new System.Drawing.Size(160, 22);
             this.dateTimePickerEnd.TabIndex = 45;
             // 
-            // panel_Ews
+            // panelEws
             // 
-            this.panel_Ews.Controls.Add(this.textBoxPassword);
-            this.panel_Ews.Controls.Add(this.textBoxUsername);
-            this.panel_Ews.Controls.Add(this.labelPassword);
-            this.panel_Ews.Controls.Add(this.labelUsername);
-            this.panel_Ews.Controls.Add(this.labelEwsAccount);
-            this.panel_Ews.Location = new System.Drawing.Point(79, 172);
-            this.panel_Ews.Margin = new System.Windows.Forms.Padding(4);
-            this.panel_Ews.Name = StringTable.Get(9910);
-            this.panel_Ews.Size = new System.Drawing.Size(439, 142);
-            this.panel_Ews.TabIndex = 28;
+            this.panelEws.Controls.Add(this.textBoxPassword);
+            this.panelEws.Controls.Add(this.textBoxUsername);
+            this.panelEws.Controls.Add(this.labelPassword);
+            this.panelEws.Controls.Add(this.labelUsername);
+            this.panelEws.Controls.Add(this.labelEwsAccount);
+            this.panelEws.Location = new System.Drawing.Point(79, 172);
+            this.panelEws.Margin = new System.Windows.Forms.Padding(4);
+            this.panelEws.Name = StringTable.Get(9910);
+            this.panelEws.Size = new System.Drawing.Size(439, 142);
+            this.panelEws.TabIndex = 28;
             // 
             // textBoxPassword
             // 
@@ -428,7 +428,7 @@ namespace BelviVel
             // 
             // panelSaveOptions
             // 
-            this.panelSaveOptions.Controls.Add(this.linkLabelAbort);
+            this.panelSaveOptions.Controls.Add(this.linkLabelOutlookVersion);
             this.panelSaveOptions.Controls.Add(this.panelSaveAttachments);
             this.panelSaveOptions.Controls.Add(this.checkBoxSubFolder);
             this.panelSaveOptions.Controls.Add(this.radioButtonOnlyExportEmlAttachments);
@@ -440,18 +440,18 @@ namespace BelviVel
             this.panelSaveOptions.Size = new System.Drawing.Size(821, 135);
             this.panelSaveOptions.TabIndex = 37;
             // 
-            // linkLabelAbort
+            // linkLabelOutlookVersion
             // 
-            this.linkLabelAbort.AutoSize = true;
-            this.linkLabelAbort.Font = new System.Drawing.Font(StringTable.Get(4268), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabelAbort.Location = new System.Drawing.Point(40, 108);
-            this.linkLabelAbort.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.linkLabelAbort.Name = StringTable.Get(10164);
-            this.linkLabelAbort.Size = new System.Drawing.Size(468, 18);
-            this.linkLabelAbort.TabIndex = 49;
-            this.linkLabelAbort.TabStop = true;
-            this.linkLabelAbort.Text = StringTable.Get(10185);
-            this.linkLabelAbort.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelAbort_LinkClicked);
+            this.linkLabelOutlookVersion.AutoSize = true;
+            this.linkLabelOutlookVersion.Font = new System.Drawing.Font(StringTable.Get(4268), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkLabelOutlookVersion.Location = new System.Drawing.Point(40, 108);
+            this.linkLabelOutlookVersion.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.linkLabelOutlookVersion.Name = StringTable.Get(10164);
+            this.linkLabelOutlookVersion.Size = new System.Drawing.Size(468, 18);
+            this.linkLabelOutlookVersion.TabIndex = 49;
+            this.linkLabelOutlookVersion.TabStop = true;
+            this.linkLabelOutlookVersion.Text = StringTable.Get(10185);
+            this.linkLabelOutlookVersion.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LinkLabelOutlookVersion_LinkClicked);
             // 
             // panelSaveAttachments
             // 
@@ -560,7 +560,7 @@ namespace BelviVel
             this.buttonExport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonExport.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonExport.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonExport.ImageList = this.imageListC34;
+            this.buttonExport.ImageList = this.imageListButtons;
             this.buttonExport.Location = new System.Drawing.Point(215, 44);
             this.buttonExport.Margin = new System.Windows.Forms.Padding(4);
             this.buttonExport.Name = StringTable.Get(10857);
@@ -572,9 +572,9 @@ namespace BelviVel
             // 
             // panelAttachmentSize
             // 
-            this.panelAttachmentSize.Controls.Add(this.numericUpDownAttachmentPdf);
-            this.panelAttachmentSize.Controls.Add(this.comboBoxAttachmentPdf);
-            this.panelAttachmentSize.Controls.Add(this.labelToPdf);
+            this.panelAttachmentSize.Controls.Add(this.numericUpDownSizeLimit);
+            this.panelAttachmentSize.Controls.Add(this.comboBoxSizeUnit);
+            this.panelAttachmentSize.Controls.Add(this.labelSizeLimit);
             this.panelAttachmentSize.Controls.Add(this.checkBoxAttachmentSize);
             this.panelAttachmentSize.Controls.Add(this.checkBoxReExport);
             this.panelAttachmentSize.Location = new System.Drawing.Point(77, 171);
@@ -583,43 +583,43 @@ namespace BelviVel
             this.panelAttachmentSize.Size = new System.Drawing.Size(401, 118);
             this.panelAttachmentSize.TabIndex = 48;
             // 
-            // numericUpDownAttachmentPdf
+            // numericUpDownSizeLimit
             // 
-            this.numericUpDownAttachmentPdf.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.numericUpDownAttachmentPdf.Location = new System.Drawing.Point(163, 75);
-            this.numericUpDownAttachmentPdf.Margin = new System.Windows.Forms.Padding(4);
-            this.numericUpDownAttachmentPdf.Name = StringTable.Get(10893);
-            this.numericUpDownAttachmentPdf.Size = new System.Drawing.Size(101, 22);
-            this.numericUpDownAttachmentPdf.TabIndex = 56;
-            this.numericUpDownAttachmentPdf.Value = 100;
+            this.numericUpDownSizeLimit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.numericUpDownSizeLimit.Location = new System.Drawing.Point(163, 75);
+            this.numericUpDownSizeLimit.Margin = new System.Windows.Forms.Padding(4);
+            this.numericUpDownSizeLimit.Name = StringTable.Get(10893);
+            this.numericUpDownSizeLimit.Size = new System.Drawing.Size(101, 22);
+            this.numericUpDownSizeLimit.TabIndex = 56;
+            this.numericUpDownSizeLimit.Value = 100;
             // 
-            // comboBoxAttachmentPdf
+            // comboBoxSizeUnit
             // 
-            this.comboBoxAttachmentPdf.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.comboBoxAttachmentPdf.FormattingEnabled = true;
-            this.comboBoxAttachmentPdf.ItemHeight = 16;
-            this.comboBoxAttachmentPdf.Items.AddRange(new object[] {
+            this.comboBoxSizeUnit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxSizeUnit.FormattingEnabled = true;
+            this.comboBoxSizeUnit.ItemHeight = 16;
+            this.comboBoxSizeUnit.Items.AddRange(new object[] {
             "KB",
             "MB"});
-            this.comboBoxAttachmentPdf.Location = new System.Drawing.Point(281, 74);
-            this.comboBoxAttachmentPdf.Margin = new System.Windows.Forms.Padding(4);
-            this.comboBoxAttachmentPdf.Name = StringTable.Get(10908);
-            this.comboBoxAttachmentPdf.Size = new System.Drawing.Size(57, 24);
-            this.comboBoxAttachmentPdf.TabIndex = 55;
-            this.comboBoxAttachmentPdf.Text = "KB";
+            this.comboBoxSizeUnit.Location = new System.Drawing.Point(281, 74);
+            this.comboBoxSizeUnit.Margin = new System.Windows.Forms.Padding(4);
+            this.comboBoxSizeUnit.Name = StringTable.Get(10908);
+            this.comboBoxSizeUnit.Size = new System.Drawing.Size(57, 24);
+            this.comboBoxSizeUnit.TabIndex = 55;
+            this.comboBoxSizeUnit.Text = "KB";
             // 
-            // labelToPdf
+            // labelSizeLimit
             // 
-            this.labelToPdf.AutoSize = true;
-            this.labelToPdf.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.labelToPdf.Font = new System.Drawing.Font(StringTable.Get(3472), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelToPdf.ForeColor = System.Drawing.Color.Black;
-            this.labelToPdf.Location = new System.Drawing.Point(37, 74);
-            this.labelToPdf.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.labelToPdf.Name = StringTable.Get(10923);
-            this.labelToPdf.Size = new System.Drawing.Size(114, 23);
-            this.labelToPdf.TabIndex = 31;
-            this.labelToPdf.Text = "Less than size:";
+            this.labelSizeLimit.AutoSize = true;
+            this.labelSizeLimit.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.labelSizeLimit.Font = new System.Drawing.Font(StringTable.Get(3472), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelSizeLimit.ForeColor = System.Drawing.Color.Black;
+            this.labelSizeLimit.Location = new System.Drawing.Point(37, 74);
+            this.labelSizeLimit.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelSizeLimit.Name = StringTable.Get(10923);
+            this.labelSizeLimit.Size = new System.Drawing.Size(114, 23);
+            this.labelSizeLimit.TabIndex = 31;
+            this.labelSizeLimit.Text = "Less than size:";
             // 
             // checkBoxAttachmentSize
             // 
@@ -645,24 +645,24 @@ namespace BelviVel
             this.checkBoxReExport.TabIndex = 27;
             this.checkBoxReExport.Text = StringTable.Get(8438);
             this.checkBoxReExport.UseVisualStyleBackColor = true;
-            this.checkBoxReExport.CheckedChanged += new System.EventHandler(this.CheckBoxReDownloadEachTime_CheckedChanged);
+            this.checkBoxReExport.CheckedChanged += new System.EventHandler(this.CheckBoxReExport_CheckedChanged);
             // 
-            // buttonClosing
+            // buttonExchangeMail
             // 
-            this.buttonClosing.BackColor = System.Drawing.Color.Gainsboro;
-            this.buttonClosing.FlatAppearance.BorderSize = 0;
-            this.buttonClosing.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonClosing.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.buttonClosing.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonClosing.ImageList = this.imageListC34;
-            this.buttonClosing.Location = new System.Drawing.Point(61, 44);
-            this.buttonClosing.Margin = new System.Windows.Forms.Padding(4);
-            this.buttonClosing.Name = StringTable.Get(11019);
-            this.buttonClosing.Size = new System.Drawing.Size(145, 39);
-            this.buttonClosing.TabIndex = 49;
-            this.buttonClosing.Text = StringTable.Get(11042);
-            this.buttonClosing.UseVisualStyleBackColor = false;
-            this.buttonClosing.Click += new System.EventHandler(this.PstToExchangeMail_Click);
+            this.buttonExchangeMail.BackColor = System.Drawing.Color.Gainsboro;
+            this.buttonExchangeMail.FlatAppearance.BorderSize = 0;
+            this.buttonExchangeMail.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonExchangeMail.Font = new System.Drawing.Font(StringTable.Get(3548), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonExchangeMail.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonExchangeMail.ImageList = this.imageListButtons;
+            this.buttonExchangeMail.Location = new System.Drawing.Point(61, 44);
+            this.buttonExchangeMail.Margin = new System.Windows.Forms.Padding(4);
+            this.buttonExchangeMail.Name = StringTable.Get(11019);
+            this.buttonExchangeMail.Size = new System.Drawing.Size(145, 39);
+            this.buttonExchangeMail.TabIndex = 49;
+            this.buttonExchangeMail.Text = StringTable.Get(11042);
+            this.buttonExchangeMail.UseVisualStyleBackColor = false;
+            this.buttonExchangeMail.Click += new System.EventHandler(this.PstToExchangeMail_Click);
             // 
             // checkBoxCreateNewMailbox
             // 
@@ -699,9 +699,9 @@ namespace BelviVel
             this.Controls.Add(this.linkLabelSystemFolders);
             this.Controls.Add(this.checkBoxCreateNewMailbox);
             this.Controls.Add(this.panelSaveOptions);
-            this.Controls.Add(this.panel_Ews);
+            this.Controls.Add(this.panelEws);
             this.Controls.Add(this.panelAttachmentSize);
-            this.Controls.Add(this.buttonClosing);
+            this.Controls.Add(this.buttonExchangeMail);
             this.Controls.Add(this.panelMain);
             this.Controls.Add(this.buttonExport);
             this.Controls.Add(this.buttonNext);
@@ -725,15 +725,15 @@ namespace BelviVel
             this.panelOutputType.PerformLayout();
             this.panelDate.ResumeLayout(false);
             this.panelDate.PerformLayout();
-            this.panel_Ews.ResumeLayout(false);
-            this.panel_Ews.PerformLayout();
+            this.panelEws.ResumeLayout(false);
+            this.panelEws.PerformLayout();
             this.panelSaveOptions.ResumeLayout(false);
             this.panelSaveOptions.PerformLayout();
             this.panelSaveAttachments.ResumeLayout(false);
             this.panelSaveAttachments.PerformLayout();
             this.panelAttachmentSize.ResumeLayout(false);
             this.panelAttachmentSize.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAttachmentPdf)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSizeLimit)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

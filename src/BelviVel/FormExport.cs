@@ -16,42 +16,42 @@ namespace BelviVel
         public FormExport() => InitializeComponent();
 
         /// <summary>
-        /// Handles buttonClosing. It highlights that button, refills the target list and selects
+        /// Handles buttonExchangeMail. It highlights that button, refills the target list and selects
         /// the placeholder, which also triggers the layout handler.
         /// </summary>
         private void PstToExchangeMail_Click(object sender, EventArgs e)
         {
             buttonUpload.ImageIndex = 1;
             buttonExport.ImageIndex = 2;
-            buttonClosing.ImageIndex = 5;
+            buttonExchangeMail.ImageIndex = 5;
             panelOutputType.Location = new Point(29, 74);
             panelDate.Location = new Point(34, 133);
             panelMain.Visible = true;
             panelOutputType.Visible = true;
             panelDate.Visible = true;
-            buttonClosing.BackColor = Color.DarkOrange;
+            buttonExchangeMail.BackColor = Color.DarkOrange;
             buttonUpload.BackColor = Color.Gainsboro;
             buttonExport.BackColor = Color.Gainsboro;
-            buttonClosing.ForeColor = Color.White;
+            buttonExchangeMail.ForeColor = Color.White;
             buttonUpload.ForeColor = Color.Black;
             buttonExport.ForeColor = Color.Black;
-            comboBoxSubFolder.Items.Clear();
-            comboBoxSubFolder.Items.Add(StringTable.Get(7276));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3715));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3746));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3753));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3760));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3769));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3776));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3785));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3792));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3815));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3799));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3808));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3822));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3835));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3868));
-            comboBoxSubFolder.SelectedIndex = 0;
+            comboBoxFileType.Items.Clear();
+            comboBoxFileType.Items.Add(StringTable.Get(7276));
+            comboBoxFileType.Items.Add(StringTable.Get(3715));
+            comboBoxFileType.Items.Add(StringTable.Get(3746));
+            comboBoxFileType.Items.Add(StringTable.Get(3753));
+            comboBoxFileType.Items.Add(StringTable.Get(3760));
+            comboBoxFileType.Items.Add(StringTable.Get(3769));
+            comboBoxFileType.Items.Add(StringTable.Get(3776));
+            comboBoxFileType.Items.Add(StringTable.Get(3785));
+            comboBoxFileType.Items.Add(StringTable.Get(3792));
+            comboBoxFileType.Items.Add(StringTable.Get(3815));
+            comboBoxFileType.Items.Add(StringTable.Get(3799));
+            comboBoxFileType.Items.Add(StringTable.Get(3808));
+            comboBoxFileType.Items.Add(StringTable.Get(3822));
+            comboBoxFileType.Items.Add(StringTable.Get(3835));
+            comboBoxFileType.Items.Add(StringTable.Get(3868));
+            comboBoxFileType.SelectedIndex = 0;
         }
 
         private void Browse_Click(object sender, EventArgs e)
@@ -75,22 +75,22 @@ namespace BelviVel
         {
             buttonUpload.ImageIndex = 0;
             buttonExport.ImageIndex = 2;
-            buttonClosing.ImageIndex = 4;
+            buttonExchangeMail.ImageIndex = 4;
             panelAttachmentSize.Visible = false;
             panelSaveOptions.Visible = false;
-            panel_Ews.Visible = false;
+            panelEws.Visible = false;
             panelOutputType.Visible = false;
             panelDate.Visible = false;
             buttonExport.BackColor = Color.Gainsboro;
-            buttonClosing.BackColor = Color.Gainsboro;
+            buttonExchangeMail.BackColor = Color.Gainsboro;
             buttonUpload.BackColor = Color.DarkOrange;
-            buttonClosing.ForeColor = Color.Black;
+            buttonExchangeMail.ForeColor = Color.Black;
             buttonUpload.ForeColor = Color.White;
             buttonExport.ForeColor = Color.Black;
-            comboBoxSubFolder.Items.Clear();
-            comboBoxSubFolder.Items.Add(StringTable.Get(7276));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3972));
-            comboBoxSubFolder.SelectedIndex = 0;
+            comboBoxFileType.Items.Clear();
+            comboBoxFileType.Items.Add(StringTable.Get(7276));
+            comboBoxFileType.Items.Add(StringTable.Get(3972));
+            comboBoxFileType.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -100,24 +100,24 @@ namespace BelviVel
         {
             buttonUpload.ImageIndex = 1;
             buttonExport.ImageIndex = 3;
-            buttonClosing.ImageIndex = 4;
+            buttonExchangeMail.ImageIndex = 4;
             panelOutputType.Visible = false;
             panelDate.Visible = false;
             panelAttachmentSize.Visible = false;
             panelSaveOptions.Visible = false;
-            panel_Ews.Visible = false;
-            buttonClosing.BackColor = Color.Gainsboro;
+            panelEws.Visible = false;
+            buttonExchangeMail.BackColor = Color.Gainsboro;
             buttonUpload.BackColor = Color.Gainsboro;
             buttonExport.BackColor = Color.DarkOrange;
-            buttonClosing.ForeColor = Color.Black;
+            buttonExchangeMail.ForeColor = Color.Black;
             buttonUpload.ForeColor = Color.Black;
             buttonExport.ForeColor = Color.White;
-            comboBoxSubFolder.Items.Clear();
-            comboBoxSubFolder.Items.Add(StringTable.Get(7276));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3889));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3906));
-            comboBoxSubFolder.Items.Add(StringTable.Get(3939));
-            comboBoxSubFolder.SelectedIndex = 0;
+            comboBoxFileType.Items.Clear();
+            comboBoxFileType.Items.Add(StringTable.Get(7276));
+            comboBoxFileType.Items.Add(StringTable.Get(3889));
+            comboBoxFileType.Items.Add(StringTable.Get(3906));
+            comboBoxFileType.Items.Add(StringTable.Get(3939));
+            comboBoxFileType.SelectedIndex = 0;
         }
 
         private void ButtonNext_Click(object sender, EventArgs e)
@@ -126,18 +126,18 @@ namespace BelviVel
 
             // Every target list starts with this entry at index 0, and each mode button selects
             // it. Export is blocked until a real target is chosen.
-            if (comboBoxSubFolder.Text == StringTable.Get(7276))
+            if (comboBoxFileType.Text == StringTable.Get(7276))
             {
-                DialogResult result = MessageBox.Show(StringTable.Get(8237),
+                MessageBox.Show(StringTable.Get(8237),
                     AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            if (comboBoxSubFolder.Text == StringTable.Get(3868))
+            if (comboBoxFileType.Text == StringTable.Get(3868))
             {
                 // The selection is stored before the credentials are checked, so it stays in
                 // AppState even when the checks below return early.
-                AppState.ExportOutlookSelect = comboBoxSubFolder.Text;
+                AppState.ExportOutlookSelect = comboBoxFileType.Text;
                 if (textBoxUsername.Text != "" && textBoxPassword.Text != "")
                 {
                     Control.CheckForIllegalCrossThreadCalls = false;
@@ -151,7 +151,7 @@ namespace BelviVel
                     // Ping failure stops before any connection attempt. checkform stays false.
                     if (!PingTest())
                     {
-                        DialogResult dialogResult = MessageBox.Show(
+                        MessageBox.Show(
                     StringTable.Get(7473), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
@@ -164,14 +164,14 @@ namespace BelviVel
                     }
                     catch
                     {
-                        DialogResult dialogResult = MessageBox.Show(
+                        MessageBox.Show(
                     StringTable.Get(7548), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                 }
                 else
                 {
-                    DialogResult dialogResult = MessageBox.Show(StringTable.Get(7609), 
+                    MessageBox.Show(StringTable.Get(7609), 
                         AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
@@ -185,53 +185,53 @@ namespace BelviVel
                 {
                     AppState.getTextBoxPath = textBoxPath.Text;
 
-                    if (comboBoxSubFolder.Text == StringTable.Get(3822) ||
-                        comboBoxSubFolder.Text == StringTable.Get(3889) ||
-                        comboBoxSubFolder.Text == StringTable.Get(3906) ||
-                        comboBoxSubFolder.Text == StringTable.Get(3939) ||
-                        comboBoxSubFolder.Text == StringTable.Get(3972))
+                    if (comboBoxFileType.Text == StringTable.Get(3822) ||
+                        comboBoxFileType.Text == StringTable.Get(3889) ||
+                        comboBoxFileType.Text == StringTable.Get(3906) ||
+                        comboBoxFileType.Text == StringTable.Get(3939) ||
+                        comboBoxFileType.Text == StringTable.Get(3972))
                     {
-                        AppState.ExportOutlookSelect = comboBoxSubFolder.Text;
+                        AppState.ExportOutlookSelect = comboBoxFileType.Text;
                         checkform = true;
                     }
                     else if (
-                        (comboBoxSubFolder.Text == StringTable.Get(3746) && radioButtonYes.Checked) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3753)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3760)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3769)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3799)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3785)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3808)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3792)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3822)) ||
-                        (comboBoxSubFolder.Text == StringTable.Get(3815)))
+                        (comboBoxFileType.Text == StringTable.Get(3746) && radioButtonYes.Checked) ||
+                        (comboBoxFileType.Text == StringTable.Get(3753)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3760)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3769)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3799)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3785)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3808)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3792)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3822)) ||
+                        (comboBoxFileType.Text == StringTable.Get(3815)))
                     {
                         // The first output-type item means nothing was chosen and blocks export
                         // for these targets.
                         if (comboBoxOutputType.Text == StringTable.Get(7682))
                         {
-                            DialogResult result1 = MessageBox.Show(StringTable.Get(7755),
+                            MessageBox.Show(StringTable.Get(7755),
                                 AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
-                        AppState.ExportOutlookSelect = comboBoxSubFolder.Text;
+                        AppState.ExportOutlookSelect = comboBoxFileType.Text;
                         AppState.getOutputTypeSelect = comboBoxOutputType.Text;
                         checkform = true;
                     }
                     else
                     {
-                        AppState.ExportOutlookSelect = comboBoxSubFolder.Text;
+                        AppState.ExportOutlookSelect = comboBoxFileType.Text;
                         checkform = true;
                         // This is built from the spinner value, a separator and the unit, e.g. 100
                         // and "KB" give "100" + separator + "KB". It is stored whether or not
                         // checkBoxAttachmentSize is checked, because getAttachmentSize carries
                         // that flag separately.
-                        AppState.getAttachmentSizeLimit = numericUpDownAttachmentPdf.Value + StringTable.Get(2361) + comboBoxAttachmentPdf.Text;
+                        AppState.getAttachmentSizeLimit = numericUpDownSizeLimit.Value + StringTable.Get(2361) + comboBoxSizeUnit.Text;
                     }
                 }
                 else
                 {
-                    DialogResult result = MessageBox.Show(StringTable.Get(7830),
+                    MessageBox.Show(StringTable.Get(7830),
                         AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
@@ -250,7 +250,7 @@ namespace BelviVel
                 AppState.getCheckDateEnd = dateTimePickerEnd.Value.AddDays(1);
             }
 
-            AppState.checkPstToExchange = (checkBoxPstToExchange.Checked) ? true : false;
+            AppState.checkPstToExchange = checkBoxPstToExchange.Checked;
 
             // Registration only changes which notice is shown. The export goes ahead either way.
             if (AppState.IsRegistered == true)
@@ -273,11 +273,11 @@ namespace BelviVel
             // The form is hidden before the modal progress dialog opens. Nothing here shows it
             // again when the dialog returns.
             this.Hide();
-            DialogResult result2 = new FormProgress().ShowDialog();
+            new FormProgress().ShowDialog();
         }
 
         /// <summary>
-        /// Unchecking clears the flag directly. Checking leaves it to TipsForExport, which may
+        /// Unchecking clears the flag directly. Checking leaves it to CheckOutlookVersion, which may
         /// refuse and leave it false.
         /// </summary>
         private void CheckBoxSubFolder_CheckedChanged(object sender, EventArgs e)
@@ -287,7 +287,7 @@ namespace BelviVel
                 AppState.getCheckSubFolder = false;
                 return;
             }
-            TipsForExport();
+            CheckOutlookVersion();
 
         }
 
@@ -295,9 +295,9 @@ namespace BelviVel
         /// This checkbox drives the date range. checkDate decides whether ButtonNext_Click copies
         /// the picker values.
         /// </summary>
-        private void CheckBoxLogging_CheckedChanged(object sender, EventArgs e)
+        private void CheckBoxDateRange_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxLogging.Checked == false)
+            if (checkBoxDateRange.Checked == false)
             {
                 AppState.checkDate = false;
                 dateTimePickerStart.Enabled = false;
@@ -313,7 +313,7 @@ namespace BelviVel
             labelFrom.Enabled = true;
         }
 
-        private void CheckBoxReDownloadEachTime_CheckedChanged(object sender, EventArgs e)
+        private void CheckBoxReExport_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxReExport.Checked == false)
             {
@@ -329,16 +329,16 @@ namespace BelviVel
             if (checkBoxAttachmentSize.Checked == false)
             {
                 AppState.getAttachmentSize = false;
-                labelToPdf.Enabled = false;
-                comboBoxAttachmentPdf.Enabled = false;
-                numericUpDownAttachmentPdf.Enabled = false;
+                labelSizeLimit.Enabled = false;
+                comboBoxSizeUnit.Enabled = false;
+                numericUpDownSizeLimit.Enabled = false;
                 return;
             }
 
             AppState.getAttachmentSize = true;
-            labelToPdf.Enabled = true;
-            comboBoxAttachmentPdf.Enabled = true;
-            numericUpDownAttachmentPdf.Enabled = true;
+            labelSizeLimit.Enabled = true;
+            comboBoxSizeUnit.Enabled = true;
+            numericUpDownSizeLimit.Enabled = true;
 
         }
 
@@ -358,14 +358,14 @@ namespace BelviVel
         /// except 3868 lands in the catch-all near the end, including the placeholder first entry.
         /// Only 3868 reaches the account layout at the bottom.
         /// </summary>
-        private void ComboBoxSubFolder_SelectedIndexChanged(object sender, EventArgs e)
+        private void ComboBoxFileType_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBoxOutputType.Visible = true;
             labelOutputType.Visible = true;
             // Every change of target resets the output type to its first entry, so an earlier
             // choice never carries over.
             comboBoxOutputType.SelectedIndex = 0;
-            if (comboBoxSubFolder.Text == StringTable.Get(3715))
+            if (comboBoxFileType.Text == StringTable.Get(3715))
             {
                 panelOutputType.Visible = false;
                 panelDate.Visible = true;
@@ -374,14 +374,14 @@ namespace BelviVel
                 panelDate.Location = new Point(34, 172);
                 panelAttachmentSize.Visible = true;
                 panelMain.Visible = true;
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelSaveOptions.Visible = false;
                 checkBoxPstToExchange.Visible = true;
                 checkBoxReExport.Text = StringTable.Get(8302);
                 checkBoxAttachmentSize.Text = StringTable.Get(8387);
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3746))
+            if (comboBoxFileType.Text == StringTable.Get(3746))
             {
                 panelOutputType.Location = new Point(40, 175);
                 panelOutputType.Visible = true;
@@ -393,19 +393,19 @@ namespace BelviVel
                 buttonBrowse.Enabled = true;
                 panelDate.Location = new Point(40, 210);
                 panelMain.Visible = true;
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelAttachmentSize.Visible = false;
                 comboBoxOutputType.Enabled = true;
                 checkBoxPstToExchange.Visible = false;
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3753) ||
-                comboBoxSubFolder.Text == StringTable.Get(3760))
+            if (comboBoxFileType.Text == StringTable.Get(3753) ||
+                comboBoxFileType.Text == StringTable.Get(3760))
             {
                 ShowFolderExportOptions();
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3769))
+            if (comboBoxFileType.Text == StringTable.Get(3769))
             {
                 panelOutputType.Visible = true;
                 panelDate.Visible = true;
@@ -413,35 +413,35 @@ namespace BelviVel
                 comboBoxOutputType.Enabled = true;
                 panelOutputType.Location = new Point(29, 74);
                 panelDate.Location = new Point(34, 133);
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelSaveOptions.Visible = false;
                 panelAttachmentSize.Visible = false;
                 checkBoxPstToExchange.Visible = false;
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3776))
+            if (comboBoxFileType.Text == StringTable.Get(3776))
             {
                 panelDate.Visible = true;
                 buttonBrowse.Enabled = true;
                 panelOutputType.Location = new Point(29, 74);
                 panelDate.Location = new Point(29, 74);
                 panelOutputType.Visible = false;
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelSaveOptions.Visible = false;
                 panelAttachmentSize.Visible = false;
                 checkBoxPstToExchange.Visible = false;
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3785) ||
-                comboBoxSubFolder.Text == StringTable.Get(3792) ||
-                comboBoxSubFolder.Text == StringTable.Get(3815) ||
-                comboBoxSubFolder.Text == StringTable.Get(3799) ||
-                comboBoxSubFolder.Text == StringTable.Get(3808))
+            if (comboBoxFileType.Text == StringTable.Get(3785) ||
+                comboBoxFileType.Text == StringTable.Get(3792) ||
+                comboBoxFileType.Text == StringTable.Get(3815) ||
+                comboBoxFileType.Text == StringTable.Get(3799) ||
+                comboBoxFileType.Text == StringTable.Get(3808))
             {
                 ShowFolderExportOptions();
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3822))
+            if (comboBoxFileType.Text == StringTable.Get(3822))
             {
                 panelOutputType.Visible = true;
                 panelDate.Visible = true;
@@ -453,20 +453,20 @@ namespace BelviVel
                 panelOutputType.Location = new Point(29, 74);
                 panelDate.Location = new Point(34, 133);
                 panelMain.Visible = true;
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelSaveOptions.Visible = false;
                 panelAttachmentSize.Visible = false;
                 checkBoxPstToExchange.Visible = false;
                 return;
             }
-            if (comboBoxSubFolder.Text == StringTable.Get(3835))
+            if (comboBoxFileType.Text == StringTable.Get(3835))
             {
                 panelAttachmentSize.Visible = true;
                 panelDate.Visible = true;
                 buttonBrowse.Enabled = true;
                 panelOutputType.Location = new Point(29, 74);
                 panelDate.Location = new Point(34, 172);
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 panelOutputType.Visible = false;
                 panelSaveOptions.Visible = false;
                 checkBoxPstToExchange.Visible = false;
@@ -474,18 +474,18 @@ namespace BelviVel
                 checkBoxAttachmentSize.Text = StringTable.Get(8523);
                 return;
             }
-            if (comboBoxSubFolder.Text != StringTable.Get(3868))
+            if (comboBoxFileType.Text != StringTable.Get(3868))
             {
                 panelMain.Visible = true;
                 buttonBrowse.Enabled = true;
                 panelAttachmentSize.Visible = false;
                 panelSaveOptions.Visible = false;
-                panel_Ews.Visible = false;
+                panelEws.Visible = false;
                 comboBoxOutputType.Enabled = false;
                 checkBoxPstToExchange.Visible = false;
                 return;
             }
-            panel_Ews.Visible = true;
+            panelEws.Visible = true;
             panelDate.Visible = true;
             panelOutputType.Location = new Point(29, 74);
             panelDate.Location = new Point(34, 187);
@@ -507,7 +507,7 @@ namespace BelviVel
             comboBoxOutputType.Enabled = true;
             panelOutputType.Location = new Point(29, 74);
             panelDate.Location = new Point(34, 133);
-            panel_Ews.Visible = false;
+            panelEws.Visible = false;
             panelSaveOptions.Visible = false;
             panelAttachmentSize.Visible = false;
             checkBoxPstToExchange.Visible = false;
@@ -517,7 +517,7 @@ namespace BelviVel
         /// Sets getCheckSubFolder to true only when both registry keys exist and the mapped build
         /// is at least 2010. On every other path the flag keeps its previous value.
         /// </summary>
-        private void TipsForExport()
+        private void CheckOutlookVersion()
         {
             // The HKLM key is only a presence test. If it is missing, the user is told and the
             // ClassesRoot lookup is skipped.
@@ -561,10 +561,10 @@ namespace BelviVel
                 // leaves buildVersion null and shows the link, just like a value below 2010.
                 if (Convert.ToInt32(buildVersion) < 2010)
                 {
-                    linkLabelAbort.Visible = true;
+                    linkLabelOutlookVersion.Visible = true;
                     return;
                 }
-                linkLabelAbort.Visible = false;
+                linkLabelOutlookVersion.Visible = false;
                 AppState.getCheckSubFolder = true;
             }
 
@@ -581,7 +581,7 @@ namespace BelviVel
 
             panelAttachmentSize.Visible = false;
             panelSaveOptions.Visible = false;
-            panel_Ews.Visible = false;
+            panelEws.Visible = false;
 
             AppState.checkDate = false;
             AppState.getCheckSubFolder = false;
@@ -590,14 +590,14 @@ namespace BelviVel
             AppState.getCheckCreateNewMailbox = true;
 
             checkBoxCreateNewMailbox.Checked = true;
-            labelToPdf.Enabled = false;
-            comboBoxAttachmentPdf.Enabled = false;
-            numericUpDownAttachmentPdf.Enabled = false;
+            labelSizeLimit.Enabled = false;
+            comboBoxSizeUnit.Enabled = false;
+            numericUpDownSizeLimit.Enabled = false;
             dateTimePickerStart.Enabled = false;
             dateTimePickerEnd.Enabled = false;
             labelTo.Enabled = false;
             labelFrom.Enabled = false;
-            linkLabelAbort.Visible = false;
+            linkLabelOutlookVersion.Visible = false;
 
             // The output-type items are added only here and never cleared, so Load must run once.
             // The first item is the entry that ButtonNext_Click refuses as an output type.
@@ -613,12 +613,12 @@ namespace BelviVel
             // The output type stays disabled until a target branch enables it.
             comboBoxOutputType.Enabled = false;
             // This must run after the output-type items are added. Setting SelectedIndex to 0 on
-            // the target list fires ComboBoxSubFolder_SelectedIndexChanged, which sets
+            // the target list fires ComboBoxFileType_SelectedIndexChanged, which sets
             // comboBoxOutputType.SelectedIndex to 0, and that throws on an empty list.
             PstToExchangeMail_Click(null, null);
         }
 
-        private void LinkLabelAbort_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void LinkLabelOutlookVersion_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(StringTable.Get(11241));
         }
