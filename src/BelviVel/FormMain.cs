@@ -348,13 +348,13 @@ namespace BelviVel
         {
             // The list is emptied first so that values from an earlier export never carry over
             // into this one.
-            AppState.newSATxTGLOB.Clear();
+            AppState.Selection.Clear();
             if (folderTree.Nodes.Count <= 0)
             {
                 MessageBox.Show(StringCipher.Decrypt("qq7N5yrdpCwiSBXwQc1p+E7e9U6cSC/rUpii14n8m5Kq4q9HsbrN+CcbgYSOIYS32WC7b54GzppDUQ6AmHRmdOHDXT9R1wpNiiKmxY2yuzw="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
-            AppState.newSATxTGLOB.Clear();
+            AppState.Selection.Clear();
             // Cells[0] is the tick-box column. Only ticked rows contribute a value, and a null
             // cell converts to false.
             for (int i = 0; i <= itemsGrid.RowCount - 1; i++)
@@ -364,30 +364,30 @@ namespace BelviVel
                     // The column that is read depends on the selected node's full path: cell 3 for
                     // one kind of folder, cell 5 for another, and cell 6 for everything else.
                     if (folderTree.SelectedNode.FullPath.Contains(StringCipher.Decrypt("qWXNOaHLruZB6YKh0+0ZtX07OTavcCLXL+J0YTnvaGX4Tsys5ZuPXA==")))
-                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[3].Value.ToString());
+                        AppState.Selection.Add(itemsGrid.Rows[i].Cells[3].Value.ToString());
                     else if (!(folderTree.SelectedNode.FullPath.Contains(StringCipher.Decrypt("PfkursHhIV3jPKp2ycBQC35XjphweKsqEm3q8xexWtw="))))
-                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[6].Value.ToString());
+                        AppState.Selection.Add(itemsGrid.Rows[i].Cells[6].Value.ToString());
                     else
-                        AppState.newSATxTGLOB.Add(itemsGrid.Rows[i].Cells[5].Value.ToString());
+                        AppState.Selection.Add(itemsGrid.Rows[i].Cells[5].Value.ToString());
                 }
             }
-            // If no row is ticked, globeKorr is false and every root node is walked with
-            // CollectCheckedNodes. Otherwise globeKorr is true and selPath1 records the selected
+            // If no row is ticked, FilterByDate is false and every root node is walked with
+            // CollectCheckedNodes. Otherwise FilterByDate is true and SelectedPath records the selected
             // node's path.
-            if (AppState.newSATxTGLOB.Count == 0)
+            if (AppState.Selection.Count == 0)
             {
-                AppState.globeKorr = false;
+                AppState.FilterByDate = false;
                 for (int i = 0; i <= folderTree.Nodes.Count - 1; i++)
                     CollectCheckedNodes(folderTree.Nodes[i]);
             }
             else
             {
-                AppState.globeKorr = true;
-                AppState.selPath1 = folderTree.SelectedNode.FullPath;
+                AppState.FilterByDate = true;
+                AppState.SelectedPath = folderTree.SelectedNode.FullPath;
             }
             // This is checked again after the tree walk, because the walk may also leave
-            // newSATxTGLOB empty.
-            if (AppState.newSATxTGLOB.Count <= 0)
+            // Selection empty.
+            if (AppState.Selection.Count <= 0)
             {
                 MessageBox.Show(StringCipher.Decrypt("Pvr0+id6vxyUNB4UBEwCBanx0Cwms6o7Tp6xNGx25HbUj2J1aOrIreaU6o7blafvD9Uw7iWZml9GikZmK7TEAQ=="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;

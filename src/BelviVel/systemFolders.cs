@@ -109,26 +109,26 @@ namespace BelviVel
             this.headerPanel.Controls.Add(this.descriptionLabel);
             this.headerPanel.Location = new Point(0, 0);
             this.headerPanel.Margin = new Padding(4, 4, 4, 4);
-            this.headerPanel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3989);
+            this.headerPanel.Name = StringTable.Get(3989);
             this.headerPanel.Size = new Size(493, 172);
             this.headerPanel.TabIndex = 0;
             // 
             // headerImagePictureBox
             // 
-            this.headerImagePictureBox.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5767))));
+            this.headerImagePictureBox.Image = ((Image)(resources.GetObject(StringTable.Get(5767))));
             this.headerImagePictureBox.Location = new Point(-3, -6);
             this.headerImagePictureBox.Margin = new Padding(4, 4, 4, 4);
-            this.headerImagePictureBox.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5804);
+            this.headerImagePictureBox.Name = StringTable.Get(5804);
             this.headerImagePictureBox.Size = new Size(255, 178);
             this.headerImagePictureBox.TabIndex = 18;
             this.headerImagePictureBox.TabStop = false;
             // 
             // headerArrowPictureBox
             // 
-            this.headerArrowPictureBox.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5829))));
+            this.headerArrowPictureBox.Image = ((Image)(resources.GetObject(StringTable.Get(5829))));
             this.headerArrowPictureBox.Location = new Point(260, 52);
             this.headerArrowPictureBox.Margin = new Padding(4, 4, 4, 4);
-            this.headerArrowPictureBox.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5866);
+            this.headerArrowPictureBox.Name = StringTable.Get(5866);
             this.headerArrowPictureBox.Size = new Size(13, 21);
             this.headerArrowPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             this.headerArrowPictureBox.TabIndex = 17;
@@ -136,10 +136,10 @@ namespace BelviVel
             // 
             // topLogoPictureBox
             // 
-            this.topLogoPictureBox.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5891))));
+            this.topLogoPictureBox.Image = ((Image)(resources.GetObject(StringTable.Get(5891))));
             this.topLogoPictureBox.Location = new Point(333, 10);
             this.topLogoPictureBox.Margin = new Padding(4, 4, 4, 4);
-            this.topLogoPictureBox.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5926);
+            this.topLogoPictureBox.Name = StringTable.Get(5926);
             this.topLogoPictureBox.Size = new Size(115, 110);
             this.topLogoPictureBox.TabIndex = 4;
             this.topLogoPictureBox.TabStop = false;
@@ -147,76 +147,76 @@ namespace BelviVel
             // titleLabel
             // 
             this.titleLabel.AutoSize = true;
-            this.titleLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.titleLabel.Font = new Font(StringTable.Get(4268), 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.titleLabel.ForeColor = SystemColors.ControlText;
             this.titleLabel.Location = new Point(303, 118);
             this.titleLabel.Margin = new Padding(4, 0, 4, 0);
-            this.titleLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4145);
+            this.titleLabel.Name = StringTable.Get(4145);
             this.titleLabel.Size = new Size(181, 29);
             this.titleLabel.TabIndex = 3;
-            this.titleLabel.Text = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5949);
+            this.titleLabel.Text = StringTable.Get(5949);
             // 
             // descriptionLabel
             // 
             this.descriptionLabel.AutoSize = true;
-            this.descriptionLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.descriptionLabel.Font = new Font(StringTable.Get(4268), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.descriptionLabel.ForeColor = SystemColors.ControlText;
             this.descriptionLabel.Location = new Point(55, 11);
             this.descriptionLabel.Margin = new Padding(4, 0, 4, 0);
-            this.descriptionLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3583);
+            this.descriptionLabel.Name = StringTable.Get(3583);
             this.descriptionLabel.Size = new Size(298, 160);
             this.descriptionLabel.TabIndex = 0;
-            this.descriptionLabel.Text = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5978);
+            this.descriptionLabel.Text = StringTable.Get(5978);
             // 
             // folderListLabel
             // 
             this.folderListLabel.AutoSize = true;
-            this.folderListLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.folderListLabel.Font = new Font(StringTable.Get(4268), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.folderListLabel.ForeColor = Color.Black;
             this.folderListLabel.Location = new Point(47, 185);
             this.folderListLabel.Margin = new Padding(4, 0, 4, 0);
-            this.folderListLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3502);
+            this.folderListLabel.Name = StringTable.Get(3502);
             this.folderListLabel.Size = new Size(113, 420);
             this.folderListLabel.TabIndex = 1;
-            this.folderListLabel.Text = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6260);
+            this.folderListLabel.Text = StringTable.Get(6260);
             // 
             // footerLabel
             // 
             this.footerLabel.AutoSize = true;
-            this.footerLabel.Font = new Font(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(4268), 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.footerLabel.Font = new Font(StringTable.Get(4268), 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.footerLabel.Location = new Point(319, 452);
             this.footerLabel.Margin = new Padding(4, 0, 4, 0);
-            this.footerLabel.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3489);
+            this.footerLabel.Name = StringTable.Get(3489);
             this.footerLabel.Size = new Size(153, 29);
             this.footerLabel.TabIndex = 2;
-            this.footerLabel.Text = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6508);
+            this.footerLabel.Text = StringTable.Get(6508);
             // 
             // folderIcon1
             // 
-            this.folderIcon1.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3414))));
+            this.folderIcon1.Image = ((Image)(resources.GetObject(StringTable.Get(3414))));
             this.folderIcon1.Location = new Point(17, 185);
             this.folderIcon1.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon1.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3449);
+            this.folderIcon1.Name = StringTable.Get(3449);
             this.folderIcon1.Size = new Size(20, 17);
             this.folderIcon1.TabIndex = 3;
             this.folderIcon1.TabStop = false;
             // 
             // bottomLogoPictureBox
             // 
-            this.bottomLogoPictureBox.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6533))));
+            this.bottomLogoPictureBox.Image = ((Image)(resources.GetObject(StringTable.Get(6533))));
             this.bottomLogoPictureBox.Location = new Point(333, 314);
             this.bottomLogoPictureBox.Margin = new Padding(4, 4, 4, 4);
-            this.bottomLogoPictureBox.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6568);
+            this.bottomLogoPictureBox.Name = StringTable.Get(6568);
             this.bottomLogoPictureBox.Size = new Size(115, 110);
             this.bottomLogoPictureBox.TabIndex = 5;
             this.bottomLogoPictureBox.TabStop = false;
             // 
             // folderIcon2
             // 
-            this.folderIcon2.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6591))));
+            this.folderIcon2.Image = ((Image)(resources.GetObject(StringTable.Get(6591))));
             this.folderIcon2.Location = new Point(15, 225);
             this.folderIcon2.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon2.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6626);
+            this.folderIcon2.Name = StringTable.Get(6626);
             this.folderIcon2.Size = new Size(25, 18);
             this.folderIcon2.SizeMode = PictureBoxSizeMode.Zoom;
             this.folderIcon2.TabIndex = 6;
@@ -224,10 +224,10 @@ namespace BelviVel
             // 
             // folderIcon3
             // 
-            this.folderIcon3.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6649))));
+            this.folderIcon3.Image = ((Image)(resources.GetObject(StringTable.Get(6649))));
             this.folderIcon3.Location = new Point(15, 265);
             this.folderIcon3.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon3.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6684);
+            this.folderIcon3.Name = StringTable.Get(6684);
             this.folderIcon3.Size = new Size(19, 15);
             this.folderIcon3.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon3.TabIndex = 7;
@@ -235,10 +235,10 @@ namespace BelviVel
             // 
             // folderIcon4
             // 
-            this.folderIcon4.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6707))));
+            this.folderIcon4.Image = ((Image)(resources.GetObject(StringTable.Get(6707))));
             this.folderIcon4.Location = new Point(15, 304);
             this.folderIcon4.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon4.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6742);
+            this.folderIcon4.Name = StringTable.Get(6742);
             this.folderIcon4.Size = new Size(19, 15);
             this.folderIcon4.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon4.TabIndex = 8;
@@ -246,10 +246,10 @@ namespace BelviVel
             // 
             // folderIcon5
             // 
-            this.folderIcon5.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6765))));
+            this.folderIcon5.Image = ((Image)(resources.GetObject(StringTable.Get(6765))));
             this.folderIcon5.Location = new Point(15, 342);
             this.folderIcon5.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon5.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6800);
+            this.folderIcon5.Name = StringTable.Get(6800);
             this.folderIcon5.Size = new Size(19, 15);
             this.folderIcon5.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon5.TabIndex = 9;
@@ -257,10 +257,10 @@ namespace BelviVel
             // 
             // folderIcon6
             // 
-            this.folderIcon6.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6823))));
+            this.folderIcon6.Image = ((Image)(resources.GetObject(StringTable.Get(6823))));
             this.folderIcon6.Location = new Point(15, 383);
             this.folderIcon6.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon6.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6858);
+            this.folderIcon6.Name = StringTable.Get(6858);
             this.folderIcon6.Size = new Size(19, 15);
             this.folderIcon6.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon6.TabIndex = 10;
@@ -268,10 +268,10 @@ namespace BelviVel
             // 
             // folderIcon7
             // 
-            this.folderIcon7.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6881))));
+            this.folderIcon7.Image = ((Image)(resources.GetObject(StringTable.Get(6881))));
             this.folderIcon7.Location = new Point(15, 423);
             this.folderIcon7.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon7.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6916);
+            this.folderIcon7.Name = StringTable.Get(6916);
             this.folderIcon7.Size = new Size(19, 15);
             this.folderIcon7.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon7.TabIndex = 11;
@@ -279,10 +279,10 @@ namespace BelviVel
             // 
             // folderIcon8
             // 
-            this.folderIcon8.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6939))));
+            this.folderIcon8.Image = ((Image)(resources.GetObject(StringTable.Get(6939))));
             this.folderIcon8.Location = new Point(16, 460);
             this.folderIcon8.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon8.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(6976);
+            this.folderIcon8.Name = StringTable.Get(6976);
             this.folderIcon8.Size = new Size(24, 21);
             this.folderIcon8.SizeMode = PictureBoxSizeMode.CenterImage;
             this.folderIcon8.TabIndex = 12;
@@ -290,10 +290,10 @@ namespace BelviVel
             // 
             // folderIcon9
             // 
-            this.folderIcon9.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7001))));
+            this.folderIcon9.Image = ((Image)(resources.GetObject(StringTable.Get(7001))));
             this.folderIcon9.Location = new Point(15, 502);
             this.folderIcon9.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon9.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7038);
+            this.folderIcon9.Name = StringTable.Get(7038);
             this.folderIcon9.Size = new Size(19, 15);
             this.folderIcon9.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon9.TabIndex = 13;
@@ -301,10 +301,10 @@ namespace BelviVel
             // 
             // folderIcon10
             // 
-            this.folderIcon10.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7063))));
+            this.folderIcon10.Image = ((Image)(resources.GetObject(StringTable.Get(7063))));
             this.folderIcon10.Location = new Point(15, 542);
             this.folderIcon10.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon10.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7100);
+            this.folderIcon10.Name = StringTable.Get(7100);
             this.folderIcon10.Size = new Size(19, 15);
             this.folderIcon10.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon10.TabIndex = 14;
@@ -312,10 +312,10 @@ namespace BelviVel
             // 
             // folderIcon11
             // 
-            this.folderIcon11.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7125))));
+            this.folderIcon11.Image = ((Image)(resources.GetObject(StringTable.Get(7125))));
             this.folderIcon11.Location = new Point(15, 577);
             this.folderIcon11.Margin = new Padding(4, 4, 4, 4);
-            this.folderIcon11.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7162);
+            this.folderIcon11.Name = StringTable.Get(7162);
             this.folderIcon11.Size = new Size(19, 15);
             this.folderIcon11.SizeMode = PictureBoxSizeMode.AutoSize;
             this.folderIcon11.TabIndex = 15;
@@ -323,10 +323,10 @@ namespace BelviVel
             // 
             // bottomArrowPictureBox
             // 
-            this.bottomArrowPictureBox.Image = ((Image)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7187))));
+            this.bottomArrowPictureBox.Image = ((Image)(resources.GetObject(StringTable.Get(7187))));
             this.bottomArrowPictureBox.Location = new Point(260, 356);
             this.bottomArrowPictureBox.Margin = new Padding(4, 4, 4, 4);
-            this.bottomArrowPictureBox.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7224);
+            this.bottomArrowPictureBox.Name = StringTable.Get(7224);
             this.bottomArrowPictureBox.Size = new Size(13, 21);
             this.bottomArrowPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             this.bottomArrowPictureBox.TabIndex = 16;
@@ -354,13 +354,13 @@ namespace BelviVel
             this.Controls.Add(this.folderListLabel);
             this.Controls.Add(this.headerPanel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Icon = ((Icon)(resources.GetObject(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3665))));
+            this.Icon = ((Icon)(resources.GetObject(StringTable.Get(3665))));
             this.Margin = new Padding(4, 4, 4, 4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(7249);
+            this.Name = StringTable.Get(7249);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(5949);
+            this.Text = StringTable.Get(5949);
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();
             ((ISupportInitialize)(this.headerImagePictureBox)).EndInit();

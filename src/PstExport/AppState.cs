@@ -14,13 +14,11 @@ namespace PstExport
         public static string ProductName, WindowTitle, ManualPath, RegistryValue;
 
         // The selection handed from the main window to the export.
-        public static List<string> newSATxTGLOB = new List<string>();
-        public static List<string> SelectedFolders => newSATxTGLOB;
-        public static List<string> SelectedDates => newSATxTGLOB;
-        public static bool globeKorr;
-        public static bool FilterByDate => globeKorr;
-        public static string selPath1;
-        public static string SelectedPath => selPath1;
+        public static List<string> Selection = new List<string>();
+        public static List<string> SelectedFolders => Selection;
+        public static List<string> SelectedDates => Selection;
+        public static bool FilterByDate;
+        public static string SelectedPath;
 
         // The export dialog's choices.
         public static string ExportOutlookSelect, getOutputTypeSelect, getTextBoxPath, getAttachmentSizeLimit;

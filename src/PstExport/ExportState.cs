@@ -11,11 +11,11 @@ namespace PstExport
     public static class ExportState
     {
         // The selection made in the main window.
-        public static List<string> SelectedDates => AppState.newSATxTGLOB;
-        public static bool FilterByDate => AppState.globeKorr;
-        public static string SelectedPath => AppState.selPath1;
-        public static string SelectedFolderPath => AppState.selPath1;
-        public static string SelectedItem => AppState.selPath1;
+        public static List<string> SelectedDates => AppState.Selection;
+        public static bool FilterByDate => AppState.FilterByDate;
+        public static string SelectedPath => AppState.SelectedPath;
+        public static string SelectedFolderPath => AppState.SelectedPath;
+        public static string SelectedItem => AppState.SelectedPath;
 
         // The export dialog's choices.
         public static string OutputRoot => AppState.getTextBoxPath;

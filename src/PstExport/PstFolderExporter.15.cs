@@ -29,7 +29,7 @@ namespace PstExport
                 // paused but keeps the window responsive until the flag is cleared.
                 for (; ExportState.PumpEvents; ) Application.DoEvents();
                 if (curFolder ==
-                    "" + folderInfo2.RetrieveFullPath().Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159), StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(156)))
+                    "" + folderInfo2.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
                     var subFolder = folderInfo.GetSubFolder(folderInfo2.DisplayName);
 
@@ -39,35 +39,35 @@ namespace PstExport
 
                     ExportState.SavedCount = 0;
                     ExportState.CurrentFolderName = subFolder.DisplayName;
-                    var realName = curFolder.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2339), "");
+                    var realName = curFolder.Replace(StringTable.Get(2339), "");
                     // A failure while cleaning is swallowed, and realName keeps whatever
                     // replacements were already made.
                     if (ExportState.SanitizeFolderNames)
                         try
                         {
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1795), "");
+                            realName = realName.Replace(StringTable.Get(1795), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1812), "");
+                            realName = realName.Replace(StringTable.Get(1812), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1827), "");
+                            realName = realName.Replace(StringTable.Get(1827), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1858), "");
+                            realName = realName.Replace(StringTable.Get(1858), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1887), "");
+                            realName = realName.Replace(StringTable.Get(1887), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1912), "");
+                            realName = realName.Replace(StringTable.Get(1912), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1935), "");
+                            realName = realName.Replace(StringTable.Get(1935), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(1984), "");
+                            realName = realName.Replace(StringTable.Get(1984), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2031), "");
+                            realName = realName.Replace(StringTable.Get(2031), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2082), "");
+                            realName = realName.Replace(StringTable.Get(2082), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2131), "");
+                            realName = realName.Replace(StringTable.Get(2131), "");
 
-                            realName = realName.Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2182), "");
+                            realName = realName.Replace(StringTable.Get(2182), "");
                         }
                         catch
                         {
@@ -120,13 +120,13 @@ namespace PstExport
                                     var deliveryTime = mapiMessage.DeliveryTime.ToString();
                                     var received = mapiMessage.DeliveryTime;
                                     var text = deliveryTime.Substring(0,
-                                        received.ToString().IndexOf(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2361)));
+                                        received.ToString().IndexOf(StringTable.Get(2361)));
                                     // The date part is split on '-', '/' or '.', so 14/03/2021 gives
                                     // {14, 03, 2021}. The patterns below reorder those three parts
                                     // and index all three; with fewer parts the indexing throws,
                                     // and the outer catch skips the message without counting it as
                                     // processed.
-                                    var strArray = text.Contains(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364))
+                                    var strArray = text.Contains(StringTable.Get(2364))
                                         ? text.Split('-')
                                         : text.Split('/', '.');
 
@@ -135,51 +135,51 @@ namespace PstExport
                                     // matching none of the values keeps the subject alone.
                                     var timeStamp = mapiMessage.Subject.clean();
                                     var senderName = RemoveInvalidFileNameChars(mapiMessage.SenderName);
-                                    if (ExportState.FileNamePattern != StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2367))
+                                    if (ExportState.FileNamePattern != StringTable.Get(2367))
                                         if (ExportState.FileNamePattern ==
-                                            StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2382))
+                                            StringTable.Get(2382))
                                         {
-                                            text = strArray[0] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[2];
+                                            text = strArray[0] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[2];
                                             timeStamp += text;
                                         }
                                         else if (ExportState.FileNamePattern ==
-                                                 StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2443))
+                                                 StringTable.Get(2443))
                                         {
-                                            text = strArray[2] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[0];
+                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
                                             timeStamp = senderName + timeStamp + text;
                                         }
                                         else if (ExportState.FileNamePattern ==
-                                                 StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2518))
+                                                 StringTable.Get(2518))
                                         {
-                                            text = strArray[0] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[2];
+                                            text = strArray[0] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[2];
                                             timeStamp = text + senderName + timeStamp;
                                         }
                                         else if (ExportState.FileNamePattern ==
-                                                 StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2593))
+                                                 StringTable.Get(2593))
                                         {
-                                            text = strArray[2] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[0];
+                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
                                             timeStamp = text + senderName + timeStamp;
                                         }
                                         else if (ExportState.FileNamePattern ==
-                                                 StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2668))
+                                                 StringTable.Get(2668))
                                         {
-                                            text = strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[0] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[2];
+                                            text = strArray[1] + StringTable.Get(2364) + strArray[0] + StringTable.Get(2364) + strArray[2];
                                             timeStamp = text + senderName + timeStamp;
                                         }
                                         else if (ExportState.FileNamePattern ==
-                                                 StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2743))
+                                                 StringTable.Get(2743))
                                         {
-                                            text = strArray[2] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[1] + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2364) + strArray[0];
+                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
                                             timeStamp = text + timeStamp;
                                         }
 
                                     try
                                     {
-                                        if (!File.Exists(destinationFolder + realName + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159) +
-                                                         timeStamp + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3037)))
+                                        if (!File.Exists(destinationFolder + realName + StringTable.Get(159) +
+                                                         timeStamp + StringTable.Get(3037)))
                                         {
-                                            mapiMessage.Save(destinationFolder + realName + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159) +
-                                                timeStamp + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3037), SaveOptions.DefaultMsg);
+                                            mapiMessage.Save(destinationFolder + realName + StringTable.Get(159) +
+                                                timeStamp + StringTable.Get(3037), SaveOptions.DefaultMsg);
                                         }
                                         else
                                         {
@@ -188,13 +188,13 @@ namespace PstExport
                                             // used.
                                             var num = 1;
                                             while (
-                                                File.Exists(destinationFolder + realName + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159) + timeStamp +
-                                                    StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2342) + num +
-                                                    StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3046))) num++;
+                                                File.Exists(destinationFolder + realName + StringTable.Get(159) + timeStamp +
+                                                    StringTable.Get(2342) + num +
+                                                    StringTable.Get(3046))) num++;
 
-                                            mapiMessage.Save(destinationFolder + realName + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159) +
-                                                timeStamp + StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(2342) + num +
-                                                StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(3046), SaveOptions.DefaultMsg);
+                                            mapiMessage.Save(destinationFolder + realName + StringTable.Get(159) +
+                                                timeStamp + StringTable.Get(2342) + num +
+                                                StringTable.Get(3046), SaveOptions.DefaultMsg);
                                         }
                                     }
                                     catch
@@ -222,7 +222,7 @@ namespace PstExport
                 // Descends only into folders whose converted path occurs in curFolder and that
                 // have subfolders, so branches off that path are never opened.
                 if (curFolder.Contains(
-                        folderInfo2.RetrieveFullPath().Replace(StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(159), StringTable.c8dfda50f93ffd9a7b19d2704ff31fa77(156))))
+                        folderInfo2.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156))))
                     if (folderInfo2.HasSubFolders)
                         ExportFolderTree(folderInfo2, folderInfo2.GetSubFolders(), curFolder, destinationFolder, personalStorage);
             }

@@ -7,8 +7,6 @@ namespace PstExport
         public static string Get(int offset) => offset.ToString("X4");
 
         public static string GetString(int offset) => Get(offset);
-
-        public static string c8dfda50f93ffd9a7b19d2704ff31fa77(int offset) => Get(offset);
     }
 
     // The key of the encrypted strings is not in the repository: the text stays as it is.

@@ -37,9 +37,9 @@ namespace BelviVel.Tests
             foreach (bool stop in new[] { false, true })
             {
                 string folder = NewFolder(), output = Path.Combine(folder, "out") + "/";
-                AppState.newSATxTGLOB.Clear();
-                AppState.newSATxTGLOB.AddRange(new[] { Archive(folder, DateTime.Now, DateTime.Now).Replace('/', '\\'), "Root/Inbox" });
-                AppState.globeKorr = false;
+                AppState.Selection.Clear();
+                AppState.Selection.AddRange(new[] { Archive(folder, DateTime.Now, DateTime.Now).Replace('/', '\\'), "Root/Inbox" });
+                AppState.FilterByDate = false;
                 AppState.getTextBoxPath = output;
                 AppState.ExportOutlookSelect = StringTable.Get(3792);
                 AppState.getCheckCreateNewMailbox = true;
@@ -86,7 +86,7 @@ namespace BelviVel.Tests
         {
             var culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo(cultureName);
-            AppState.StopRequested = AppState.globeKorr = AppState.checkDate = false;
+            AppState.StopRequested = AppState.FilterByDate = AppState.checkDate = false;
             AppState.getCheckCreateNewMailbox = true;
             try
             {
@@ -134,9 +134,9 @@ namespace BelviVel.Tests
         {
             string folder = NewFolder(), first = Archive(folder, DateTime.Now), second = Path.Combine(folder, "Other.pst");
             File.Copy(first, second);
-            AppState.newSATxTGLOB.Clear();
-            AppState.newSATxTGLOB.AddRange(new[] { first.Replace('/', '\\'), second.Replace('/', '\\') });
-            AppState.StopRequested = AppState.globeKorr = false;
+            AppState.Selection.Clear();
+            AppState.Selection.AddRange(new[] { first.Replace('/', '\\'), second.Replace('/', '\\') });
+            AppState.StopRequested = AppState.FilterByDate = false;
             AppState.getTextBoxPath = folder;
             AppState.ExportOutlookSelect = "Session";
             // The routine ends by opening the output folder in a program that this machine lacks.
@@ -151,7 +151,7 @@ namespace BelviVel.Tests
             string folder = NewFolder();
             var source = PersonalStorage.FromFile(Archive(folder, DateTime.Now));
             var copy = PersonalStorage.Create(Path.Combine(folder, "copy.pst"), FileFormatVersion.Unicode);
-            AppState.StopRequested = AppState.globeKorr = AppState.checkDate = AppState.getAttachmentSize = AppState.getCheckCreateNewMailbox = false;
+            AppState.StopRequested = AppState.FilterByDate = AppState.checkDate = AppState.getAttachmentSize = AppState.getCheckCreateNewMailbox = false;
             AppState.getReupload = true;
             PstFolderExporter.CopyFolderTree(source.RootFolder, source.RootFolder.GetSubFolders(), "Root\\Inbox", copy.RootFolder, source, copy, folder + "/", "copy", "Root");
             Assert.Equal(0, copy.RootFolder.ContentCount);
@@ -166,7 +166,7 @@ namespace BelviVel.Tests
             xml.Root.SetAttributeValue("name", "");
             xml.Save(archive);
             var storage = PersonalStorage.FromFile(archive);
-            AppState.StopRequested = AppState.globeKorr = false;
+            AppState.StopRequested = AppState.FilterByDate = false;
             AppState.getCheckCreateNewMailbox = true;
             PstFolderExporter.ExportFoldersToMbox(storage.RootFolder, storage.RootFolder.GetSubFolders(), "/Inbox", folder + "/out", storage, folder + "/");
             Assert.True(File.Exists(Path.Combine(folder, "out", "Inbox.mbox")));
