@@ -4,12 +4,12 @@ using System.Windows.Forms;
 namespace BelviVel
 {
     /// <summary>
-    /// Shown while archives are read: label3 names the file, label2 the folder being added.
+    /// Shown while archives are read: fileLabel names the file, folderLabel the folder being added.
     /// </summary>
     public class FormAddingFile : Form
     {
-        public Label label2 = new Label { Location = new Point(12, 40), AutoSize = true };
-        public Label label3 = new Label { Location = new Point(12, 12), AutoSize = true };
+        public Label folderLabel = new Label { Location = new Point(12, 40), AutoSize = true };
+        public Label fileLabel = new Label { Location = new Point(12, 12), AutoSize = true };
 
         public FormAddingFile()
         {
@@ -18,8 +18,8 @@ namespace BelviVel
             ControlBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Controls.Add(label3);
-            Controls.Add(label2);
+            Controls.Add(fileLabel);
+            Controls.Add(folderLabel);
         }
     }
 }

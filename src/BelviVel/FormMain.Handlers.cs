@@ -246,7 +246,7 @@ namespace BelviVel
         {
             foreach (Aspose.Email.Storage.Pst.FolderInfo current in folderInfoCollection)
             {
-                this.addingFileForm.label2.Text = StringTable.Get(12659) + current.RetrieveFullPath();
+                this.addingFileForm.folderLabel.Text = StringTable.Get(12659) + current.RetrieveFullPath();
                 // Lets the progress label repaint while large archives are being walked.
                 Application.DoEvents();
                 string childName2 = null;

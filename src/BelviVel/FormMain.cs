@@ -226,7 +226,7 @@ namespace BelviVel
                 addingFileForm.Show();
                 foreach (string path in files)
                 {
-                    addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    addingFileForm.fileLabel.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
                     PersonalStorage pstReader = null;
                     try
                     {
@@ -301,7 +301,7 @@ namespace BelviVel
                 addingFileForm.Show();
                 foreach (string path in files)
                 {
-                    addingFileForm.label3.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
+                    addingFileForm.fileLabel.Text = path + StringCipher.Decrypt("Uo5zlzg6fmk2753NkVxq3rwXYP6tgbJ/4P4t5Sk2dM3ZT91NEkLd8PYmGGvfylv8");
                     PersonalStorage pstReader = null;
                     try
                     {
