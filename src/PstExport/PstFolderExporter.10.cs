@@ -31,7 +31,7 @@ namespace PstExport
         /// `folders`, because the match is looked up again on it by display name. A stop request is
         /// checked before each folder.
         /// </summary>
-        public static void ExportFolder(FolderInfo parentFolder, FolderInfoCollection folders, string selectedPath, string targetDirectory, PersonalStorage storage, string outputFolder)
+        public static void ExportFoldersToWordDocuments(FolderInfo parentFolder, FolderInfoCollection folders, string selectedPath, string targetDirectory, PersonalStorage storage, string outputFolder)
         {
             foreach (FolderInfo folder in folders)
             {
@@ -514,7 +514,7 @@ namespace PstExport
                     bool containsSelected = selectedPath.Contains(folder.RetrieveFullPath().Replace("/", "\\")) && folder.HasSubFolders;
                     if (containsSelected)
                     {
-                        PstFolderExporter.ExportFolder(folder, folder.GetSubFolders(), selectedPath, targetDirectory, storage, outputFolder);
+                        PstFolderExporter.ExportFoldersToWordDocuments(folder, folder.GetSubFolders(), selectedPath, targetDirectory, storage, outputFolder);
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace PstExport
         /// happens here does not reach the caller or sibling folders; only deeper recursive calls
         /// receive the new values.
         /// </summary>
-        public static void ExportFolders(FolderInfo parentFolder, FolderInfoCollection folders, string selectedPath, string targetDirectory, PersonalStorage pst, Domino.NotesSession session, Domino.NotesDatabase database, string outputFolder, Domino.NotesDatabase templateDatabase, string databaseName)
+        public static void ExportFoldersToNotes(FolderInfo parentFolder, FolderInfoCollection folders, string selectedPath, string targetDirectory, PersonalStorage pst, Domino.NotesSession session, Domino.NotesDatabase database, string outputFolder, Domino.NotesDatabase templateDatabase, string databaseName)
         {
             foreach (FolderInfo folder in folders)
             {
@@ -269,7 +269,7 @@ namespace PstExport
                 else if (selectedPath.Contains("" + folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156))) && folder.HasSubFolders)
                 {
                     FolderInfoCollection subFolders = folder.GetSubFolders();
-                    ExportFolders(folder, subFolders, selectedPath, targetDirectory, pst, session, database, outputFolder, templateDatabase, databaseName);
+                    ExportFoldersToNotes(folder, subFolders, selectedPath, targetDirectory, pst, session, database, outputFolder, templateDatabase, databaseName);
                 }
             }
         }

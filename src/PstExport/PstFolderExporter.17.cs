@@ -9,7 +9,7 @@ namespace PstExport
 {
     partial class PstFolderExporter
     {
-        public static void ExportFolders(FolderInfo parentFolder, FolderInfoCollection subFolders, string targetPath, string destinationRoot, PersonalStorage pst, string outputFolder)
+        public static void ExportFoldersToPdf(FolderInfo parentFolder, FolderInfoCollection subFolders, string targetPath, string destinationRoot, PersonalStorage pst, string outputFolder)
         {
             string[] dateParts;
             foreach (FolderInfo folder in subFolders)
@@ -252,7 +252,7 @@ namespace PstExport
                 }
                 else
                 if (targetPath.Contains(folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156))))
-                    if (folder.HasSubFolders) ExportFolders(folder, folder.GetSubFolders(), targetPath, destinationRoot, pst, outputFolder);
+                    if (folder.HasSubFolders) ExportFoldersToPdf(folder, folder.GetSubFolders(), targetPath, destinationRoot, pst, outputFolder);
             }
         }
         private static bool IsWithinDateRange(MapiMessage message)

@@ -32,7 +32,7 @@ namespace PstExport
         /// Walks subFolders looking for selectedPath and exports the matching folder's messages
         /// into exportRoot plus the folder path. It stops early when StopRequested is set.
         /// </summary>
-        public static void ExportFolders3(FolderInfo parentFolder, FolderInfoCollection subFolders, string selectedPath, string exportRoot, PersonalStorage storage, string outputFolder)
+        public static void ExportFoldersToRtf(FolderInfo parentFolder, FolderInfoCollection subFolders, string selectedPath, string exportRoot, PersonalStorage storage, string outputFolder)
         {
             foreach (FolderInfo folder in subFolders)
             {
@@ -402,7 +402,7 @@ namespace PstExport
                 }                              
 
                 else if (selectedPath.Contains(folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
-                    && folder.HasSubFolders) ExportFolders3(folder, folder.GetSubFolders(), selectedPath, exportRoot, storage, outputFolder);
+                    && folder.HasSubFolders) ExportFoldersToRtf(folder, folder.GetSubFolders(), selectedPath, exportRoot, storage, outputFolder);
             }
         }
     }

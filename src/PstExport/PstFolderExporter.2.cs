@@ -248,7 +248,7 @@ namespace PstExport
         /// <summary>
         /// Same flow as ExportPstFiles2, with the folders handed to ExportFolderMessages.
         /// </summary>
-        public static void ExportPstFilesAndReport()
+        public static void ExportPstFilesToHtml()
         {
             ExportState.ProcessedCount = 0;
             string mainDirectory = ExportState.OutputPath + StringTable.GetString(162);

@@ -10,7 +10,7 @@ namespace PstExport
     partial class PstFolderExporter
     {
 
-        public static void ExportFolders(FolderInfo OutlookFolder, FolderInfoCollection fc, String TargetFolder, String filepath, PersonalStorage pst1)
+        public static void ExportFoldersToVCard(FolderInfo OutlookFolder, FolderInfoCollection fc, String TargetFolder, String filepath, PersonalStorage pst1)
         {
             foreach (FolderInfo fi in fc)
             {
@@ -150,7 +150,7 @@ namespace PstExport
                 }
                 else if (TargetFolder.Contains("" + (fi.RetrieveFullPath().Replace(@"\", @"_"))))
                     if (fi.HasSubFolders)
-                        ExportFolders( fi, fi.GetSubFolders(), TargetFolder, filepath, pst1);
+                        ExportFoldersToVCard( fi, fi.GetSubFolders(), TargetFolder, filepath, pst1);
                 
             }
 
@@ -184,7 +184,7 @@ namespace PstExport
 
         /// <summary>
         /// Exports the selected contact folders as vCard files, into one directory per source file
-        /// under a subfolder named after ExportFormatName, as ExtractPstFoldersToNewOutput does
+        /// under a subfolder named after ExportFormatName, as ExportPstCalendars does
         /// for calendars.
         /// </summary>
         public static void ExportPstContactsToVCard()
@@ -201,7 +201,7 @@ namespace PstExport
                 if (item.Contains(StringTable.Get(159)))
                     outputPath = OpenChosenFile(item, rootPath, ref storage);
                 else if (item.Contains(StringTable.Get(234)))
-                    ExportFolders(storage.RootFolder, storage.RootFolder.GetSubFolders(), item, outputPath, storage);
+                    ExportFoldersToVCard(storage.RootFolder, storage.RootFolder.GetSubFolders(), item, outputPath, storage);
             }
             storage?.Dispose();
             ExportState.SavedCount = ExportState.TotalMessages;

@@ -16,7 +16,7 @@ namespace PstExport
         /// Walks one level of the folder tree: a subfolder whose slash-form full path equals bedarf
         /// is exported, and only subfolders whose path occurs inside bedarf are descended into.
         /// </summary>
-        public static void ExportFolders2(FolderInfo item, FolderInfoCollection subFolder, string bedarf, string pdfPath, PersonalStorage pst, string DestLocation)
+        public static void ExportFoldersThroughWord(FolderInfo item, FolderInfoCollection subFolder, string bedarf, string pdfPath, PersonalStorage pst, string DestLocation)
         {
             foreach (FolderInfo fd in subFolder)
             {
@@ -326,14 +326,14 @@ namespace PstExport
                 if (bedarf.Contains(fd.RetrieveFullPath().Replace("\\", "/")))
                 {
                     if (fd.HasSubFolders)
-                        ExportFolders2(fd, fd.GetSubFolders(), bedarf, pdfPath, pst, DestLocation);
+                        ExportFoldersThroughWord(fd, fd.GetSubFolders(), bedarf, pdfPath, pst, DestLocation);
                 }
             }
         }
 
         /// <summary>
         /// Exports the selected folders through the word processor to PDF, into one directory per
-        /// source file under a subfolder named after ExportFormatName, as SplitIntoDirectories does.
+        /// source file under a subfolder named after ExportFormatName, as ExportPstFilesToRtf does.
         /// </summary>
         public static void ExportPstFilesThroughWord()
         {
@@ -354,7 +354,7 @@ namespace PstExport
                 {
                     // Contact and calendar folders are left out, as in the other message exports.
                     if (!entry.Contains(StringTable.Get(234)) && !entry.Contains(StringTable.Get(414)))
-                        ExportFolders2(db.RootFolder, db.RootFolder.GetSubFolders(), entry, target, db, OutputFolder);
+                        ExportFoldersThroughWord(db.RootFolder, db.RootFolder.GetSubFolders(), entry, target, db, OutputFolder);
                 }
                 else target = OpenChosenFile(entry, path, ref db);
             }

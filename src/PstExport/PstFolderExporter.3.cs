@@ -15,7 +15,7 @@ namespace PstExport
 
 	partial class PstFolderExporter
 	{
-		public static void ExtractPstFoldersToNewOutput()
+		public static void ExportPstCalendars()
 		{
 			DateTime now;
 			string outputPath = null;
@@ -146,7 +146,7 @@ namespace PstExport
 			}
 		}
 
-		public static void ExtractPstFoldersToOutputFolder()
+		public static void ExportPstFilesToMbox()
 		{
 			DateTime now;
 			string outputPath = null;

@@ -12,7 +12,7 @@ namespace PstExport
 		/// a new folder named from the current time to the second, then reports the result and
 		/// opens that folder in Explorer.
 		/// </summary>
-		public static void ExportPstFiles()
+		public static void ExportPstFilesToMhtml()
 		{
 			string outputRoot = ExportState.OutputDirectory;
 			string folderPrefix = "New Folder (";
@@ -120,9 +120,9 @@ namespace PstExport
 			}
 		}
 		/// <summary>
-		/// Same flow as ExportPstFiles, but hands folders to ExportFolderTree instead.
+		/// Same flow as ExportPstFilesToMhtml, but hands folders to ExportFolderTree instead.
 		/// </summary>
-		public static void ExportPstArchives()
+		public static void ExportPstFilesToMsg()
 		{
 			string outputRoot = ExportState.OutputDirectory;
 			string folderPrefix = "New Folder (";

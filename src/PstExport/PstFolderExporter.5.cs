@@ -133,7 +133,7 @@ namespace PstExport
 					notesDatabase.Title = StringTable.GetString(887);
 					notesDatabase.GrantAccess(StringTable.GetString(904), Domino.ACLLEVEL.ACLLEVEL_READER);
 					// The new database is reopened by its path. That handle, not the one returned
-					// by CreateFromTemplate, is what ExportFolders receives.
+					// by CreateFromTemplate, is what ExportFoldersToNotes receives.
 					notesDatabase = notesDbDirectory.OpenDatabase(path + databaseName + StringTable.GetString(878), true);
 				}
 				foreach (string item in ExportState.SelectedDates)
@@ -179,7 +179,7 @@ namespace PstExport
 						{
 							if (!item.Contains(StringTable.GetString(414)))
 							{
-								ExportFolders(personalStorage.RootFolder, subFolders, item, path, personalStorage, notesSession, notesDatabase, OutputFolder, templateDatabase, databaseName);
+								ExportFoldersToNotes(personalStorage.RootFolder, subFolders, item, path, personalStorage, notesSession, notesDatabase, OutputFolder, templateDatabase, databaseName);
 							}
 						}
 					}
@@ -214,7 +214,7 @@ namespace PstExport
 				{
 					if (!folderPath.Contains(StringTable.GetString(414)))
 					{
-						ExportFolders(personalStorage.RootFolder, subFolders, folderPath, path, personalStorage, notesSession, notesDatabase, OutputFolder, templateDatabase, databaseName);
+						ExportFoldersToNotes(personalStorage.RootFolder, subFolders, folderPath, path, personalStorage, notesSession, notesDatabase, OutputFolder, templateDatabase, databaseName);
 					}
 				}
 				personalStorage.Dispose();
@@ -288,7 +288,7 @@ namespace PstExport
 						{
 							if (exchangeFolderInfo.DisplayName == text)
 							{
-								ExportPstFolders(personalStorage.RootFolder, subFolders, item, exchangeFolderInfo, personalStorage, OutputFolder);
+								ExportFoldersToExchange(personalStorage.RootFolder, subFolders, item, exchangeFolderInfo, personalStorage, OutputFolder);
 							}
 						}
 					}
@@ -316,7 +316,7 @@ namespace PstExport
 				{
 					if (exchangeFolderInfo.DisplayName == pstName)
 					{
-						ExportPstFolders(personalStorage.RootFolder, subFolders, folderPath, exchangeFolderInfo, personalStorage, OutputFolder);
+						ExportFoldersToExchange(personalStorage.RootFolder, subFolders, folderPath, exchangeFolderInfo, personalStorage, OutputFolder);
 					}
 				}
 				personalStorage.Dispose();

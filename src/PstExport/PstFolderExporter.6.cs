@@ -136,7 +136,7 @@ namespace PstExport
 			}
 		}
 
-		public static void MergeIntoFolder()
+		public static void ExportPstFilesToPdf()
 		{
 			System.DateTime dateTime = System.DateTime.Now;
 			string text = null;
@@ -215,7 +215,7 @@ namespace PstExport
 						if (!current.Contains(StringTable.Get(159)))
 						{
 							Aspose.Email.Storage.Pst.FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
-							PstFolderExporter.ExportFolders(personalStorage.RootFolder, subFolders, current, text4, personalStorage, PstFolderExporter.OutputFolder);
+							PstFolderExporter.ExportFoldersToPdf(personalStorage.RootFolder, subFolders, current, text4, personalStorage, PstFolderExporter.OutputFolder);
 						}
 						else
 						{
@@ -250,7 +250,7 @@ namespace PstExport
 				text = text + text8 + StringTable.Get(159);
 				Aspose.Email.Storage.Pst.PersonalStorage personalStorage2 = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(text6);
 				Aspose.Email.Storage.Pst.FolderInfoCollection subFolders2 = personalStorage2.RootFolder.GetSubFolders();
-				PstFolderExporter.ExportFolders(personalStorage2.RootFolder, subFolders2, text7, text, personalStorage2, PstFolderExporter.OutputFolder);
+				PstFolderExporter.ExportFoldersToPdf(personalStorage2.RootFolder, subFolders2, text7, text, personalStorage2, PstFolderExporter.OutputFolder);
 				personalStorage2.Dispose();
 			}
 			AppState.SavedCount = AppState.TotalMessages;

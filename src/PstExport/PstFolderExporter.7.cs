@@ -195,7 +195,7 @@ namespace PstExport
         /// Exports the selected sources into one directory per source file, under a subfolder named
         /// after ExportFormatName.
         /// </summary>
-        public static void SplitIntoDirectories()
+        public static void ExportPstFilesToRtf()
         {
             string split;
             string newe = string.Empty;
@@ -245,7 +245,7 @@ namespace PstExport
                     {
                         FolderInfoCollection folderInfoCollection = db.RootFolder.GetSubFolders();
                         // Folder names containing string 234 or string 414 are skipped.
-                        if (!us.Contains(StringTable.Get(234))) if (!us.Contains(StringTable.Get(414))) ExportFolders3(db.RootFolder, folderInfoCollection, us, f, db, OutputFolder);
+                        if (!us.Contains(StringTable.Get(234))) if (!us.Contains(StringTable.Get(414))) ExportFoldersToRtf(db.RootFolder, folderInfoCollection, us, f, db, OutputFolder);
                     }
                     else
                     {
@@ -275,11 +275,11 @@ namespace PstExport
                 ExportState.CurrentFileName = get1 + StringTable.Get(225);
                 DirectoryInfo di = Directory.CreateDirectory(path + get1);
                 // path gains the source file's directory and a trailing separator, so
-                // ExportFolders3 writes beneath it.
+                // ExportFoldersToRtf writes beneath it.
                 path = path + get1 + StringTable.Get(159);
                 PersonalStorage db = PersonalStorage.FromFile(v);
                 FolderInfoCollection folderInfoCollection = db.RootFolder.GetSubFolders();
-                if (!ger.Contains(StringTable.Get(234))) if (!ger.Contains(StringTable.Get(414))) ExportFolders3(db.RootFolder, folderInfoCollection, ger, path, db, OutputFolder);
+                if (!ger.Contains(StringTable.Get(234))) if (!ger.Contains(StringTable.Get(414))) ExportFoldersToRtf(db.RootFolder, folderInfoCollection, ger, path, db, OutputFolder);
                 db.Dispose();
             }
             ExportState.SavedCount = ExportState.TotalMessages;

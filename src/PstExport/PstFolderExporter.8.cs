@@ -186,7 +186,7 @@ namespace PstExport
         /// Walks the folder tree until a folder's normalized path equals folderPath, then uploads
         /// that folder's items page by page, honouring stop, pause, date filters and the trial cap.
         /// </summary>
-        public static void ExportPstFolders(FolderInfo parentFolder, FolderInfoCollection folders, string folderPath, ExchangeFolderInfo targetFolder, PersonalStorage pst, string outputFolder)
+        public static void ExportFoldersToExchange(FolderInfo parentFolder, FolderInfoCollection folders, string folderPath, ExchangeFolderInfo targetFolder, PersonalStorage pst, string outputFolder)
         {
             foreach (FolderInfo folder in folders)
             {
@@ -355,7 +355,7 @@ namespace PstExport
                 // anywhere in folderPath. Exporting still requires the exact equality above.
                 if (folderPath.Contains(folder.RetrieveFullPath().Replace(StringTable.Get(0x9f), StringTable.Get(0x9c))) && folder.HasSubFolders)
                 {
-                    ExportPstFolders(folder, folder.GetSubFolders(), folderPath, targetFolder, pst, outputFolder);
+                    ExportFoldersToExchange(folder, folder.GetSubFolders(), folderPath, targetFolder, pst, outputFolder);
                 }
             }
         }

@@ -133,7 +133,7 @@ namespace PstExport
                 }
             }
         }
-        public static void ExtractPstFolders()
+        public static void ExportPstContactList()
         {
             {
                 String outputDir = null;
@@ -225,7 +225,7 @@ namespace PstExport
 
             }
         }
-        public static void ExtractPstFoldersFromTemp()
+        public static void ExportPstFilesToWordDocuments()
         {
             {
                 String outputDir = null;
@@ -282,7 +282,7 @@ namespace PstExport
                             {
                                 if (!item.Contains(".pst"))
                                 {
-                                    ExportFolder(storage.RootFolder, subFolders, item, pstOutputDir, storage, OutputFolder);
+                                    ExportFoldersToWordDocuments(storage.RootFolder, subFolders, item, pstOutputDir, storage, OutputFolder);
                                 }
                             }
 
@@ -319,7 +319,7 @@ namespace PstExport
                     {
                         if (!folderPath.Contains(".pst"))
                         {
-                            ExportFolder(storage.RootFolder, subFolders, folderPath, outputDir, storage, OutputFolder);
+                            ExportFoldersToWordDocuments(storage.RootFolder, subFolders, folderPath, outputDir, storage, OutputFolder);
                         }
                     }
 

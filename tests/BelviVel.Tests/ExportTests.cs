@@ -107,7 +107,7 @@ namespace BelviVel.Tests
         public void WordDocumentsAreNamedByThePatternAndRepeatsNumbered()
         {
             ExportTwoMessagesNamed("en-GB", new Dictionary<string, string> { ["YYMMDDSenderSubject"] = "14-03-2021AnnReport", ["SenderYYMMDDSubject"] = "Ann2021-03-14Report", ["YYMMDDSubjectSender"] = "14-03-2021ReportAnn" },
-                (storage, target, work) => PstFolderExporter.ExportFolder(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root\\Inbox", target, storage, work),
+                (storage, target, work) => PstFolderExporter.ExportFoldersToWordDocuments(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root\\Inbox", target, storage, work),
                 (name, target, work) =>
                 {
                     Assert.Equal(new[] { "Report-1.mht", "Report.mht" }, Names(work));
@@ -121,7 +121,7 @@ namespace BelviVel.Tests
         public void WordPdfsAreNamedByTheDatePatternAndTheMessageCopiesRemoved()
         {
             ExportTwoMessagesNamed("de-DE", new Dictionary<string, string> { ["YYYY-DD-MM"] = "2021-14-03AnnReport" },
-                (storage, target, work) => PstFolderExporter.ExportFolders2(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root/Inbox", target, storage, work),
+                (storage, target, work) => PstFolderExporter.ExportFoldersThroughWord(storage.RootFolder, storage.RootFolder.GetSubFolders(), "Root/Inbox", target, storage, work),
                 (name, target, work) =>
                 {
                     Assert.Equal(new[] { name + "(1).pdf", name + ".pdf" }, Names(Path.Combine(target, "Root", "Inbox")));
@@ -140,7 +140,7 @@ namespace BelviVel.Tests
             AppState.getTextBoxPath = folder;
             AppState.ExportOutlookSelect = "Session";
             // The routine ends by opening the output folder in a program that this machine lacks.
-            Ui.Run(() => Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(PstFolderExporter.ExtractPstFolders)));
+            Ui.Run(() => Assert.IsType<System.ComponentModel.Win32Exception>(Record.Exception(PstFolderExporter.ExportPstContactList)));
             var session = Directory.GetDirectories(folder, "Session", SearchOption.AllDirectories).Single();
             Assert.Equal(new[] { "Other", "Work" }, Directory.GetDirectories(session).Select(Path.GetFileName).OrderBy(n => n));
         }
