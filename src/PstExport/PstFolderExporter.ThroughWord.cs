@@ -13,12 +13,13 @@ namespace PstExport
     internal partial class PstFolderExporter
     {
         /// <summary>
-        /// Walks one level of the folder tree: a subfolder whose slash-form full path equals bedarf
-        /// is exported, and only subfolders whose path occurs inside bedarf are descended into.
+        /// Walks one level of the folder tree: a subfolder whose slash-form full path equals
+        /// selectedPath is exported, and only subfolders whose path occurs inside selectedPath are
+        /// descended into.
         /// </summary>
-        public static void ExportFoldersThroughWord(FolderInfo item, FolderInfoCollection subFolder, string bedarf, string pdfPath, PersonalStorage pst, string DestLocation)
+        public static void ExportFoldersThroughWord(FolderInfo parentFolder, FolderInfoCollection subFolders, string selectedPath, string pdfPath, PersonalStorage pst, string outputFolder)
         {
-            foreach (FolderInfo fd in subFolder)
+            foreach (FolderInfo folder in subFolders)
             {
                 if(ExportState.StopRequested == true)
                 {
@@ -30,38 +31,38 @@ namespace PstExport
                     Application.DoEvents();
                 // Backslashes become forward slashes so the archive path can be compared with the
                 // selection string.
-                if (bedarf == "" + fd.RetrieveFullPath().Replace("\\", "/"))
+                if (selectedPath == "" + folder.RetrieveFullPath().Replace("\\", "/"))
                 {
                         // The folder is looked up again on the parent by display name; if two
                         // siblings share a name, the one GetSubFolder returns is exported.
-                        FolderInfo f = item.GetSubFolder(fd.DisplayName);
+                        FolderInfo sourceFolder = parentFolder.GetSubFolder(folder.DisplayName);
                         // Counters are reset for every matched folder, so the limit of 20 saves
                         // checked below applies within each folder.
                         ExportState.TotalMessages = 0;
                         ExportState.SavedCount = 0;
-                        ExportState.CurrentFolderName = f.DisplayName;
+                        ExportState.CurrentFolderName = sourceFolder.DisplayName;
 
                         // Removes the "/Archiv/" prefix so the output directory mirrors the folder
                         // path below that root.
-                        string bedarf1 = bedarf.Replace("/Archiv/", "");
+                        string relativePath = selectedPath.Replace("/Archiv/", "");
                         // Drops quotes, brackets, dots and similar punctuation from the relative
                         // path before it becomes a directory name.
                         if (ExportState.SanitizeFolderNames)
                         {
                             try
                             {
-                                bedarf1 = bedarf1.Replace(@"’", "");
-                                bedarf1 = bedarf1.Replace(@"‘", "");
-                                bedarf1 = bedarf1.Replace(@"(", "");
-                                bedarf1 = bedarf1.Replace(@")", "");
-                                bedarf1 = bedarf1.Replace(@".", "");
-                                bedarf1 = bedarf1.Replace(@"&", "");
-                                bedarf1 = bedarf1.Replace(@"$", "");
-                                bedarf1 = bedarf1.Replace(@"'", "");
-                                bedarf1 = bedarf1.Replace(@"”", "");
-                                bedarf1 = bedarf1.Replace(@"“", "");
-                                bedarf1 = bedarf1.Replace(@"+", "");
-                                bedarf1 = bedarf1.Replace(@",", "");
+                                relativePath = relativePath.Replace(@"’", "");
+                                relativePath = relativePath.Replace(@"‘", "");
+                                relativePath = relativePath.Replace(@"(", "");
+                                relativePath = relativePath.Replace(@")", "");
+                                relativePath = relativePath.Replace(@".", "");
+                                relativePath = relativePath.Replace(@"&", "");
+                                relativePath = relativePath.Replace(@"$", "");
+                                relativePath = relativePath.Replace(@"'", "");
+                                relativePath = relativePath.Replace(@"”", "");
+                                relativePath = relativePath.Replace(@"“", "");
+                                relativePath = relativePath.Replace(@"+", "");
+                                relativePath = relativePath.Replace(@",", "");
                             }
                             catch { }
                         }
@@ -69,13 +70,13 @@ namespace PstExport
                         // CreateDirectory also creates missing parents and does nothing if the
                         // directory exists; pdfPath is joined without a separator, so it must end
                         // with one.
-                        Directory.CreateDirectory(pdfPath + bedarf1);
+                        Directory.CreateDirectory(pdfPath + relativePath);
 
-                        int v = f.ContentCount;
-                        ExportState.TotalMessages = v;
-                        int temp = 0;
+                        int contentCount = sourceFolder.ContentCount;
+                        ExportState.TotalMessages = contentCount;
+                        int offset = 0;
                         // Reads the folder in pages of 100; e.g. ContentCount 250 fetches at 0,
-                        // 100 and 200, then temp reaches 300 and the loop ends.
+                        // 100 and 200, then offset reaches 300 and the loop ends.
                         while (true)
                         {
                             if (ExportState.StopRequested)
@@ -88,17 +89,17 @@ namespace PstExport
                             {
                                 break;
                             }
-                            if (temp >= v)
+                            if (offset >= contentCount)
                             {
                                 break;
                             }
-                            MessageInfoCollection messageCol = f.GetContents(temp, 100);
-                            temp = temp + 100;
+                            MessageInfoCollection messages = sourceFolder.GetContents(offset, 100);
+                            offset = offset + 100;
 
                             // An exception for a single message is swallowed by the outer catch,
                             // so that message is skipped without incrementing ProcessedCount and
                             // the page continues.
-                            foreach (MessageInfo messageInfo in messageCol)
+                            foreach (MessageInfo messageInfo in messages)
                             {
                                 try
                                 {
@@ -113,19 +114,19 @@ namespace PstExport
                                         break;
                                     }
                                     MapiMessage message = pst.ExtractMessage(messageInfo);
-                                    bool isA = false;
+                                    bool include = false;
                                     // With the date filter on, a message passes only if its
                                     // ClientSubmitTime text equals one of the selected entries
                                     // exactly, so both must come from the same culture's
                                     // formatting.
                                     if (!ExportState.FilterByDate)
-                                        isA = true;
+                                        include = true;
                                     else
                                     {
-                                        foreach (string key in ExportState.SelectedDates)
+                                        foreach (string selectedDate in ExportState.SelectedDates)
                                         {
-                                            if (key == message.ClientSubmitTime.ToString())
-                                                isA = true;
+                                            if (selectedDate == message.ClientSubmitTime.ToString())
+                                                include = true;
                                         }
                                     }
                                     bool inRange = true;
@@ -135,21 +136,21 @@ namespace PstExport
                                     {
                                         inRange = IsWithinDateRange(message);
                                         if (!inRange)
-                                            isA = false;
+                                            include = false;
                                     }
-                                    if (isA)
+                                    if (include)
                                     {
                                         string subject = message.Subject.clean();
                                   
-                                        // When the plain .msg name is taken in DestLocation, a
+                                        // When the plain .msg name is taken in outputFolder, a
                                         // numbered suffix is added so an existing file is not
                                         // overwritten.
-                                        if (File.Exists(DestLocation + subject + ".msg"))
+                                        if (File.Exists(outputFolder + subject + ".msg"))
                                         {
                                             int o = 1;
                                             while (true)
                                             {
-                                                if (!File.Exists(DestLocation + subject + "(" + o + ")" + ".msg"))
+                                                if (!File.Exists(outputFolder + subject + "(" + o + ")" + ".msg"))
                                                 {
                                                     break;
                                                 }
@@ -160,19 +161,19 @@ namespace PstExport
                                         }
                                         // This .msg is the file Word opens below, and it is
                                         // removed after conversion.
-                                        message.Save(DestLocation + subject + ".msg", SaveOptions.DefaultHtml);
+                                        message.Save(outputFolder + subject + ".msg", SaveOptions.DefaultHtml);
                                         
-                                        FileInfo file = new FileInfo(DestLocation + subject + ".msg");
-                                        string s = message.DeliveryTime.ToString();
-                                        string weiter = s.Substring(0, message.DeliveryTime.ToString().IndexOf(" "));
-                                        string[] datearray;
-                                        if(weiter.Contains("-"))
+                                        FileInfo file = new FileInfo(outputFolder + subject + ".msg");
+                                        string deliveryText = message.DeliveryTime.ToString();
+                                        string datePart = deliveryText.Substring(0, message.DeliveryTime.ToString().IndexOf(" "));
+                                        string[] dateParts;
+                                        if(datePart.Contains("-"))
                                         {
-                                            datearray = weiter.Split('-');
+                                            dateParts = datePart.Split('-');
                                         }
                                         else
                                         {
-                                            datearray = weiter.Split('/', '.');
+                                            dateParts = datePart.Split('/', '.');
                                         }
                                         // Email Title
                                         string senderName = message.SenderName;
@@ -183,55 +184,55 @@ namespace PstExport
                                         {
                                             if (ExportState.FileNamePattern == "DD-MM-YYYY")
                                             {
-                                                weiter = datearray[0] + "-" + datearray[1] + "-" + datearray[2];
-                                                subject += weiter;
+                                                datePart = dateParts[0] + "-" + dateParts[1] + "-" + dateParts[2];
+                                                subject += datePart;
                                             }
                                             else if (ExportState.FileNamePattern == "YYYY-MM-DD")
                                             {
-                                                weiter = datearray[2] + "-" + datearray[1] + "-" + datearray[0];
-                                                subject = senderName + subject + weiter;
+                                                datePart = dateParts[2] + "-" + dateParts[1] + "-" + dateParts[0];
+                                                subject = senderName + subject + datePart;
                                             }
                                             else if (ExportState.FileNamePattern == "YYYY-DD-MM")
                                             {
-                                                weiter = datearray[2] + "-" + datearray[0] + "-" + datearray[1];
-                                                subject = weiter + senderName + subject;
+                                                datePart = dateParts[2] + "-" + dateParts[0] + "-" + dateParts[1];
+                                                subject = datePart + senderName + subject;
                                             }
                                             else if (ExportState.FileNamePattern == "DD-YYYY-MM")
                                             {
-                                                weiter = datearray[0] + "-" + datearray[2] + "-" + datearray[1];
-                                                subject = weiter + senderName + subject;
+                                                datePart = dateParts[0] + "-" + dateParts[2] + "-" + dateParts[1];
+                                                subject = datePart + senderName + subject;
                                             }
                                             else if (ExportState.FileNamePattern == "MM-DD-YYYY")
                                             {
-                                                weiter = datearray[1] + "-" + datearray[0] + "-" + datearray[2];
-                                                subject = weiter + senderName + subject;
+                                                datePart = dateParts[1] + "-" + dateParts[0] + "-" + dateParts[2];
+                                                subject = datePart + senderName + subject;
                                             }
                                             else if (ExportState.FileNamePattern == "MM-YYYY-DD")
                                             {
-                                                weiter = datearray[1] + "-" + datearray[2] + "-" + datearray[0];
-                                                subject = weiter + subject;
+                                                datePart = dateParts[1] + "-" + dateParts[2] + "-" + dateParts[0];
+                                                subject = datePart + subject;
                                             }
                                         }
-                                        FileInfo filef;
+                                        FileInfo pdfFile;
                                         // Picks the first free "(k)" suffix; e.g. with name.pdf
                                         // and name(1).pdf present, the output becomes name(2).pdf.
-                                        if(File.Exists(pdfPath + bedarf1 + "\\" + subject + ".pdf"))
+                                        if(File.Exists(pdfPath + relativePath + "\\" + subject + ".pdf"))
                                         {
                                             int k = 1;
                                             while (true)
                                             {
-                                                if (!File.Exists(pdfPath + bedarf1 + "\\" + subject + "(" + k + ")" + ".pdf"))
+                                                if (!File.Exists(pdfPath + relativePath + "\\" + subject + "(" + k + ")" + ".pdf"))
                                                 {
                                                     break;
                                                 }
                                                 k++;
 
                                             }
-                                            filef = new FileInfo(pdfPath + bedarf1 + "\\" + subject + "(" + k + ")" + ".pdf");
+                                            pdfFile = new FileInfo(pdfPath + relativePath + "\\" + subject + "(" + k + ")" + ".pdf");
                                         }
                                         else
                                         {
-                                            filef = new FileInfo(pdfPath + bedarf1 + "\\" + subject + ".pdf");
+                                            pdfFile = new FileInfo(pdfPath + relativePath + "\\" + subject + ".pdf");
                                         }
 
                                         // A new Word instance per message; both the success and
@@ -285,7 +286,7 @@ namespace PstExport
 
 
                                             document.ActiveWindow.View.Type = Word.WdViewType.wdPrintView;
-                                            document.SaveAs(filef.FullName, Word.WdSaveFormat.wdFormatPDF);
+                                            document.SaveAs(pdfFile.FullName, Word.WdSaveFormat.wdFormatPDF);
 
                                             ((Word._Document)document).Close(false);
                                             ((Word._Application)application).Quit();
@@ -323,10 +324,10 @@ namespace PstExport
                         continue;
                 }
 
-                if (bedarf.Contains(fd.RetrieveFullPath().Replace("\\", "/")))
+                if (selectedPath.Contains(folder.RetrieveFullPath().Replace("\\", "/")))
                 {
-                    if (fd.HasSubFolders)
-                        ExportFoldersThroughWord(fd, fd.GetSubFolders(), bedarf, pdfPath, pst, DestLocation);
+                    if (folder.HasSubFolders)
+                        ExportFoldersThroughWord(folder, folder.GetSubFolders(), selectedPath, pdfPath, pst, outputFolder);
                 }
             }
         }
