@@ -10,51 +10,51 @@ namespace PstExport
     partial class PstFolderExporter
     {
 
-        public static void ExportFoldersToVCard(FolderInfo OutlookFolder, FolderInfoCollection fc, String TargetFolder, String filepath, PersonalStorage pst1)
+        public static void ExportFoldersToVCard(FolderInfo parentFolder, FolderInfoCollection subFolders, String targetPath, String outputRoot, PersonalStorage pst)
         {
-            foreach (FolderInfo fi in fc)
+            foreach (FolderInfo folder in subFolders)
             {
                 if (ExportState.StopRequested == true) break;
                 while (ExportState.PumpEvents == true) Application.DoEvents();
 
                 // The folder's full path with every backslash turned into an underscore must equal
-                // TargetFolder exactly, e.g. "\Inbox\People" becomes "_Inbox_People"; otherwise a
+                // targetPath exactly, e.g. "\Inbox\People" becomes "_Inbox_People"; otherwise a
                 // partial match only recurses into subfolders.
-                if (TargetFolder == "" + (fi.RetrieveFullPath().Replace(@"\", @"_")))
+                if (targetPath == "" + (folder.RetrieveFullPath().Replace(@"\", @"_")))
                 {
 
-                    FolderInfo newFolder = OutlookFolder.GetSubFolder(fi.DisplayName);
-                    string fx = TargetFolder;
+                    FolderInfo sourceFolder = parentFolder.GetSubFolder(folder.DisplayName);
+                    string folderName = targetPath;
                     if (ExportState.SanitizeFolderNames == true)
                     {
                         try
                         {
-                            fx = fx.Replace("<", "");
-                            fx = fx.Replace(">", "");
-                            fx = fx.Replace(":", "");
-                            fx = fx.Replace("\"", "");
-                            fx = fx.Replace("/", "");
-                            fx = fx.Replace("\\", "");
-                            fx = fx.Replace("|", "");
-                            fx = fx.Replace("?", "");
-                            fx = fx.Replace("*", "");
-                            fx = fx.Replace("#", "");
-                            fx = fx.Replace("'", "");
+                            folderName = folderName.Replace("<", "");
+                            folderName = folderName.Replace(">", "");
+                            folderName = folderName.Replace(":", "");
+                            folderName = folderName.Replace("\"", "");
+                            folderName = folderName.Replace("/", "");
+                            folderName = folderName.Replace("\\", "");
+                            folderName = folderName.Replace("|", "");
+                            folderName = folderName.Replace("?", "");
+                            folderName = folderName.Replace("*", "");
+                            folderName = folderName.Replace("#", "");
+                            folderName = folderName.Replace("'", "");
                             // When nothing is left after removing the characters, this folder is
                             // skipped and the loop moves to the next one.
-                            if (fx.Length == 0) continue;
+                            if (folderName.Length == 0) continue;
                         }
                         catch { }
                     }
                     // OUTPUT FILE
                     ExportState.TotalMessages =    0;
                     ExportState.SavedCount =  0; 
-                    ExportState.CurrentFolderName = newFolder.DisplayName;
+                    ExportState.CurrentFolderName = sourceFolder.DisplayName;
                     
-                    // filepath is joined without a separator, so it must already end with one; an
+                    // outputRoot is joined without a separator, so it must already end with one; an
                     // existing directory is reused.
-                    DirectoryInfo di2 = Directory.CreateDirectory(filepath + fx);
-                    int icount = newFolder.ContentCount;
+                    Directory.CreateDirectory(outputRoot + folderName);
+                    int icount = sourceFolder.ContentCount;
                     ExportState.TotalMessages = icount;
                     int start = 0;
 
@@ -63,7 +63,7 @@ namespace PstExport
                         // Paging stops on a stop request, on the saved-count cap, or once start
                         // passes ContentCount; with 250 items the pages start at 0, 100 and 200.
                         if (ExportState.StopRequested == true || ExportState.LimitEnabled == true && ExportState.SavedCount >=20 || start >= icount) break;
-                        MessageInfoCollection messages = newFolder.GetContents(start, 100);
+                        MessageInfoCollection messages = sourceFolder.GetContents(start, 100);
                         start += 100;
 
                         foreach (MessageInfo message in messages)
@@ -81,50 +81,50 @@ namespace PstExport
                                     if (ExportState.LimitEnabled == true && ExportState.SavedCount >= 20) break;
                                     // A non-contact item makes this cast throw; the empty catch
                                     // below skips it without counting it as processed.
-                                    MapiContact oMessage = (MapiContact)(pst1.ExtractMessage(message).ToMapiMessageItem());
+                                    MapiContact mapiContact = (MapiContact)(pst.ExtractMessage(message).ToMapiMessageItem());
 
-                                    bool bw=false;
-                                    if (!ExportState.FilterByDate) bw = true;
+                                    bool include=false;
+                                    if (!ExportState.FilterByDate) include = true;
                                     else
                                     {
-                                        foreach (string att in ExportState.SelectedDates)
+                                        foreach (string selectedName in ExportState.SelectedDates)
                                         {
                                             // Matching is an exact, case-sensitive comparison of
                                             // the contact's display name with each SelectedDates
                                             // entry.
-                                            if (att==oMessage.NameInfo.DisplayName) bw=true;
+                                            if (selectedName==mapiContact.NameInfo.DisplayName) include=true;
                                         }
                                     }
 
-                                    if (  bw == true)
+                                    if (  include == true)
                                     {
                                         
-                                              string    attachIllegalchar = StringExtention.clean(oMessage.NameInfo.DisplayName);
-                                                    int countOutput = 1;
+                                              string    fileName = StringExtention.clean(mapiContact.NameInfo.DisplayName);
+                                                    int copyNumber = 1;
                                                     try
                                                     {
                                                         
 
                                                         
-                                                        if(!File.Exists(filepath + fx + @"\" + attachIllegalchar+".contact"))
+                                                        if(!File.Exists(outputRoot + folderName + @"\" + fileName+".contact"))
                                                         {
-                                                            oMessage.Save(filepath + fx + @"\" + attachIllegalchar+".contact",ContactSaveFormat.VCard);
+                                                            mapiContact.Save(outputRoot + folderName + @"\" + fileName+".contact",ContactSaveFormat.VCard);
                                                         }
                                                         else
                                                         {
-                                                            countOutput = 1;
+                                                            copyNumber = 1;
                                                             // Finds the first free suffix, trying
                                                             // Name(1).contact, then Name(2).contact, and so on.
                                                             while(true)
                                                             {
-                                                                if(!File.Exists(filepath + fx + @"\" + attachIllegalchar + @"(" + countOutput.ToString() + ").contact"))
+                                                                if(!File.Exists(outputRoot + folderName + @"\" + fileName + @"(" + copyNumber.ToString() + ").contact"))
                                                                 {
                                                                     break;
                                                                 }
-                                                                countOutput++;
+                                                                copyNumber++;
                                                                 continue;
                                                             }        
-                                                            oMessage.Save(filepath + fx + @"\" + attachIllegalchar + @"(" + countOutput.ToString() + ").contact", ContactSaveFormat.VCard);
+                                                            mapiContact.Save(outputRoot + folderName + @"\" + fileName + @"(" + copyNumber.ToString() + ").contact", ContactSaveFormat.VCard);
                                                         }
                                                     }
                                                     catch { }
@@ -148,9 +148,9 @@ namespace PstExport
                         }
                     }
                 }
-                else if (TargetFolder.Contains("" + (fi.RetrieveFullPath().Replace(@"\", @"_"))))
-                    if (fi.HasSubFolders)
-                        ExportFoldersToVCard( fi, fi.GetSubFolders(), TargetFolder, filepath, pst1);
+                else if (targetPath.Contains("" + (folder.RetrieveFullPath().Replace(@"\", @"_"))))
+                    if (folder.HasSubFolders)
+                        ExportFoldersToVCard( folder, folder.GetSubFolders(), targetPath, outputRoot, pst);
                 
             }
 
