@@ -5,14 +5,13 @@ namespace PstExport
 		public static void MergeIntoNewPst()
 		{
 			System.DateTime dateTime = System.DateTime.Now;
-			string text = null;
+			string outputPath = null;
 			AppState.ProcessedCount = 0;
 			string outputRoot = AppState.OutputRoot;
-			string text2 = StringTable.Get(162);
 			if (!System.IO.Directory.Exists(string.Concat(new string[]
 			{
 				outputRoot,
-				text2,
+				StringTable.Get(162),
 				dateTime.ToString(StringTable.Get(181))
 			})))
 			{
@@ -32,12 +31,12 @@ namespace PstExport
 			pathParts[3] = StringTable.Get(159);
 			pathParts[4] = AppState.ExportName;
 			pathParts[5] = StringTable.Get(159);
-			text = string.Concat(pathParts);
-			// This keeps the dated export directory before text is extended per file. It is the
-			// directory opened at the end.
-			string text3 = text;
-			Aspose.Email.Storage.Pst.PersonalStorage personalStorage = null;
-			Aspose.Email.Storage.Pst.PersonalStorage personalStorage2 = null;
+			outputPath = string.Concat(pathParts);
+			// This keeps the dated export directory before outputPath is extended per file. It is
+			// the directory opened at the end.
+			string outputDirectory = outputPath;
+			Aspose.Email.Storage.Pst.PersonalStorage sourcePst = null;
+			Aspose.Email.Storage.Pst.PersonalStorage targetPst = null;
 			// SelectedDates is read in order. An entry containing StringTable.Get(159) opens a
 			// source data file. Any later entry without it is a folder of that most recently
 			// opened file, so a file entry must come before its folders.
@@ -47,7 +46,7 @@ namespace PstExport
 				{
 					while (enumerator.MoveNext())
 					{
-						string current = enumerator.Current;
+						string entry = enumerator.Current;
 						if (AppState.StopRequested)
 						{
 							break;
@@ -59,29 +58,29 @@ namespace PstExport
 						{
 							System.Windows.Forms.Application.DoEvents();
 						}
-						if (current.Contains(StringTable.Get(159)))
+						if (entry.Contains(StringTable.Get(159)))
 						{
-							string text4 = current.Substring(current.LastIndexOf(StringTable.Get(159)) + 1);
-							AppState.CurrentFileName = text4;
+							string fileName = entry.Substring(entry.LastIndexOf(StringTable.Get(159)) + 1);
+							AppState.CurrentFileName = fileName;
 							// The previous source and target are disposed before the next pair
 							// opens, so only one pair is ever open at a time.
-							if (personalStorage2 != null)
+							if (targetPst != null)
 							{
-								personalStorage2.Dispose();
+								targetPst.Dispose();
 							}
-							if (personalStorage != null)
+							if (sourcePst != null)
 							{
-								personalStorage.Dispose();
+								sourcePst.Dispose();
 							}
-							personalStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(current);
+							sourcePst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(entry);
 							// The target file is named after the source file name up to its last
 							// StringTable.Get(222), plus StringTable.Get(225), in Unicode format.
-							personalStorage2 = Aspose.Email.Storage.Pst.PersonalStorage.Create(text + text4.Substring(0, text4.LastIndexOf(StringTable.Get(222))) + StringTable.Get(225), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
+							targetPst = Aspose.Email.Storage.Pst.PersonalStorage.Create(outputPath + fileName.Substring(0, fileName.LastIndexOf(StringTable.Get(222))) + StringTable.Get(225), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
 						}
-						else if (current.Contains(StringTable.Get(234)))
+						else if (entry.Contains(StringTable.Get(234)))
 						{
-							Aspose.Email.Storage.Pst.FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
-							PstFolderExporter.ImportContacts(personalStorage.RootFolder, subFolders, current, text, personalStorage, personalStorage2);
+							Aspose.Email.Storage.Pst.FolderInfoCollection subFolders = sourcePst.RootFolder.GetSubFolders();
+							PstFolderExporter.ImportContacts(sourcePst.RootFolder, subFolders, entry, outputPath, sourcePst, targetPst);
 						}
 					}
 				}
@@ -91,61 +90,60 @@ namespace PstExport
 				// SelectedPath is split at the first StringTable.Get(156). The part before it is
 				// the data file path, and the part after it is the folder. If the separator is
 				// absent, IndexOf returns -1 and the first Substring throws.
-				string text5 = AppState.SelectedPath.Substring(0, AppState.SelectedPath.IndexOf(StringTable.Get(156)));
-				string text6 = AppState.SelectedPath.Substring(AppState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
-				string text7 = text5.Substring(text5.LastIndexOf(StringTable.Get(159)) + 1);
-				text7 = text7.Substring(0, text7.LastIndexOf(StringTable.Get(222)));
-				AppState.CurrentFileName = text7 + StringTable.Get(225);
-				System.IO.Directory.CreateDirectory(text + text7);
-				text = text + text7 + StringTable.Get(159);
-				personalStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(text5);
-				Aspose.Email.Storage.Pst.FolderInfoCollection subFolders2 = personalStorage.RootFolder.GetSubFolders();
+				string pstPath = AppState.SelectedPath.Substring(0, AppState.SelectedPath.IndexOf(StringTable.Get(156)));
+				string folderPath = AppState.SelectedPath.Substring(AppState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
+				string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
+				pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.Get(222)));
+				AppState.CurrentFileName = pstName + StringTable.Get(225);
+				System.IO.Directory.CreateDirectory(outputPath + pstName);
+				outputPath = outputPath + pstName + StringTable.Get(159);
+				sourcePst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(pstPath);
+				Aspose.Email.Storage.Pst.FolderInfoCollection subFolders2 = sourcePst.RootFolder.GetSubFolders();
 				// In this branch only a contact folder selection creates a target file. Otherwise
 				// just the subdirectory is made.
-				if (text6.Contains(StringTable.Get(234)))
+				if (folderPath.Contains(StringTable.Get(234)))
 				{
-					personalStorage2 = Aspose.Email.Storage.Pst.PersonalStorage.Create(text + text7 + StringTable.Get(225), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
-					PstFolderExporter.ImportContacts(personalStorage.RootFolder, subFolders2, text6, text, personalStorage, personalStorage2);
+					targetPst = Aspose.Email.Storage.Pst.PersonalStorage.Create(outputPath + pstName + StringTable.Get(225), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
+					PstFolderExporter.ImportContacts(sourcePst.RootFolder, subFolders2, folderPath, outputPath, sourcePst, targetPst);
 				}
 			}
 			// The pair left open by the loop, or by an early stop, is released here.
-			if (personalStorage2 != null)
+			if (targetPst != null)
 			{
-				personalStorage2.Dispose();
+				targetPst.Dispose();
 			}
-			if (personalStorage != null)
+			if (sourcePst != null)
 			{
-				personalStorage.Dispose();
+				sourcePst.Dispose();
 			}
 			// SavedCount is set to TotalMessages whether or not the run was stopped.
 			AppState.SavedCount = AppState.TotalMessages;
 			if (AppState.StopRequested)
 			{
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.Get(249), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(StringTable.Get(249), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			else
 			{
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.Get(288), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(StringTable.Get(288), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			// The message box is modal, so ExportCompleted becomes true only after the user
 			// dismisses it.
 			AppState.ExportCompleted = true;
-			if (System.IO.Directory.Exists(text3))
+			if (System.IO.Directory.Exists(outputDirectory))
 			{
-				System.Diagnostics.Process.Start(StringTable.Get(357), text3);
+				System.Diagnostics.Process.Start(StringTable.Get(357), outputDirectory);
 			}
 		}
 
 		public static void ExportPstFilesToPdf()
 		{
 			System.DateTime dateTime = System.DateTime.Now;
-			string text = null;
+			string outputPath = null;
 			string outputRoot = AppState.OutputRoot;
-			string text2 = StringTable.Get(162);
 			if (!System.IO.Directory.Exists(string.Concat(new string[]
 			{
 				outputRoot,
-				text2,
+				StringTable.Get(162),
 				dateTime.ToString(StringTable.Get(181))
 			})))
 			{
@@ -165,8 +163,8 @@ namespace PstExport
 			pathParts[3] = StringTable.Get(159);
 			pathParts[4] = AppState.ExportName;
 			pathParts[5] = StringTable.Get(159);
-			text = string.Concat(pathParts);
-			string text3 = text;
+			outputPath = string.Concat(pathParts);
+			string outputDirectory = outputPath;
 			// If the StringTable.Get(382) subdirectory already exists, the top-level files under
 			// OutputFolder plus StringTable.Get(397) are cleared. Otherwise the subdirectory is
 			// created. Either way OutputFolder gains the StringTable.Get(397) suffix.
@@ -195,13 +193,13 @@ namespace PstExport
 			AppState.ProcessedCount = 0;
 			if (!AppState.FilterByDate)
 			{
-				Aspose.Email.Storage.Pst.PersonalStorage personalStorage = null;
-				string text4 = null;
+				Aspose.Email.Storage.Pst.PersonalStorage sourcePst = null;
+				string targetDirectory = null;
 				using (System.Collections.Generic.List<string>.Enumerator enumerator = AppState.SelectedDates.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
-						string current = enumerator.Current;
+						string entry = enumerator.Current;
 						if (AppState.StopRequested)
 						{
 							break;
@@ -210,62 +208,62 @@ namespace PstExport
 						{
 							System.Windows.Forms.Application.DoEvents();
 						}
-						// This is a folder entry. personalStorage is still null if no file entry
+						// This is a folder entry. sourcePst is still null if no file entry
 						// came before it, and the call then throws NullReferenceException.
-						if (!current.Contains(StringTable.Get(159)))
+						if (!entry.Contains(StringTable.Get(159)))
 						{
-							Aspose.Email.Storage.Pst.FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
-							PstFolderExporter.ExportFoldersToPdf(personalStorage.RootFolder, subFolders, current, text4, personalStorage, PstFolderExporter.OutputFolder);
+							Aspose.Email.Storage.Pst.FolderInfoCollection subFolders = sourcePst.RootFolder.GetSubFolders();
+							PstFolderExporter.ExportFoldersToPdf(sourcePst.RootFolder, subFolders, entry, targetDirectory, sourcePst, PstFolderExporter.OutputFolder);
 						}
 						else
 						{
-							string text5 = current.Substring(current.LastIndexOf(StringTable.Get(159)) + 1);
-							text5 = text5.Substring(0, text5.LastIndexOf(StringTable.Get(222)));
-							AppState.CurrentFileName = text5 + StringTable.Get(225);
-							System.IO.Directory.CreateDirectory(text + text5);
-							// text4 is the per-source-file subdirectory that later folder entries
-							// export into.
-							text4 = text + text5 + StringTable.Get(159);
-							if (personalStorage != null)
+							string pstName = entry.Substring(entry.LastIndexOf(StringTable.Get(159)) + 1);
+							pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.Get(222)));
+							AppState.CurrentFileName = pstName + StringTable.Get(225);
+							System.IO.Directory.CreateDirectory(outputPath + pstName);
+							// targetDirectory is the per-source-file subdirectory that later folder
+							// entries export into.
+							targetDirectory = outputPath + pstName + StringTable.Get(159);
+							if (sourcePst != null)
 							{
-								personalStorage.Dispose();
+								sourcePst.Dispose();
 							}
-							personalStorage = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(current);
+							sourcePst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(entry);
 						}
 					}
 				}
-				if (personalStorage != null)
+				if (sourcePst != null)
 				{
-					personalStorage.Dispose();
+					sourcePst.Dispose();
 				}
 			}
 			else
 			{
-				string text6 = AppState.SelectedPath.Substring(0, AppState.SelectedPath.IndexOf(StringTable.Get(156)));
-				string text7 = AppState.SelectedPath.Substring(AppState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
-				string text8 = text6.Substring(text6.LastIndexOf(StringTable.Get(159)) + 1);
-				text8 = text8.Substring(0, text8.LastIndexOf(StringTable.Get(222)));
-				AppState.CurrentFileName = text8 + StringTable.Get(225);
-				System.IO.Directory.CreateDirectory(text + text8);
-				text = text + text8 + StringTable.Get(159);
-				Aspose.Email.Storage.Pst.PersonalStorage personalStorage2 = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(text6);
-				Aspose.Email.Storage.Pst.FolderInfoCollection subFolders2 = personalStorage2.RootFolder.GetSubFolders();
-				PstFolderExporter.ExportFoldersToPdf(personalStorage2.RootFolder, subFolders2, text7, text, personalStorage2, PstFolderExporter.OutputFolder);
-				personalStorage2.Dispose();
+				string pstPath = AppState.SelectedPath.Substring(0, AppState.SelectedPath.IndexOf(StringTable.Get(156)));
+				string folderPath = AppState.SelectedPath.Substring(AppState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
+				string selectedPstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
+				selectedPstName = selectedPstName.Substring(0, selectedPstName.LastIndexOf(StringTable.Get(222)));
+				AppState.CurrentFileName = selectedPstName + StringTable.Get(225);
+				System.IO.Directory.CreateDirectory(outputPath + selectedPstName);
+				outputPath = outputPath + selectedPstName + StringTable.Get(159);
+				Aspose.Email.Storage.Pst.PersonalStorage selectedPst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(pstPath);
+				Aspose.Email.Storage.Pst.FolderInfoCollection selectedSubFolders = selectedPst.RootFolder.GetSubFolders();
+				PstFolderExporter.ExportFoldersToPdf(selectedPst.RootFolder, selectedSubFolders, folderPath, outputPath, selectedPst, PstFolderExporter.OutputFolder);
+				selectedPst.Dispose();
 			}
 			AppState.SavedCount = AppState.TotalMessages;
 			if (AppState.StopRequested)
 			{
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.Get(249), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(StringTable.Get(249), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			else
 			{
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(StringTable.Get(288), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+				System.Windows.Forms.MessageBox.Show(StringTable.Get(288), AppState.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			AppState.ExportCompleted = true;
-			if (System.IO.Directory.Exists(text3))
+			if (System.IO.Directory.Exists(outputDirectory))
 			{
-				System.Diagnostics.Process.Start(StringTable.Get(357), text3);
+				System.Diagnostics.Process.Start(StringTable.Get(357), outputDirectory);
 			}
 		}
 	}
