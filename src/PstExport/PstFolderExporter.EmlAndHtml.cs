@@ -30,7 +30,7 @@ namespace PstExport
             string outputDirectory = subdirectory;
             if (ExportState.FilterByDate == false)
             {
-                PersonalStorage openStorage = null; string pst_path = null;
+                PersonalStorage openStorage = null; string targetDirectory = null;
                 // Entries are read in order. An entry holding string 159 opens a file, and each
                 // entry without it names a folder of the file opened last. The list must therefore
                 // begin with a file entry, or openStorage is still null when a folder entry is
@@ -51,7 +51,7 @@ namespace PstExport
                         if (!item.Contains(StringTable.GetString(234)))
                         {
                             if (!item.Contains(StringTable.GetString(414)))
-                                ExportFolders2(openStorage.RootFolder, subFolders, item, pst_path, openStorage);
+                                ExportFolders2(openStorage.RootFolder, subFolders, item, targetDirectory, openStorage);
                         }
                     }
                     else
@@ -65,7 +65,7 @@ namespace PstExport
                         Directory.CreateDirectory(subdirectory + folderName);
                         // Ends with string 159 so the folder exporter can append names to it
                         // directly.
-                        pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        targetDirectory = subdirectory + folderName + StringTable.GetString(159);
                         openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
@@ -76,21 +76,21 @@ namespace PstExport
             {
                 // SelectedFolderPath holds the file path and the folder path joined by the first
                 // string 156. Without that marker, IndexOf returns -1 and Substring throws.
-                string str = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string str1 = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
-                string str2 = str.Substring(str.LastIndexOf(StringTable.GetString(159)) + 1);
-                str2 = str2.Substring(0, str2.LastIndexOf(StringTable.GetString(222)));
-                ExportState.CurrentFileName = str2 + StringTable.GetString(225);
-                Directory.CreateDirectory(subdirectory + str2);
+                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
+                pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
+                ExportState.CurrentFileName = pstName + StringTable.GetString(225);
+                Directory.CreateDirectory(subdirectory + pstName);
                 // From here on, subdirectory points at this file's folder rather than the format
                 // folder.
-                subdirectory = subdirectory + str2 + StringTable.GetString(159);
-                PersonalStorage pst = PersonalStorage.FromFile(str);
+                subdirectory = subdirectory + pstName + StringTable.GetString(159);
+                PersonalStorage pst = PersonalStorage.FromFile(pstPath);
                 FolderInfoCollection folders = pst.RootFolder.GetSubFolders();
-                if (!str1.Contains(StringTable.GetString(234)))
+                if (!folderPath.Contains(StringTable.GetString(234)))
                 {
-                    if (!str1.Contains(StringTable.GetString(414)))
-                        ExportFolders2(pst.RootFolder, folders, str1, subdirectory, pst);
+                    if (!folderPath.Contains(StringTable.GetString(414)))
+                        ExportFolders2(pst.RootFolder, folders, folderPath, subdirectory, pst);
                 }
 
                 pst.Dispose();
@@ -99,11 +99,11 @@ namespace PstExport
             ExportState.SavedCount = ExportState.TotalMessages;
             if (ExportState.StopRequested == true)
             {
-                DialogResult dr = MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                DialogResult dr = MessageBox.Show(StringTable.GetString(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             // MessageBox.Show blocks, so this flag becomes true only after the user closes the
             // dialog.
@@ -126,7 +126,7 @@ namespace PstExport
             string outputDirectory = subdirectory;
             if (ExportState.FilterByDate == false)
             {
-                PersonalStorage openStorage = null; string pst_path = null;
+                PersonalStorage openStorage = null; string targetDirectory = null;
                 foreach (string item in ExportState.SelectedDates)
                 {
                     if (ExportState.StopRequested == true) break;
@@ -137,7 +137,7 @@ namespace PstExport
                         if (!item.Contains(StringTable.GetString(234)))
                         {
                             if (!item.Contains(StringTable.GetString(414)))
-                                ExportFolder(openStorage.RootFolder, subFolders, item, pst_path, openStorage);
+                                ExportFolder(openStorage.RootFolder, subFolders, item, targetDirectory, openStorage);
                         }
                     }
                     else
@@ -146,7 +146,7 @@ namespace PstExport
                         folderName = folderName.Substring(0, folderName.LastIndexOf(StringTable.GetString(222)));
                         ExportState.CurrentFileName = folderName + StringTable.GetString(225);
                         Directory.CreateDirectory(subdirectory + folderName);
-                        pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        targetDirectory = subdirectory + folderName + StringTable.GetString(159);
                         openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
@@ -155,26 +155,26 @@ namespace PstExport
             }
             else
             {
-                string str = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string str1 = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
-                string str2 = str.Substring(str.LastIndexOf(StringTable.GetString(159)) + 1);
-                str2 = str2.Substring(0, str2.LastIndexOf(StringTable.GetString(222)));
-                ExportState.CurrentFileName = str2 + StringTable.GetString(225);
-                Directory.CreateDirectory(subdirectory + str2);
-                subdirectory = subdirectory + str2 + StringTable.GetString(159);
-                PersonalStorage pst = PersonalStorage.FromFile(str);
+                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
+                pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
+                ExportState.CurrentFileName = pstName + StringTable.GetString(225);
+                Directory.CreateDirectory(subdirectory + pstName);
+                subdirectory = subdirectory + pstName + StringTable.GetString(159);
+                PersonalStorage pst = PersonalStorage.FromFile(pstPath);
                 FolderInfoCollection folders = pst.RootFolder.GetSubFolders();
-                if (!str1.Contains(StringTable.GetString(234)))
+                if (!folderPath.Contains(StringTable.GetString(234)))
                 {
-                    if (!str1.Contains(StringTable.GetString(414)))
-                        ExportFolder(pst.RootFolder, folders, str1, subdirectory, pst);
+                    if (!folderPath.Contains(StringTable.GetString(414)))
+                        ExportFolder(pst.RootFolder, folders, folderPath, subdirectory, pst);
                 }
                 pst.Dispose();
             }
             ExportState.SavedCount = ExportState.TotalMessages;
             if (ExportState.StopRequested == true)
             {
-                DialogResult dr = MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
                 MessageBox.Show(StringTable.GetString(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -196,18 +196,18 @@ namespace PstExport
         /// </summary>
         public static void EnsureExchangeFolderPath(string path, ExchangeFolderInfo folder, int i)
         {
-            string rPath;
+            string trimmedPath;
             // One leading string 156 is removed before splitting on '/'. An empty path makes
             // Substring throw here.
             if (path.Substring(0, 1) == StringTable.GetString(156))
             {
-                rPath = path.Remove(0, 1);
+                trimmedPath = path.Remove(0, 1);
             }
             else
             {
-                rPath = path;
+                trimmedPath = path;
             }
-            string[] paths = rPath.Split('/');
+            string[] segments = trimmedPath.Split('/');
             // Any creation failure is swallowed. The listing below then finds the segment whether
             // it was just created or already existed.
             try
@@ -217,32 +217,32 @@ namespace PstExport
                 // the contact one, and the task marker is tested last.
                 if (path.Contains(StringTable.GetString(414)))
                 {
-                    ExportState.ExchangeClient.CreateFolder(folder.Uri, paths[i], ExchangeFolderType.Appointment);
+                    ExportState.ExchangeClient.CreateFolder(folder.Uri, segments[i], ExchangeFolderType.Appointment);
                 }
                 else if (path.Contains(StringTable.GetString(234)))
                 {
-                    ExportState.ExchangeClient.CreateFolder(folder.Uri, paths[i], ExchangeFolderType.Contact);
+                    ExportState.ExchangeClient.CreateFolder(folder.Uri, segments[i], ExchangeFolderType.Contact);
                 }
                 else if (!path.Contains(StringTable.GetString(431)))
                 {
-                    ExchangeFolderInfo jId = ExportState.ExchangeClient.CreateFolder(folder.Uri, paths[i]);
+                    ExportState.ExchangeClient.CreateFolder(folder.Uri, segments[i]);
                 }
                 else
                 {
-                    ExportState.ExchangeClient.CreateFolder(folder.Uri, paths[i], ExchangeFolderType.Task);
+                    ExportState.ExchangeClient.CreateFolder(folder.Uri, segments[i], ExchangeFolderType.Task);
                 }
             }
             catch
             {
             }
-            foreach (ExchangeFolderInfo f in ExportState.ExchangeClient.ListSubFolders(folder.Uri))
+            foreach (ExchangeFolderInfo subFolder in ExportState.ExchangeClient.ListSubFolders(folder.Uri))
             {
                 if (ExportState.StopRequested == true) break;
                 while (ExportState.PumpEvents) Application.DoEvents();
                 // A match that is not the last segment recurses with the next index. The loop then
                 // keeps scanning the remaining subfolders against this segment.
-                if (f.DisplayName == paths[i])
-                    if (i >= paths.Length - 1) ExchangeFolder = f; else { EnsureExchangeFolderPath(path, f, i + 1); }
+                if (subFolder.DisplayName == segments[i])
+                    if (i >= segments.Length - 1) ExchangeFolder = subFolder; else { EnsureExchangeFolderPath(path, subFolder, i + 1); }
             }
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace PstExport
             string outputDirectory = subdirectory;
             if (ExportState.FilterByDate == false)
             {
-                PersonalStorage openStorage = null; string pst_path = null;
+                PersonalStorage openStorage = null; string targetDirectory = null;
                 foreach (string item in ExportState.SelectedDates)
                 {
                     if (ExportState.StopRequested == true) break;
@@ -271,7 +271,7 @@ namespace PstExport
                         if (!item.Contains(StringTable.GetString(234)))
                         {
                             if (!item.Contains(StringTable.GetString(414)))
-                                ExportFolderMessages(openStorage.RootFolder, subFolders, item, pst_path, openStorage);
+                                ExportFolderMessages(openStorage.RootFolder, subFolders, item, targetDirectory, openStorage);
                         }
                     }
                     else
@@ -280,7 +280,7 @@ namespace PstExport
                         folderName = folderName.Substring(0, folderName.LastIndexOf(StringTable.GetString(222)));
                         ExportState.CurrentFileName = folderName + StringTable.GetString(225);
                         Directory.CreateDirectory(subdirectory + folderName);
-                        pst_path = subdirectory + folderName + StringTable.GetString(159);
+                        targetDirectory = subdirectory + folderName + StringTable.GetString(159);
                         openStorage?.Dispose();
                         openStorage = PersonalStorage.FromFile(item);
                     }
@@ -289,26 +289,26 @@ namespace PstExport
             }
             else
             {
-                string str = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string str1 = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
-                string str2 = str.Substring(str.LastIndexOf(StringTable.GetString(159)) + 1);
-                str2 = str2.Substring(0, str2.LastIndexOf(StringTable.GetString(222)));
-                ExportState.CurrentFileName = str2 + StringTable.GetString(225);
-                Directory.CreateDirectory(subdirectory + str2);
-                subdirectory = subdirectory + str2 + StringTable.GetString(159);
-                PersonalStorage pst = PersonalStorage.FromFile(str);
+                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
+                pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
+                ExportState.CurrentFileName = pstName + StringTable.GetString(225);
+                Directory.CreateDirectory(subdirectory + pstName);
+                subdirectory = subdirectory + pstName + StringTable.GetString(159);
+                PersonalStorage pst = PersonalStorage.FromFile(pstPath);
                 FolderInfoCollection folders = pst.RootFolder.GetSubFolders();
-                if (!str1.Contains(StringTable.GetString(234)))
+                if (!folderPath.Contains(StringTable.GetString(234)))
                 {
-                    if (!str1.Contains(StringTable.GetString(414)))
-                        ExportFolderMessages(pst.RootFolder, folders, str1, subdirectory, pst);
+                    if (!folderPath.Contains(StringTable.GetString(414)))
+                        ExportFolderMessages(pst.RootFolder, folders, folderPath, subdirectory, pst);
                 }
                 pst.Dispose();
             }
             ExportState.SavedCount = ExportState.TotalMessages;
             if (ExportState.StopRequested == true)
             {
-                DialogResult dr = MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.GetString(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
                 MessageBox.Show(StringTable.GetString(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
