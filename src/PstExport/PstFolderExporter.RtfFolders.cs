@@ -83,7 +83,7 @@ namespace PstExport
                     // exportRoot and folderPath are joined with no separator, so any separator
                     // must already be part of one of them. CreateDirectory also creates missing
                     // parents and does nothing when the folder exists.
-                    DirectoryInfo dInfo = Directory.CreateDirectory(exportRoot + folderPath);
+                    Directory.CreateDirectory(exportRoot + folderPath);
                     int contactCount = subFolder.ContentCount;
                     ExportState.TotalMessages = contactCount;
                     int i = 0;
@@ -103,9 +103,9 @@ namespace PstExport
                         {
                             break;
                         }
-                        MessageInfoCollection mic = subFolder.GetContents(i, 100);
+                        MessageInfoCollection messages = subFolder.GetContents(i, 100);
                         i = i + 100;
-                        foreach (MessageInfo item in mic)
+                        foreach (MessageInfo messageInfo in messages)
                         {
                             try
                             {
@@ -121,30 +121,30 @@ namespace PstExport
                                     {
                                         break;
                                     }
-                                    Aspose.Email.Mapi.MapiMessage msg = storage.ExtractMessage(item);
+                                    Aspose.Email.Mapi.MapiMessage msg = storage.ExtractMessage(messageInfo);
 
                                     // With no date filter every message passes. Otherwise the
                                     // submit time's ToString() text must equal one of
                                     // SelectedDates exactly, so both sides must use the same
                                     // culture format. The range check below can only veto, never
                                     // admit.
-                                    bool allow = false;
-                                    if (!ExportState.FilterByDate) allow = true;
+                                    bool include = false;
+                                    if (!ExportState.FilterByDate) include = true;
                                     else
                                     {
-                                        foreach (string i2 in ExportState.SelectedDates)
+                                        foreach (string selectedDate in ExportState.SelectedDates)
                                         {
-                                            if (i2 == msg.ClientSubmitTime.ToString()) allow = true;
+                                            if (selectedDate == msg.ClientSubmitTime.ToString()) include = true;
                                         }
                                     }
-                                    bool allow2 = true;
+                                    bool inRange = true;
                                     if (ExportState.UseDateRange)
                                     {
-                                        allow2 = IsWithinDateRange(msg);
-                                        if (!allow2) allow = false;
+                                        inRange = IsWithinDateRange(msg);
+                                        if (!inRange) include = false;
                                     }
 
-                                    if (allow)
+                                    if (include)
                                     {
 
                                         string name = msg.Subject.clean();
@@ -153,48 +153,48 @@ namespace PstExport
                                         // increments while a matching file exists.
                                         if (File.Exists(outputFolder + name + StringTable.Get(1775)))
                                         {
-                                            int i3 = 1;
+                                            int htmlCopyNumber = 1;
                                             while (true)
                                             {
-                                                if (File.Exists(outputFolder + name + StringTable.Get(2342) + i3.ToString() + StringTable.Get(2345)))
+                                                if (File.Exists(outputFolder + name + StringTable.Get(2342) + htmlCopyNumber.ToString() + StringTable.Get(2345)))
                                                 {
-                                                    i3++;
+                                                    htmlCopyNumber++;
                                                 }
                                                 else
                                                 {
                                                     break;
                                                 }
                                             }
-                                            name = name + StringTable.Get(2342) + i3.ToString() + StringTable.Get(2358);
+                                            name = name + StringTable.Get(2342) + htmlCopyNumber.ToString() + StringTable.Get(2358);
                                         }
                                         msg.Save(outputFolder + name + StringTable.Get(1775), Aspose.Email.SaveOptions.DefaultHtml);
-                                        FileInfo pathhtml = new FileInfo(outputFolder + name + StringTable.Get(1775));
-                                        string date = msg.DeliveryTime.ToString();
-                                        // date2 is the text of DeliveryTime.ToString() before the
+                                        FileInfo htmlFile = new FileInfo(outputFolder + name + StringTable.Get(1775));
+                                        string deliveryText = msg.DeliveryTime.ToString();
+                                        // datePart is the text of DeliveryTime.ToString() before the
                                         // first string table entry 2361. If that entry is absent,
                                         // IndexOf returns -1 and Substring throws. The outer catch
                                         // then skips the message without counting it, and its HTML
                                         // file stays in outputFolder.
-                                        string date2 = date.Substring(0, msg.DeliveryTime.ToString().IndexOf(StringTable.Get(2361)));
-                                        string[] splt;
+                                        string datePart = deliveryText.Substring(0, msg.DeliveryTime.ToString().IndexOf(StringTable.Get(2361)));
+                                        string[] dateParts;
                                         // The date text is split on '-' when it contains entry
                                         // 2364, otherwise on '/' or '.'. The pattern branches below index
-                                        // splt[0..2]. Fewer than three parts throws, and the outer
+                                        // dateParts[0..2]. Fewer than three parts throws, and the outer
                                         // catch skips the message.
-                                        if(date2.Contains(StringTable.Get(2364)))
+                                        if(datePart.Contains(StringTable.Get(2364)))
                                         {
-                                            splt = date2.Split('-');
+                                            dateParts = datePart.Split('-');
                                         }
                                         else
                                         {
-                                            splt = date2.Split('/', '.');
+                                            dateParts = datePart.Split('/', '.');
                                         }
                                         // A null SenderName stays null here. Concatenating null
-                                        // into a string gives empty text, so name2 then adds
+                                        // into a string gives empty text, so senderName then adds
                                         // nothing to the file name.
-                                        string name2 = StripInvalidFileNameChars(msg.SenderName);
+                                        string senderName = StripInvalidFileNameChars(msg.SenderName);
                                         // Each pattern reorders the three date parts, joined by
-                                        // entry 2364. With splt {"A","B","C"}, the reversed form
+                                        // entry 2364. With dateParts {"A","B","C"}, the reversed form
                                         // is "C"+sep+"B"+sep+"A". When the pattern matches entry
                                         // 2367 or none of the branches, name stays as the cleaned
                                         // subject.
@@ -202,59 +202,59 @@ namespace PstExport
                                         {
                                             if (ExportState.FileNamePattern == StringTable.Get(2382))
                                             {
-                                                date2 = splt[0] + StringTable.Get(2364) + splt[1] + StringTable.Get(2364) + splt[2];
-                                                name += date2;
+                                                datePart = dateParts[0] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[2];
+                                                name += datePart;
                                             }
                                             else if (ExportState.FileNamePattern == StringTable.Get(2443))
                                             {
-                                                date2 = splt[2] + StringTable.Get(2364) + splt[1] + StringTable.Get(2364) + splt[0];
-                                                name = name2 + name + date2;
+                                                datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                                name = senderName + name + datePart;
                                             }
                                             else if (ExportState.FileNamePattern == StringTable.Get(2518))
                                             {
-                                                date2 = splt[0] + StringTable.Get(2364) + splt[1] + StringTable.Get(2364) + splt[2];
-                                                name = date2 + name2 + name;
+                                                datePart = dateParts[0] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[2];
+                                                name = datePart + senderName + name;
                                             }
                                             else if (ExportState.FileNamePattern == StringTable.Get(2593))
                                             {
-                                                date2 = splt[2] + StringTable.Get(2364) + splt[1] + StringTable.Get(2364) + splt[0];
-                                                name = date2 + name2 + name;
+                                                datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                                name = datePart + senderName + name;
                                             }
                                             else if (ExportState.FileNamePattern == StringTable.Get(2668))
                                             {
-                                                date2 = splt[1] + StringTable.Get(2364) + splt[0] + StringTable.Get(2364) + splt[2];
-                                                name = date2 + name2 + name;
+                                                datePart = dateParts[1] + StringTable.Get(2364) + dateParts[0] + StringTable.Get(2364) + dateParts[2];
+                                                name = datePart + senderName + name;
                                             }
                                             else if (ExportState.FileNamePattern == StringTable.Get(2743))
                                             {
-                                                date2 = splt[2] + StringTable.Get(2364) + splt[1] + StringTable.Get(2364) + splt[0];
-                                                name = date2 + name;
+                                                datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                                name = datePart + name;
                                             }
                                         }
-                                        FileInfo docs2 = null;
+                                        FileInfo rtfFile = null;
                                         // The RTF target must not overwrite an existing file. If
                                         // name plus entry 3326 exists, the counter probes entry
                                         // 2342 + n + entry 3335 from n = 1 upward and takes the
                                         // first free n. With files for 1 and 2 present, n is 3.
                                         if (!File.Exists(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(3326)))
                                         {
-                                            docs2 = new System.IO.FileInfo(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(3326));
+                                            rtfFile = new System.IO.FileInfo(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(3326));
                                         }
                                         else
                                         {
-                                            int i2 = 1;
+                                            int copyNumber = 1;
                                             while (true)
                                             {
-                                                if (File.Exists(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(2342) + i2 + StringTable.Get(3335)))
+                                                if (File.Exists(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(2342) + copyNumber + StringTable.Get(3335)))
                                                 {
-                                                    i2++;
+                                                    copyNumber++;
                                                 }
                                                 else
                                                 {
                                                     break;
                                                 }
                                             }
-                                            docs2 = new System.IO.FileInfo(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(2342) + i2 + StringTable.Get(3335));
+                                            rtfFile = new System.IO.FileInfo(exportRoot + folderPath + StringTable.Get(159) + name + StringTable.Get(2342) + copyNumber + StringTable.Get(3335));
                                         }
 
                                         // A separate Word instance is started for every message
@@ -265,12 +265,12 @@ namespace PstExport
                                         {
                                             Microsoft.Office.Interop.Word.Documents appDocs = app.Documents;
                                             object oMissing = System.Reflection.Missing.Value;
-                                            object oEndOfDoc = System.Reflection.Missing.Value;
+                                            object htmlPath = System.Reflection.Missing.Value;
                                             doc = appDocs.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                                             app.Visible = false;
 
                                             Microsoft.Office.Interop.Word.Documents appDocs3 = app.Documents;
-                                            oEndOfDoc = pathhtml.FullName;
+                                            htmlPath = htmlFile.FullName;
                                             oMissing = System.Reflection.Missing.Value;
                                             object oDefault = System.Reflection.Missing.Value;
                                             object oMissing1 = System.Reflection.Missing.Value;
@@ -287,7 +287,7 @@ namespace PstExport
                                             // Every other argument is Missing, so Word uses its
                                             // defaults. COM optional parameters passed by ref need
                                             // object variables, hence the many locals.
-                                            doc = appDocs3.Open(ref oEndOfDoc, ref oMissing, ref oMissing1, ref oMissing3, ref oDefault, ref oMissing2, ref oMissing4, ref oMissing6, ref oMissing5, ref oMissing7, ref oMissing9, ref oMissing8, ref oMissing0, ref oMissing0, ref oMissing0, ref oMissing0);
+                                            doc = appDocs3.Open(ref htmlPath, ref oMissing, ref oMissing1, ref oMissing3, ref oDefault, ref oMissing2, ref oMissing4, ref oMissing6, ref oMissing5, ref oMissing7, ref oMissing9, ref oMissing8, ref oMissing0, ref oMissing0, ref oMissing0, ref oMissing0);
                                             doc.Activate();
                                             try
                                             {
@@ -322,7 +322,7 @@ namespace PstExport
                                                 msg.DisplayTo + System.Environment.NewLine + StringTable.Get(2923) + ((MapiMessageItemBase)msg).Subject + System.Environment.NewLine + System.Environment.NewLine);
 
                                             doc.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdPrintView;
-                                            object fileName = docs2.FullName;
+                                            object fileName = rtfFile.FullName;
                                             object fileFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatRTF;
                                             oMissing = System.Reflection.Missing.Value;
                                             oMissing1 = System.Reflection.Missing.Value;
@@ -379,7 +379,7 @@ namespace PstExport
 
                                         // The HTML file only served as Word's input and is removed
                                         // once conversion has been attempted.
-                                        pathhtml.Delete();
+                                        htmlFile.Delete();
                                         ExportState.SavedCount++;
                                     }
                                     // Every extracted message is counted here, whether or not it
