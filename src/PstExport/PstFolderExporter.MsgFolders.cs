@@ -13,25 +13,25 @@ namespace PstExport
         /// <summary>
         /// Extract Messages with condition
         /// </summary>
-        /// <param name="folderInfo">PST folder object to extract from</param>
-        /// <param name="curFolder">Current folder location</param>
+        /// <param name="parentFolder">PST folder object to extract from</param>
+        /// <param name="selectedPath">Current folder location</param>
         /// <param name="destinationFolder">Destination Folder</param>
         /// <param name="personalStorage">User PST file</param>
-        public static void ExportFolderTree(FolderInfo folderInfo, FolderInfoCollection infos, string curFolder, string destinationFolder, PersonalStorage personalStorage)
+        public static void ExportFolderTree(FolderInfo parentFolder, FolderInfoCollection subFolders, string selectedPath, string destinationFolder, PersonalStorage personalStorage)
         {
             // Walks one level of folders looking for the one whose converted path equals
-            // curFolder. Only that folder is exported, and the levels leading to it are entered by
-            // recursion.
-            foreach (FolderInfo folderInfo2 in infos)
+            // selectedPath. Only that folder is exported, and the levels leading to it are entered
+            // by recursion.
+            foreach (FolderInfo folder in subFolders)
             {
                 if (ExportState.StopRequested) break;
                 // While PumpEvents is set, this spins on the message loop. That holds the export
                 // paused but keeps the window responsive until the flag is cleared.
                 for (; ExportState.PumpEvents; ) Application.DoEvents();
-                if (curFolder ==
-                    "" + folderInfo2.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                if (selectedPath ==
+                    "" + folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
-                    var subFolder = folderInfo.GetSubFolder(folderInfo2.DisplayName);
+                    var subFolder = parentFolder.GetSubFolder(folder.DisplayName);
 
                     // Both counters restart for each exported folder, so the twenty-message cap
                     // counts from here.
@@ -39,35 +39,35 @@ namespace PstExport
 
                     ExportState.SavedCount = 0;
                     ExportState.CurrentFolderName = subFolder.DisplayName;
-                    var realName = curFolder.Replace(StringTable.Get(2339), "");
-                    // A failure while cleaning is swallowed, and realName keeps whatever
+                    var relativePath = selectedPath.Replace(StringTable.Get(2339), "");
+                    // A failure while cleaning is swallowed, and relativePath keeps whatever
                     // replacements were already made.
                     if (ExportState.SanitizeFolderNames)
                         try
                         {
-                            realName = realName.Replace(StringTable.Get(1795), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1795), "");
 
-                            realName = realName.Replace(StringTable.Get(1812), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1812), "");
 
-                            realName = realName.Replace(StringTable.Get(1827), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1827), "");
 
-                            realName = realName.Replace(StringTable.Get(1858), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1858), "");
 
-                            realName = realName.Replace(StringTable.Get(1887), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1887), "");
 
-                            realName = realName.Replace(StringTable.Get(1912), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1912), "");
 
-                            realName = realName.Replace(StringTable.Get(1935), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1935), "");
 
-                            realName = realName.Replace(StringTable.Get(1984), "");
+                            relativePath = relativePath.Replace(StringTable.Get(1984), "");
 
-                            realName = realName.Replace(StringTable.Get(2031), "");
+                            relativePath = relativePath.Replace(StringTable.Get(2031), "");
 
-                            realName = realName.Replace(StringTable.Get(2082), "");
+                            relativePath = relativePath.Replace(StringTable.Get(2082), "");
 
-                            realName = realName.Replace(StringTable.Get(2131), "");
+                            relativePath = relativePath.Replace(StringTable.Get(2131), "");
 
-                            realName = realName.Replace(StringTable.Get(2182), "");
+                            relativePath = relativePath.Replace(StringTable.Get(2182), "");
                         }
                         catch
                         {
@@ -75,7 +75,7 @@ namespace PstExport
 
                     // Creates any missing parent folders and does nothing if the folder already
                     // exists. The two strings are joined without adding a separator.
-                    Directory.CreateDirectory(destinationFolder + realName);
+                    Directory.CreateDirectory(destinationFolder + relativePath);
                     ExportState.TotalMessages = subFolder.ContentCount;
                     // Reads contents in pages of 100. For example, 250 messages give pages
                     // starting at 0, 100 and 200, and the last page holds 50.
@@ -87,7 +87,7 @@ namespace PstExport
                         i = i + 100)
                     {
                         var messageInfoCollection = subFolder.GetContents(i, 100);
-                        foreach (var msg in messageInfoCollection)
+                        foreach (var messageInfo in messageInfoCollection)
                             try
                             {
                                 // The outer condition is only checked between pages, so stop and
@@ -97,103 +97,103 @@ namespace PstExport
                                 for (; ExportState.PumpEvents;)
                                     Application.DoEvents();
                                 if (ExportState.LimitEnabled && ExportState.SavedCount >= 20) break;
-                                var mapiMessage = personalStorage.ExtractMessage(msg);
+                                var mapiMessage = personalStorage.ExtractMessage(messageInfo);
 
-                                var dateWritten = false;
+                                var include = false;
                                 // With date filtering on, a message passes only if its submit
                                 // time, as text, exactly equals one entry of SelectedDates.
-                                if (!ExportState.FilterByDate) dateWritten = true;
-                                else foreach (var v in ExportState.SelectedDates)
-                                    if (v == mapiMessage.ClientSubmitTime.ToString()) dateWritten = true;
+                                if (!ExportState.FilterByDate) include = true;
+                                else foreach (var selectedDate in ExportState.SelectedDates)
+                                    if (selectedDate == mapiMessage.ClientSubmitTime.ToString()) include = true;
 
-                                var flag = true;
+                                var inRange = true;
                                 // The range check can only reject a message; it never admits one
                                 // the date list left out.
                                 if (ExportState.UseDateRange)
                                 {
-                                    flag = IsWithinDateRange(mapiMessage);
-                                    if (!flag) dateWritten = false;
+                                    inRange = IsWithinDateRange(mapiMessage);
+                                    if (!inRange) include = false;
                                 }
 
-                                if (dateWritten)
+                                if (include)
                                 {
                                     var deliveryTime = mapiMessage.DeliveryTime.ToString();
                                     var received = mapiMessage.DeliveryTime;
-                                    var text = deliveryTime.Substring(0,
+                                    var datePart = deliveryTime.Substring(0,
                                         received.ToString().IndexOf(StringTable.Get(2361)));
                                     // The date part is split on '-', '/' or '.', so 14/03/2021 gives
                                     // {14, 03, 2021}. The patterns below reorder those three parts
                                     // and index all three; with fewer parts the indexing throws,
                                     // and the outer catch skips the message without counting it as
                                     // processed.
-                                    var strArray = text.Contains(StringTable.Get(2364))
-                                        ? text.Split('-')
-                                        : text.Split('/', '.');
+                                    var dateParts = datePart.Contains(StringTable.Get(2364))
+                                        ? datePart.Split('-')
+                                        : datePart.Split('/', '.');
 
                                     // Starts as the cleaned subject. Each pattern adds the date
                                     // parts and sometimes the sender in front, and a pattern
                                     // matching none of the values keeps the subject alone.
-                                    var timeStamp = mapiMessage.Subject.clean();
+                                    var fileName = mapiMessage.Subject.clean();
                                     var senderName = RemoveInvalidFileNameChars(mapiMessage.SenderName);
                                     if (ExportState.FileNamePattern != StringTable.Get(2367))
                                         if (ExportState.FileNamePattern ==
                                             StringTable.Get(2382))
                                         {
-                                            text = strArray[0] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[2];
-                                            timeStamp += text;
+                                            datePart = dateParts[0] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[2];
+                                            fileName += datePart;
                                         }
                                         else if (ExportState.FileNamePattern ==
                                                  StringTable.Get(2443))
                                         {
-                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
-                                            timeStamp = senderName + timeStamp + text;
+                                            datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                            fileName = senderName + fileName + datePart;
                                         }
                                         else if (ExportState.FileNamePattern ==
                                                  StringTable.Get(2518))
                                         {
-                                            text = strArray[0] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[2];
-                                            timeStamp = text + senderName + timeStamp;
+                                            datePart = dateParts[0] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[2];
+                                            fileName = datePart + senderName + fileName;
                                         }
                                         else if (ExportState.FileNamePattern ==
                                                  StringTable.Get(2593))
                                         {
-                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
-                                            timeStamp = text + senderName + timeStamp;
+                                            datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                            fileName = datePart + senderName + fileName;
                                         }
                                         else if (ExportState.FileNamePattern ==
                                                  StringTable.Get(2668))
                                         {
-                                            text = strArray[1] + StringTable.Get(2364) + strArray[0] + StringTable.Get(2364) + strArray[2];
-                                            timeStamp = text + senderName + timeStamp;
+                                            datePart = dateParts[1] + StringTable.Get(2364) + dateParts[0] + StringTable.Get(2364) + dateParts[2];
+                                            fileName = datePart + senderName + fileName;
                                         }
                                         else if (ExportState.FileNamePattern ==
                                                  StringTable.Get(2743))
                                         {
-                                            text = strArray[2] + StringTable.Get(2364) + strArray[1] + StringTable.Get(2364) + strArray[0];
-                                            timeStamp = text + timeStamp;
+                                            datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
+                                            fileName = datePart + fileName;
                                         }
 
                                     try
                                     {
-                                        if (!File.Exists(destinationFolder + realName + StringTable.Get(159) +
-                                                         timeStamp + StringTable.Get(3037)))
+                                        if (!File.Exists(destinationFolder + relativePath + StringTable.Get(159) +
+                                                         fileName + StringTable.Get(3037)))
                                         {
-                                            mapiMessage.Save(destinationFolder + realName + StringTable.Get(159) +
-                                                timeStamp + StringTable.Get(3037), SaveOptions.DefaultMsg);
+                                            mapiMessage.Save(destinationFolder + relativePath + StringTable.Get(159) +
+                                                fileName + StringTable.Get(3037), SaveOptions.DefaultMsg);
                                         }
                                         else
                                         {
                                             // When the name is taken, a counter is added: the
                                             // first free name among name+1, name+2 and so on is
                                             // used.
-                                            var num = 1;
+                                            var copyNumber = 1;
                                             while (
-                                                File.Exists(destinationFolder + realName + StringTable.Get(159) + timeStamp +
-                                                    StringTable.Get(2342) + num +
-                                                    StringTable.Get(3046))) num++;
+                                                File.Exists(destinationFolder + relativePath + StringTable.Get(159) + fileName +
+                                                    StringTable.Get(2342) + copyNumber +
+                                                    StringTable.Get(3046))) copyNumber++;
 
-                                            mapiMessage.Save(destinationFolder + realName + StringTable.Get(159) +
-                                                timeStamp + StringTable.Get(2342) + num +
+                                            mapiMessage.Save(destinationFolder + relativePath + StringTable.Get(159) +
+                                                fileName + StringTable.Get(2342) + copyNumber +
                                                 StringTable.Get(3046), SaveOptions.DefaultMsg);
                                         }
                                     }
@@ -219,12 +219,12 @@ namespace PstExport
                     continue;
                 }
 
-                // Descends only into folders whose converted path occurs in curFolder and that
+                // Descends only into folders whose converted path occurs in selectedPath and that
                 // have subfolders, so branches off that path are never opened.
-                if (curFolder.Contains(
-                        folderInfo2.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156))))
-                    if (folderInfo2.HasSubFolders)
-                        ExportFolderTree(folderInfo2, folderInfo2.GetSubFolders(), curFolder, destinationFolder, personalStorage);
+                if (selectedPath.Contains(
+                        folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156))))
+                    if (folder.HasSubFolders)
+                        ExportFolderTree(folder, folder.GetSubFolders(), selectedPath, destinationFolder, personalStorage);
             }
         }
     }
