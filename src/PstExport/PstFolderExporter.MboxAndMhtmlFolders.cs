@@ -133,8 +133,8 @@ namespace PstExport
                 }
                 else
                 {
-                    bool check_folder = folderPath.Contains(folder.RetrieveFullPath().Replace('\\', '/'));
-                    if (check_folder)
+                    bool onSelectedPath = folderPath.Contains(folder.RetrieveFullPath().Replace('\\', '/'));
+                    if (onSelectedPath)
                         if (folder.HasSubFolders)
                             ExportFoldersToMbox(folder, folder.GetSubFolders(), folderPath, outputRoot, pst, tempFolder);
                 }
@@ -229,7 +229,7 @@ namespace PstExport
                                         dateParts = datePart.Split('/', '.');
 
                                     var subject = BelviVel.StringExtention.clean(message.Subject);
-                                    var Email = BelviVel.StringExtention.clean(message.SenderName);
+                                    var senderName = BelviVel.StringExtention.clean(message.SenderName);
 
                                     if (ExportState.FileNamePattern != StringTable.Get(2367))
                                     {
@@ -241,22 +241,22 @@ namespace PstExport
                                         else if (ExportState.FileNamePattern == StringTable.Get(2443))
                                         {
                                             datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
-                                            subject = Email + subject + datePart;
+                                            subject = senderName + subject + datePart;
                                         }
                                         else if (ExportState.FileNamePattern == StringTable.Get(2518))
                                         {
                                             datePart = dateParts[0] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[2];
-                                            subject = datePart + Email + subject;
+                                            subject = datePart + senderName + subject;
                                         }
                                         else if (ExportState.FileNamePattern == StringTable.Get(2593))
                                         {
                                             datePart = dateParts[2] + StringTable.Get(2364) + dateParts[1] + StringTable.Get(2364) + dateParts[0];
-                                            subject = datePart + Email + subject;
+                                            subject = datePart + senderName + subject;
                                         }
                                         else if (ExportState.FileNamePattern == StringTable.Get(2668))
                                         {
                                             datePart = dateParts[1] + StringTable.Get(2364) + dateParts[0] + StringTable.Get(2364) + dateParts[2];
-                                            subject = datePart + Email + subject;
+                                            subject = datePart + senderName + subject;
                                         }
                                         else if (ExportState.FileNamePattern == StringTable.Get(2743))
                                         {
@@ -269,9 +269,9 @@ namespace PstExport
                                     {
                                         if (System.IO.File.Exists(outputRoot + folderName + "/" + subject + ".mht"))
                                         {
-                                            var indexer = 1;
-                                            while (System.IO.File.Exists(outputRoot + folderName + "/" + subject + StringTable.Get(2342) + indexer + StringTable.Get(3026))) indexer++;
-                                            message.Save(outputRoot + folderName + "/" + subject + StringTable.Get(2342) + indexer + StringTable.Get(3026), SaveOptions.DefaultMhtml);
+                                            var copyNumber = 1;
+                                            while (System.IO.File.Exists(outputRoot + folderName + "/" + subject + StringTable.Get(2342) + copyNumber + StringTable.Get(3026))) copyNumber++;
+                                            message.Save(outputRoot + folderName + "/" + subject + StringTable.Get(2342) + copyNumber + StringTable.Get(3026), SaveOptions.DefaultMhtml);
                                         }
                                         else
                                             message.Save(outputRoot + folderName + "/" + subject + ".mht", SaveOptions.DefaultMhtml);
@@ -287,8 +287,8 @@ namespace PstExport
                 }
                 else
                 {
-                    bool check_folder = folderPath.Contains(folder.RetrieveFullPath().Replace('\\', '/'));
-                    if (check_folder)
+                    bool onSelectedPath = folderPath.Contains(folder.RetrieveFullPath().Replace('\\', '/'));
+                    if (onSelectedPath)
                         if (folder.HasSubFolders)
                             ExportFoldersToMhtml(folder, folder.GetSubFolders(), folderPath, outputRoot, pst);
                 }
