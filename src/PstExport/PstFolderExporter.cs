@@ -17,7 +17,7 @@ namespace PstExport
         public static string OutputFolder = Path.GetTempPath();
         public static int DefaultLevel = 1;
         public static ExchangeFolderInfo ExchangeFolder;
-        public static void EmbedAttachmentsIntoPdf(string pstfilelocation, string inputdir)
+        public static void EmbedAttachmentsIntoPdf(string pdfBasePath, string attachmentDirectory)
         {
             iTextSharp.text.pdf.PdfReader reader = null;
             try
@@ -25,7 +25,7 @@ namespace PstExport
                 // target.pdf must not already exist, because File.Copy here does not overwrite.
                 // On any exception the copy is released and removed and the exception passed on,
                 // so the PDF and the input files stay as they were.
-                System.IO.File.Copy(pstfilelocation + ".pdf", OutputFolder + "\\target.pdf");
+                System.IO.File.Copy(pdfBasePath + ".pdf", OutputFolder + "\\target.pdf");
                 // The reader works on the copy in OutputFolder. That lets the original PDF be
                 // overwritten at the end while the reader is still open.
                 reader = new iTextSharp.text.pdf.PdfReader(OutputFolder + "\\target.pdf");
@@ -34,11 +34,11 @@ namespace PstExport
                 iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream);
                 document.Open();
                 document.AddDocListener(writer);
-                string[] attachments = Directory.GetFiles(inputdir);
+                string[] attachments = Directory.GetFiles(attachmentDirectory);
                 foreach (string attachment in attachments)
                 {
-                    // Every file in inputdir is embedded, and its full path is used as the display
-                    // name. Attachments are added before any page is written.
+                    // Every file in attachmentDirectory is embedded, and its full path is used as the
+                    // display name. Attachments are added before any page is written.
                     writer.AddFileAttachment(iTextSharp.text.pdf.PdfFileSpecification.FileEmbedded(writer, attachment, attachment, null));
 
                 }
@@ -46,7 +46,7 @@ namespace PstExport
                 {
                     // The size must be set before NewPage, because SetPageSize only affects the
                     // page that is started next.
-                    bool pageSizeSet = document.SetPageSize(reader.GetPageSizeWithRotation(page));
+                    document.SetPageSize(reader.GetPageSizeWithRotation(page));
                     document.NewPage();
 
 
@@ -74,16 +74,16 @@ namespace PstExport
                 // Closing the document flushes the writer into the stream. stream.ToArray is only
                 // complete after this.
                 document.Close();
-                System.IO.File.WriteAllBytes(pstfilelocation + ".pdf", stream.ToArray());
+                System.IO.File.WriteAllBytes(pdfBasePath + ".pdf", stream.ToArray());
                 reader.Close();
                 stream.Close();
 
                 // The path is split at its first dot. For example, "C:\mail\a.pst\Inbox\x" gives
                 // baseName "C:\mail\a" and folderName "pst\Inbox". A dot earlier in the path moves
                 // both.
-                string baseName = (pstfilelocation.Substring(0, pstfilelocation.IndexOf(".")));
+                string baseName = (pdfBasePath.Substring(0, pdfBasePath.IndexOf(".")));
 
-                string folderName = (pstfilelocation.Substring((pstfilelocation.IndexOf(".")) + 1));
+                string folderName = (pdfBasePath.Substring((pdfBasePath.IndexOf(".")) + 1));
                 folderName = folderName.Substring(0, folderName.LastIndexOf("\\"));
                 if (ExportState.CreateIndex)
                 {
