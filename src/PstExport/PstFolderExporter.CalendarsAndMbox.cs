@@ -45,7 +45,7 @@ namespace PstExport
 				parts[4] = ExportState.ExportFormatName;
 				parts[5] = StringTable.Get(159);
 				firstParts = parts;
-				DirectoryInfo createdRoot = Directory.CreateDirectory(string.Concat(firstParts));
+				Directory.CreateDirectory(string.Concat(firstParts));
 			}
 			string[] outputParts = new string[6];
 			outputParts[0] = ExportState.DestinationPath;
@@ -92,7 +92,7 @@ namespace PstExport
 							pstName = item.Substring(item.LastIndexOf(StringTable.Get(159)) + 1);
 							pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.Get(222)));
 							ExportState.CurrentFileName = pstName + StringTable.Get(225);
-							DirectoryInfo pstFolder = Directory.CreateDirectory(rootPath + pstName);
+							Directory.CreateDirectory(rootPath + pstName);
 							outputPath = rootPath + pstName + StringTable.Get(159);
 							storage?.Dispose();
 							storage = PersonalStorage.FromFile(item);
@@ -114,7 +114,7 @@ namespace PstExport
 				selectedPstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
 				selectedPstName = selectedPstName.Substring(0, selectedPstName.LastIndexOf(StringTable.Get(222)));
 				ExportState.CurrentFileName = selectedPstName + StringTable.Get(225);
-				DirectoryInfo selectedFolder = Directory.CreateDirectory(outputPath + selectedPstName);
+				Directory.CreateDirectory(outputPath + selectedPstName);
 				outputPath = outputPath + selectedPstName + StringTable.Get(159);
 				storage = PersonalStorage.FromFile(pstPath);
 				selectedSubFolders = storage.RootFolder.GetSubFolders();
@@ -129,12 +129,12 @@ namespace PstExport
 			if (ExportState.StopRequested)
 			{
 
-				DialogResult stoppedResult = MessageBox.Show(StringTable.Get(249), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.Get(249), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
 			}
 			else
 			{
 
-				DialogResult doneResult = MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
 			}
 			// MessageBox.Show blocks, so the finished flag is raised only after the user closes
 			// the dialog.
@@ -142,7 +142,7 @@ namespace PstExport
 			// The result folder is opened only if it actually exists.
 			if (Directory.Exists(rootPath))
 			{
-				Process viewer = System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
+				System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace PstExport
 				parts[4] = ExportState.ExportFormatName;
 				parts[5] = StringTable.Get(159);
 				firstParts = parts;
-				DirectoryInfo createdRoot = Directory.CreateDirectory(string.Concat(firstParts));
+				Directory.CreateDirectory(string.Concat(firstParts));
 			}
 			string[] outputParts = new string[6];
 			outputParts[0] = ExportState.DestinationPath;
@@ -200,7 +200,7 @@ namespace PstExport
 			}
 			else
 			{
-				DirectoryInfo workFolder = Directory.CreateDirectory(OutputFolder + StringTable.Get(382));
+				Directory.CreateDirectory(OutputFolder + StringTable.Get(382));
 				OutputFolder = OutputFolder + StringTable.Get(397);
 			}
 
@@ -265,7 +265,7 @@ namespace PstExport
 				selectedPstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
 				selectedPstName = selectedPstName.Substring(0, selectedPstName.LastIndexOf(StringTable.Get(222)));
 				ExportState.CurrentFileName = selectedPstName + StringTable.Get(225);
-				DirectoryInfo selectedFolder = Directory.CreateDirectory(outputPath + selectedPstName);
+				Directory.CreateDirectory(outputPath + selectedPstName);
 				outputPath = outputPath + selectedPstName + StringTable.Get(159);
 				selectedStorage = PersonalStorage.FromFile(pstPath);
 				selectedSubFolders = selectedStorage.RootFolder.GetSubFolders();
@@ -285,17 +285,17 @@ namespace PstExport
 			if (ExportState.StopRequested)
 			{
 
-				DialogResult stoppedResult = MessageBox.Show(StringTable.Get(249), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.Get(249), AppState.ProductName, MessageBoxButtons.OK,  MessageBoxIcon.Asterisk);
 			}
 			else
 			{
 
-				DialogResult doneResult = MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 			ExportState.ExportFinished = true;
 			if (Directory.Exists(rootPath))
 			{
-				Process viewer = System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
+				System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
 			}
 		}
 

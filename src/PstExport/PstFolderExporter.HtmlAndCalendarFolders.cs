@@ -254,7 +254,7 @@ namespace PstExport {
 					ExportState.TotalMessages = 0;
 					ExportState.SavedCount = 0;
 					ExportState.CurrentFolderName = subFolder.DisplayName;
-					DirectoryInfo createdDirectory = Directory.CreateDirectory(outputRoot + folderPath);
+					Directory.CreateDirectory(outputRoot + folderPath);
 					Int32 contentCount = subFolder.ContentCount;
 					ExportState.TotalMessages = contentCount;
 					for (Int32 offset = 0; !ExportState.StopRequested && (!ExportState.LimitEnabled || ExportState.SavedCount < 20) && offset < contentCount; offset += 100)

@@ -32,7 +32,7 @@ namespace PstExport
 			string reportFolder = path;
 			if (!Directory.Exists(OutputFolder + StringTable.GetString(382)))
 			{
-				DirectoryInfo directoryInfo = Directory.CreateDirectory(OutputFolder + StringTable.GetString(382));
+				Directory.CreateDirectory(OutputFolder + StringTable.GetString(382));
 				OutputFolder += StringTable.GetString(397);
 			}
 			else

@@ -127,12 +127,12 @@ namespace PstExport
                                                         if (!attachment.LongFileName.Contains(StringTable.Get(3037)))
                                                             if (!ExportState.SeparateAttachments)
                                                             {
-                                                                DirectoryInfo attachmentDirectory = Directory.CreateDirectory(destinationRoot + relativePath + StringTable.Get(1333));
+                                                                Directory.CreateDirectory(destinationRoot + relativePath + StringTable.Get(1333));
                                                                 attachment.Save(destinationRoot + relativePath + StringTable.Get(1358) + Path.GetFileName(attachment.LongFileName.Replace(StringTable.Get(2339), "")));
                                                             }
                                                             else if (ExportState.SeparateAttachments)
                                                             {
-                                                                DirectoryInfo tempAttachmentDirectory = Directory.CreateDirectory(outputFolder + StringTable.Get(1285));
+                                                                Directory.CreateDirectory(outputFolder + StringTable.Get(1285));
                                                                 attachment.Save(outputFolder + StringTable.Get(1308) + Path.GetFileName(attachment.LongFileName.Replace(StringTable.Get(2339), "")));
                                                             }
                                                 }

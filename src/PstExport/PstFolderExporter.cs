@@ -145,7 +145,7 @@ namespace PstExport
                     string[] createParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
                     // CreateDirectory also creates the timestamped parent, and it does nothing if
                     // the path already exists.
-                    DirectoryInfo created = Directory.CreateDirectory(String.Concat(createParts));
+                    Directory.CreateDirectory(String.Concat(createParts));
                 }
                 // The timestamp is formatted again here. This path matches the directory created
                 // above only while both calls fall in the same second.
@@ -171,7 +171,7 @@ namespace PstExport
                             string pstName = item.Substring(item.LastIndexOf(@"\") + 1);
                             pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
                             ExportState.PdfFileName = pstName + ".pdf";
-                            DirectoryInfo pstDir = Directory.CreateDirectory(outputPath + pstName);
+                            Directory.CreateDirectory(outputPath + pstName);
                             // Each archive's folder is created in the session folder, beside
                             // the previous one.
                             outputDir = outputPath + pstName + @"\";
@@ -199,7 +199,7 @@ namespace PstExport
                     string pstName = pstPath.Substring(pstPath.LastIndexOf(@"\") + 1);
                     pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
                     ExportState.PdfFileName = pstName + ".pdf";
-                    DirectoryInfo pstDir = Directory.CreateDirectory(outputDir + pstName);
+                    Directory.CreateDirectory(outputDir + pstName);
                     outputDir = outputDir + pstName + @"\";
                     pstFile = PersonalStorage.FromFile(pstPath);
                     FolderInfoCollection subFolders = pstFile.RootFolder.GetSubFolders();
@@ -213,7 +213,7 @@ namespace PstExport
                 if (ExportState.StopRequested == true)
                 {
 
-                    DialogResult result = MessageBox.Show(StringTable.Get(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(StringTable.Get(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                     MessageBox.Show(StringTable.Get(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -237,7 +237,7 @@ namespace PstExport
                 if (!Directory.Exists(basePath + rootName + DateTime.Now.ToString("yyyyMMddHHmmss")))
                 {
                     string[] createParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
-                    DirectoryInfo created = Directory.CreateDirectory(String.Concat(createParts));
+                    Directory.CreateDirectory(String.Concat(createParts));
                 }
                 string[] outputParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
                 outputDir = String.Concat(outputParts);
@@ -256,7 +256,7 @@ namespace PstExport
                 }
                 else
                 {
-                    DirectoryInfo emailDir = Directory.CreateDirectory(OutputFolder + "\\Email");
+                    Directory.CreateDirectory(OutputFolder + "\\Email");
                     OutputFolder = OutputFolder + "\\Email";
                 }
                 if (ExportState.FilterByDate == false)
@@ -292,7 +292,7 @@ namespace PstExport
                             string pstName = item.Substring(item.LastIndexOf(@"\") + 1);
                             pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
                             ExportState.PdfFileName = pstName + ".pdf";
-                            DirectoryInfo pstDir = Directory.CreateDirectory(outputDir + pstName);
+                            Directory.CreateDirectory(outputDir + pstName);
                             // pstOutputDir is rebuilt from outputDir for each archive, so the
                             // archives end up side by side rather than nested.
                             pstOutputDir = outputDir + pstName + @"\";
@@ -311,7 +311,7 @@ namespace PstExport
                     string pstName = pstPath.Substring(pstPath.LastIndexOf(@"\") + 1);
                     pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
                     ExportState.PdfFileName = pstName + ".pdf";
-                    DirectoryInfo pstDir = Directory.CreateDirectory(outputDir + pstName);
+                    Directory.CreateDirectory(outputDir + pstName);
                     outputDir = outputDir + pstName + @"\";
                     PersonalStorage storage = PersonalStorage.FromFile(pstPath);
                     FolderInfoCollection subFolders = storage.RootFolder.GetSubFolders();
@@ -329,16 +329,16 @@ namespace PstExport
                 if (ExportState.StopRequested == true)
                 {
 
-                    DialogResult result = MessageBox.Show(StringTable.Get(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(StringTable.Get(249), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    DialogResult result = MessageBox.Show(StringTable.Get(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(StringTable.Get(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 ExportState.ExportCompleted = true;
                 if (Directory.Exists(outputPath))
                 {
-                    Process progress = Process.Start(StringTable.Get(357), outputPath);
+                    Process.Start(StringTable.Get(357), outputPath);
                 }
             }
 
