@@ -319,7 +319,7 @@ namespace PstExport
                                             // body.
                                             doc.Content.InsertBefore(StringTable.Get(2888) + msg.SenderEmailAddress + System.Environment.NewLine + StringTable.Get(2901) +
                                                 msg.DeliveryTime + System.Environment.NewLine + StringTable.Get(2914) +
-                                                msg.DisplayTo + System.Environment.NewLine + StringTable.Get(2923) + ((MapiMessageItemBase)msg).Subject + System.Environment.NewLine + System.Environment.NewLine);
+                                                msg.DisplayTo + System.Environment.NewLine + StringTable.Get(2923) + msg.Subject + System.Environment.NewLine + System.Environment.NewLine);
 
                                             doc.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdPrintView;
                                             object fileName = rtfFile.FullName;
