@@ -218,10 +218,10 @@ namespace PstExport
                                             if (Convert.ToDouble(outputFile.Length) >= maxSize)
                                             {
                                                 // The name keeps the part before the first '(' and
-                                                // adds the next DefaultLevel. The increment gives
+                                                // adds NextPartNumber. The increment gives
                                                 // each later file a new number.
-                                                fileName = fileName.Split('(')[0] + StringTable.Get(2342) + DefaultLevel + StringTable.Get(2358);
-                                                DefaultLevel += 1;
+                                                fileName = fileName.Split('(')[0] + StringTable.Get(2342) + NextPartNumber + StringTable.Get(2358);
+                                                NextPartNumber += 1;
                                                 // fileName and destinationStorage are parameters, so
                                                 // the new file is used for the rest of this call and
                                                 // for the calls it starts. A caller higher up keeps

@@ -19,8 +19,7 @@ namespace PstExport
 			string path = null;
 			ExportState.ProcessedCount = 0;
 			string basePath = ExportState.BasePath;
-			string text = StringTable.GetString(162);
-			if (!Directory.Exists(basePath + text + DateTime.Now.ToString(StringTable.GetString(181))))
+			if (!Directory.Exists(basePath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181))))
 			{
 				string createPath = ExportState.BasePath;
 				now = DateTime.Now;
@@ -247,7 +246,7 @@ namespace PstExport
 			if (!ExportState.FilterByDate)
 			{
 				PersonalStorage personalStorage = null;
-				string text = null;
+				string pstName = null;
 				foreach (string item in ExportState.SelectedDates)
 				{
 					if (ExportState.StopRequested)
@@ -258,20 +257,20 @@ namespace PstExport
 					{
 						Application.DoEvents();
 					}
-					// As in the Notes export, a PST entry sets text and personalStorage for every
+					// As in the Notes export, a PST entry sets pstName and personalStorage for every
 					// folder entry that follows it until the next PST entry.
 					if (item.Contains(StringTable.GetString(159)))
 					{
-						text = item.Substring(item.LastIndexOf(StringTable.GetString(159)) + 1);
-						text = text.Substring(0, text.LastIndexOf(StringTable.GetString(222)));
-						ExportState.CurrentPstName = text + StringTable.GetString(225);
+						pstName = item.Substring(item.LastIndexOf(StringTable.GetString(159)) + 1);
+						pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
+						ExportState.CurrentPstName = pstName + StringTable.GetString(225);
 						personalStorage?.Dispose();
 						personalStorage = PersonalStorage.FromFile(item);
 						// Any error from CreateFolder is ignored. The target folder is found
 						// afterwards by name in the root listing.
 						try
 						{
-							ExportState.ExchangeClient.CreateFolder(ExportState.ExchangeClient.MailboxInfo.RootUri, text);
+							ExportState.ExchangeClient.CreateFolder(ExportState.ExchangeClient.MailboxInfo.RootUri, pstName);
 						}
 						catch
 						{
@@ -286,7 +285,7 @@ namespace PstExport
 						ExchangeFolderInfoCollection exchangeFolderInfoCollection = ExportState.ExchangeClient.ListSubFolders(ExportState.ExchangeClient.MailboxInfo.RootUri);
 						foreach (ExchangeFolderInfo exchangeFolderInfo in exchangeFolderInfoCollection)
 						{
-							if (exchangeFolderInfo.DisplayName == text)
+							if (exchangeFolderInfo.DisplayName == pstName)
 							{
 								ExportFoldersToExchange(personalStorage.RootFolder, subFolders, item, exchangeFolderInfo, personalStorage, OutputFolder);
 							}

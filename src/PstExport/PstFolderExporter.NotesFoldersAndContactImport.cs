@@ -133,19 +133,19 @@ namespace PstExport
                                                     {
                                                         Domino.NotesDbDirectory dbDirectory = session.GetDbDirectory("");
                                                         // The new file name is databaseName followed by
-                                                        // DefaultLevel. With name X and level 1 the file is
+                                                        // NextPartNumber. With name X and number 1 the file is
                                                         // X1, the name becomes X1, and the next rollover
                                                         // gives X12.
-                                                        database = templateDatabase.CreateFromTemplate("", targetDirectory + StringTable.Get(159) + databaseName + DefaultLevel + StringTable.Get(878), true, 0);
+                                                        database = templateDatabase.CreateFromTemplate("", targetDirectory + StringTable.Get(159) + databaseName + NextPartNumber + StringTable.Get(878), true, 0);
                                                         database.Title = StringTable.Get(887);
                                                         database.GrantAccess(StringTable.Get(904), Domino.ACLLEVEL.ACLLEVEL_READER);
 
                                                         // The handle from CreateFromTemplate is replaced by
                                                         // one opened through the directory, and later
                                                         // documents go to that handle.
-                                                        database = dbDirectory.OpenDatabase(targetDirectory + StringTable.Get(159) + databaseName + DefaultLevel + StringTable.Get(878), true);
-                                                        databaseName = databaseName + DefaultLevel;
-                                                        DefaultLevel++;
+                                                        database = dbDirectory.OpenDatabase(targetDirectory + StringTable.Get(159) + databaseName + NextPartNumber + StringTable.Get(878), true);
+                                                        databaseName = databaseName + NextPartNumber;
+                                                        NextPartNumber++;
                                                     }
                                                 }
                                                 string fileName = BelviVel.StringExtention.clean(message.Subject);

@@ -15,7 +15,7 @@ namespace PstExport
     internal partial class PstFolderExporter
     {
         public static string OutputFolder = Path.GetTempPath();
-        public static int DefaultLevel = 1;
+        public static int NextPartNumber = 1;
         public static ExchangeFolderInfo ExchangeFolder;
         public static void EmbedAttachmentsIntoPdf(string pdfBasePath, string attachmentDirectory)
         {
