@@ -47,18 +47,18 @@ namespace BelviVel
             else if (MessageBox.Show(StringTable.Get(12465), AppState.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 TreeNodeCollection nodes = this.folderTree.Nodes;
-                string childName = this.folderTree.SelectedNode.FullPath;
+                string selectedArchivePath = this.folderTree.SelectedNode.FullPath;
                 // Roots are grouped by the part of FullPath up to the last StringTable.Get(225)
                 // marker plus four characters, so every root node sharing the selected node's
                 // prefix is removed, not just the selected node.
-                childName = childName.Substring(0, childName.LastIndexOf(StringTable.Get(225)) + 4);
+                selectedArchivePath = selectedArchivePath.Substring(0, selectedArchivePath.LastIndexOf(StringTable.Get(225)) + 4);
                 // Walks backwards so that RemoveAt does not shift the indices of nodes still to be
                 // visited.
                 for (int nodeIndex = nodes.Count - 1; nodeIndex >= 0; nodeIndex--)
                 {
-                    string minchild = nodes[nodeIndex].FullPath;
-                    minchild = minchild.Substring(0, minchild.LastIndexOf(StringTable.Get(225)) + 4);
-                    if (minchild == childName)
+                    string archivePath = nodes[nodeIndex].FullPath;
+                    archivePath = archivePath.Substring(0, archivePath.LastIndexOf(StringTable.Get(225)) + 4);
+                    if (archivePath == selectedArchivePath)
                     {
                         nodes.RemoveAt(nodeIndex);
                     }
@@ -180,14 +180,14 @@ namespace BelviVel
                                         {
                                             if (this.itemsGrid.Rows[rowIndex].Cells[3].Value.ToString() != null)
                                             {
-                                                Aspose.Email.Storage.Pst.FolderInfoCollection folders2 = this.personalStorage.RootFolder.GetSubFolders();
-                                                viewCalendar(itemIndex, this.personalStorage.RootFolder, folders2, folderPath, this.personalStorage);
+                                                Aspose.Email.Storage.Pst.FolderInfoCollection folders = this.personalStorage.RootFolder.GetSubFolders();
+                                                viewCalendar(itemIndex, this.personalStorage.RootFolder, folders, folderPath, this.personalStorage);
                                             }
                                         }
                                         else if (this.itemsGrid.Rows[rowIndex].Cells[6].Value.ToString() != null)
                                         {
-                                            Aspose.Email.Storage.Pst.FolderInfoCollection folders3 = this.personalStorage.RootFolder.GetSubFolders();
-                                            viewMessage(itemIndex, this.personalStorage.RootFolder, folders3, folderPath, this.personalStorage);
+                                            Aspose.Email.Storage.Pst.FolderInfoCollection folders = this.personalStorage.RootFolder.GetSubFolders();
+                                            viewMessage(itemIndex, this.personalStorage.RootFolder, folders, folderPath, this.personalStorage);
                                         }
                                     }
                                 }
@@ -249,45 +249,45 @@ namespace BelviVel
                 this.addingFileForm.folderLabel.Text = StringTable.Get(12659) + current.RetrieveFullPath();
                 // Lets the progress label repaint while large archives are being walked.
                 Application.DoEvents();
-                string childName2 = null;
+                string parentKey = null;
                 if (current.RetrieveFullPath().Contains(StringTable.Get(159)))
                 {
                     // The parent key is the folder path up to its last StringTable.Get(159)
                     // separator, prefixed with the file path. Top-level folders use their own full
                     // path.
-                    childName2 = filePath + current.RetrieveFullPath().Substring(0, current.RetrieveFullPath().LastIndexOf(StringTable.Get(159)));
+                    parentKey = filePath + current.RetrieveFullPath().Substring(0, current.RetrieveFullPath().LastIndexOf(StringTable.Get(159)));
                 }
                 else
                 {
-                    childName2 = filePath + current.RetrieveFullPath();
+                    parentKey = filePath + current.RetrieveFullPath();
                 }
                 if (current.DisplayName == StringTable.Get(12692))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 5, 5);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 5, 5);
                 }
                 else if (current.DisplayName == StringTable.Get(12713))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 6, 6);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 6, 6);
                 }
                 else if (current.DisplayName == StringTable.Get(1158))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 3, 3);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 3, 3);
                 }
                 else if (current.DisplayName == StringTable.Get(1203))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 4, 4);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 4, 4);
                 }
                 else if (current.DisplayName.Contains(StringTable.Get(414)))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 9, 9);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 9, 9);
                 }
                 else if (!current.DisplayName.Contains(StringTable.Get(1186)))
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 2, 2);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 2, 2);
                 }
                 else
                 {
-                    SearchAndAdd(childName2, childName2 + StringTable.Get(159) + current.DisplayName, current.DisplayName, 10, 10);
+                    SearchAndAdd(parentKey, parentKey + StringTable.Get(159) + current.DisplayName, current.DisplayName, 10, 10);
                 }
                 if (current.HasSubFolders)
                 {

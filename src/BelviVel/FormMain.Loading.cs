@@ -177,14 +177,14 @@ namespace BelviVel
                 {
                     if (fldrPath == folderInfo.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                     {
-                        FolderInfo folderInfo1;
+                        FolderInfo sourceFolder;
                         int i;
                         int j;
-                        folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
+                        sourceFolder = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                         i = 0;
                         // Stays true only while rows for the matched folder are being added.
                         loadingItems = true;
-                        j = folderInfo1.ContentCount;
+                        j = sourceFolder.ContentCount;
                         // The progress bar maximum equals the item count, and the 1-based count
                         // passed to each row call becomes progressBar.Value, ending at j.
                         SetProgressMaximum(j);
@@ -193,7 +193,7 @@ namespace BelviVel
                         // example, with ContentCount 250 the pages start at 0, 100 and 200.
                         while (!cancelRequested & i < j)
                         {
-                            messageInfoCollection = folderInfo1.GetContents(i, 100);
+                            messageInfoCollection = sourceFolder.GetContents(i, 100);
                             foreach (MessageInfo messageInfo in messageInfoCollection)
                             {
                                 try
@@ -234,17 +234,17 @@ namespace BelviVel
                 {
                     if (fldrPath == folderInfo.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                     {
-                        FolderInfo folderInfo1;
+                        FolderInfo sourceFolder;
                         int i;
                         int j;
-                        folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
+                        sourceFolder = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                         i = 0;
                         loadingItems = true;
-                        j = folderInfo1.ContentCount;
+                        j = sourceFolder.ContentCount;
                         SetProgressMaximum(j);
                         while (!cancelRequested & i < j)
                         {
-                            messageInfoCollection = folderInfo1.GetContents(i, 100);
+                            messageInfoCollection = sourceFolder.GetContents(i, 100);
                             foreach (MessageInfo messageInfo in messageInfoCollection)
                             {
                                 try
@@ -446,17 +446,17 @@ namespace BelviVel
             {
                 if (fldrPath == folderInfo.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
-                    FolderInfo folderInfo1;
+                    FolderInfo sourceFolder;
                     int i;
                     int j;
-                    folderInfo1 = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
+                    sourceFolder = folderInfoParent.GetSubFolder(folderInfo.DisplayName);
                     i = 0;
                     loadingItems = true;
-                    j = folderInfo1.ContentCount;
+                    j = sourceFolder.ContentCount;
                     SetProgressMaximum(j);
                     while (!cancelRequested & i < j)
                     {
-                        messageInfoCollection = folderInfo1.GetContents(i, 100);
+                        messageInfoCollection = sourceFolder.GetContents(i, 100);
                         foreach (MessageInfo messageInfo in messageInfoCollection)
                         {
                             try

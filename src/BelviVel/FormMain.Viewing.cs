@@ -27,18 +27,18 @@ namespace BelviVel
                 itemsGrid.Rows.Clear();
                 cancelRequested = false;
                 AllClear();
-                string text = folderTree.SelectedNode.FullPath.Replace(StringTable.Get(1812), "");
+                string nodePath = folderTree.SelectedNode.FullPath.Replace(StringTable.Get(1812), "");
                 loadingLabel.Visible = true;
                 progressBar.Visible = true;
                 itemCountCaptionLabel.Visible = true;
                 itemCountLabel.Visible = true;
                 
-                if (text.Contains(StringTable.Get(156)))
+                if (nodePath.Contains(StringTable.Get(156)))
                 {
                     folderTree.Enabled = false;
                     itemsGrid.Enabled = false;
                     
-                        if (text.Contains(StringTable.Get(234)))
+                        if (nodePath.Contains(StringTable.Get(234)))
                         {
                             gridPanel.Visible = true;
                             calendarPanel.Visible = false;
@@ -55,7 +55,7 @@ namespace BelviVel
                             itemsGrid.Columns[9].HeaderText = StringTable.Get(12616);
                             cancelButton.Visible = true;
                         }
-                        else if (!text.Contains(StringTable.Get(414)))
+                        else if (!nodePath.Contains(StringTable.Get(414)))
                         {
                             gridPanel.Visible = false;
                             calendarPanel.Visible = false;
@@ -86,7 +86,7 @@ namespace BelviVel
                         }
                     
                      
-                    loadWorker.RunWorkerAsync(text);
+                    loadWorker.RunWorkerAsync(nodePath);
                 }
             }
             catch
@@ -117,30 +117,30 @@ namespace BelviVel
 
         public void viewCalendar(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
         {
-            foreach (FolderInfo current in folderInfoCollection)
+            foreach (FolderInfo folder in folderInfoCollection)
             {
-                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                if (fldrPath == folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
-                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(folder.DisplayName);
                         MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
                         List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
                         {
                             while (enumerator2.MoveNext())
                             {
-                                MessageInfo current2 = enumerator2.Current;
-                                MapiCalendar mapiCalendar = (MapiCalendar)ost.ExtractMessage(current2).ToMapiMessageItem();
-                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(current2);
-                                string text = null;
+                                MessageInfo messageInfo = enumerator2.Current;
+                                MapiCalendar mapiCalendar = (MapiCalendar)ost.ExtractMessage(messageInfo).ToMapiMessageItem();
+                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(messageInfo);
+                                string attachmentNames = null;
                                 if (mapiAttachmentCollection.Count > 0)
                                 {
                                     List<MapiAttachment>.Enumerator enumerator3 = mapiAttachmentCollection.GetEnumerator();
                                     {
                                         while (enumerator3.MoveNext())
                                         {
-                                            MapiAttachment current3 = enumerator3.Current;
-                                            if (!string.IsNullOrEmpty(current3.LongFileName))
-                                                if (!current3.LongFileName.Contains(StringTable.Get(3037)))
-                                                    text = ((text != null) ? (text + StringTable.Get(20608) + current3.LongFileName.Replace(StringTable.Get(2339), "")) : current3.LongFileName.Replace(StringTable.Get(2339), ""));
+                                            MapiAttachment attachment = enumerator3.Current;
+                                            if (!string.IsNullOrEmpty(attachment.LongFileName))
+                                                if (!attachment.LongFileName.Contains(StringTable.Get(3037)))
+                                                    attachmentNames = ((attachmentNames != null) ? (attachmentNames + StringTable.Get(20608) + attachment.LongFileName.Replace(StringTable.Get(2339), "")) : attachment.LongFileName.Replace(StringTable.Get(2339), ""));
                                         }
                                     }
                                 }
@@ -148,14 +148,14 @@ namespace BelviVel
                                 calendarFolderLabel.Text = folderTree.SelectedNode.FullPath.Substring(folderTree.SelectedNode.FullPath.LastIndexOf(StringTable.Get(159))).Replace(StringTable.Get(156), StringTable.Get(159));
                                 calendarSubjectLabel.Text = mapiCalendar.Subject;
                                 calendarLocationLabel.Text = mapiCalendar.Location;
-                                string text2 = mapiCalendar.StartDate.ToString();
-                                startDateTextBox.Text = text2.Substring(0, text2.IndexOf(StringTable.Get(2361)));
-                                startTimeTextBox.Text = text2.Substring(text2.IndexOf(StringTable.Get(2361)) + 1);
-                                string text3 = mapiCalendar.EndDate.ToString();
-                                endDateTextBox.Text = text3.Substring(0, text3.IndexOf(StringTable.Get(2361)));
-                                endTimeTextBox.Text = text3.Substring(text3.IndexOf(StringTable.Get(2361)) + 1);
+                                string startText = mapiCalendar.StartDate.ToString();
+                                startDateTextBox.Text = startText.Substring(0, startText.IndexOf(StringTable.Get(2361)));
+                                startTimeTextBox.Text = startText.Substring(startText.IndexOf(StringTable.Get(2361)) + 1);
+                                string endText = mapiCalendar.EndDate.ToString();
+                                endDateTextBox.Text = endText.Substring(0, endText.IndexOf(StringTable.Get(2361)));
+                                endTimeTextBox.Text = endText.Substring(endText.IndexOf(StringTable.Get(2361)) + 1);
                                 recurrenceLabel.Text = mapiCalendar.Recurrence?.ClipStart.Date.ToString();
-                                calendarAttachmentsLabel.Text = text;
+                                calendarAttachmentsLabel.Text = attachmentNames;
                                 calendarBrowser.DocumentText = mapiCalendar.BodyHtml;
                                 Application.DoEvents();
                                 isLoaded = true;
@@ -163,27 +163,27 @@ namespace BelviVel
                             }
                         }
                 }
-                if (current.HasSubFolders)
-                    viewCalendar(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+                if (folder.HasSubFolders)
+                    viewCalendar(iActualRow, folder, folder.GetSubFolders(), fldrPath, ost);
             }
             isLoaded = true;
         }
 
         public void viewContact(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
         {
-            foreach (FolderInfo current in folderInfoCollection)
+            foreach (FolderInfo folder in folderInfoCollection)
             {
-                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                if (fldrPath == folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
                     
-                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(folder.DisplayName);
                         MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
                         List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
                         {
                             while (enumerator2.MoveNext())
                             {
-                                MessageInfo current2 = enumerator2.Current;
-                                MapiContact mapiContact = (MapiContact)ost.ExtractMessage(current2).ToMapiMessageItem();
+                                MessageInfo messageInfo = enumerator2.Current;
+                                MapiContact mapiContact = (MapiContact)ost.ExtractMessage(messageInfo).ToMapiMessageItem();
                                 Application.DoEvents();
                                 addressTypeComboBox.Text = StringTable.Get(12552);
                                 phoneTypeComboBox.Text = StringTable.Get(12589);
@@ -221,29 +221,28 @@ namespace BelviVel
                             }
                         }
                 }
-                if (current.HasSubFolders)
-                    viewContact(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+                if (folder.HasSubFolders)
+                    viewContact(iActualRow, folder, folder.GetSubFolders(), fldrPath, ost);
             }
             isLoaded = true;
         }
 
         public void viewMessage(int iActualRow, FolderInfo folderInfoParent, FolderInfoCollection folderInfoCollection, string fldrPath, PersonalStorage ost)
         {
-            foreach (FolderInfo current in folderInfoCollection)
+            foreach (FolderInfo folder in folderInfoCollection)
             {
-                if (fldrPath == current.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
+                if (fldrPath == folder.RetrieveFullPath().Replace(StringTable.Get(159), StringTable.Get(156)))
                 {
-                        FolderInfo subFolder = folderInfoParent.GetSubFolder(current.DisplayName);
+                        FolderInfo subFolder = folderInfoParent.GetSubFolder(folder.DisplayName);
                         MessageInfoCollection contents = subFolder.GetContents(iActualRow, 1);
                         List<MessageInfo>.Enumerator enumerator2 = contents.GetEnumerator();
                         try
                         {
                             while (enumerator2.MoveNext())
                             {
-                                MessageInfo current2 = enumerator2.Current;
-                                MapiMessage mapiMessage = ost.ExtractMessage(current2);
+                                MessageInfo messageInfo = enumerator2.Current;
+                                MapiMessage mapiMessage = ost.ExtractMessage(messageInfo);
                                 messageBrowser.ScriptErrorsSuppressed = true;
-                                string text = mapiMessage.Subject.clean();
                                 if (mapiMessage.BodyType == BodyContentType.Html)
                                 {
                                     messageBrowser.DocumentText = mapiMessage.BodyHtml;
@@ -252,8 +251,8 @@ namespace BelviVel
                                 {
                                     messageBrowser.DocumentText = mapiMessage.Body;
                                 }
-                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(current2);
-                                string text2 = null;
+                                MapiAttachmentCollection mapiAttachmentCollection = ost.ExtractAttachments(messageInfo);
+                                string attachmentNames = null;
                                 if (mapiAttachmentCollection.Count > 0)
                                 {
                                     if (!Directory.Exists(tempFolderPath + StringTable.Get(1285)))
@@ -262,8 +261,8 @@ namespace BelviVel
                                     }
                                     else
                                     {
-                                        DirectoryInfo directoryInfo2 = new DirectoryInfo(tempFolderPath + StringTable.Get(1308));
-                                        foreach (FileInfo fileInfo in directoryInfo2.GetFiles(StringTable.Get(20613)))
+                                        DirectoryInfo attachmentFolder = new DirectoryInfo(tempFolderPath + StringTable.Get(1308));
+                                        foreach (FileInfo fileInfo in attachmentFolder.GetFiles(StringTable.Get(20613)))
                                         {
                                             fileInfo.Delete();
                                         }
@@ -273,16 +272,16 @@ namespace BelviVel
                                     {
                                         while (enumerator3.MoveNext())
                                         {
-                                            MapiAttachment current3 = enumerator3.Current;
-                                            if (!string.IsNullOrEmpty(current3.LongFileName))
+                                            MapiAttachment attachment = enumerator3.Current;
+                                            if (!string.IsNullOrEmpty(attachment.LongFileName))
                                             {
-                                                if (!current3.LongFileName.Contains(StringTable.Get(3037)))
+                                                if (!attachment.LongFileName.Contains(StringTable.Get(3037)))
                                                 {
-                                                    text2 = ((text2 != null) ? (text2 + StringTable.Get(20608) + current3.LongFileName.Replace(StringTable.Get(2339), "")) : current3.LongFileName.Replace(StringTable.Get(2339), ""));
-                                                    string attachmentFileName = Path.GetFileName(current3.LongFileName.Replace(StringTable.Get(2339), ""));
+                                                    attachmentNames = ((attachmentNames != null) ? (attachmentNames + StringTable.Get(20608) + attachment.LongFileName.Replace(StringTable.Get(2339), "")) : attachment.LongFileName.Replace(StringTable.Get(2339), ""));
+                                                    string attachmentFileName = Path.GetFileName(attachment.LongFileName.Replace(StringTable.Get(2339), ""));
                                                     if (!string.IsNullOrEmpty(attachmentFileName) && attachmentFileName != "." && attachmentFileName != "..")
                                                     {
-                                                        current3.Save(tempFolderPath + StringTable.Get(1308) + attachmentFileName);
+                                                        attachment.Save(tempFolderPath + StringTable.Get(1308) + attachmentFileName);
                                                     }
                                                 }
                                             }
@@ -307,7 +306,7 @@ namespace BelviVel
                                 bccLabel.Text = mapiMessage.DisplayBcc;
                                 subjectLabel.Text = mapiMessage.Subject;
                                 dateLabel.Text = mapiMessage.DeliveryTime.ToString();
-                                attachmentsLabel.Text = text2;
+                                attachmentsLabel.Text = attachmentNames;
                                 isLoaded = true;
                                 return;
                             }
@@ -319,7 +318,7 @@ namespace BelviVel
                 }
                 if (folderInfoParent.HasSubFolders)
                 {
-                    viewMessage(iActualRow, current, current.GetSubFolders(), fldrPath, ost);
+                    viewMessage(iActualRow, folder, folder.GetSubFolders(), fldrPath, ost);
                 }
             }
             isLoaded = true;
@@ -350,33 +349,33 @@ namespace BelviVel
         {
             try
             {
-                string text = (string)e.Argument;
+                string nodePath = (string)e.Argument;
                 
-                if (text.Contains(StringTable.Get(156)))
+                if (nodePath.Contains(StringTable.Get(156)))
                 {
-                        string text2 = text.Substring(text.IndexOf(StringTable.Get(156)) + 1);
-                        string text3 = text.Substring(0, text.IndexOf(StringTable.Get(156)));
+                        string folderPath = nodePath.Substring(nodePath.IndexOf(StringTable.Get(156)) + 1);
+                        string filePath = nodePath.Substring(0, nodePath.IndexOf(StringTable.Get(156)));
                         if (personalStorage != null)
                         {
                             personalStorage.Dispose();
                             personalStorage = null;
                         }
-                        personalStorage = PersonalStorage.FromFile(text3);
-                        personalStoragePath = text3;
+                        personalStorage = PersonalStorage.FromFile(filePath);
+                        personalStoragePath = filePath;
                         FolderInfoCollection subFolders = personalStorage.RootFolder.GetSubFolders();
-                        if (text.Contains(StringTable.Get(234)))
+                        if (nodePath.Contains(StringTable.Get(234)))
                         {
-                            loadContact(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            loadContact(personalStorage.RootFolder, subFolders, folderPath, personalStorage);
                             OnGridCellMouseClick(null, null);
                         }
-                        else if (!text.Contains(StringTable.Get(414)))
+                        else if (!nodePath.Contains(StringTable.Get(414)))
                         {
-                            loadMessage(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            loadMessage(personalStorage.RootFolder, subFolders, folderPath, personalStorage);
                             OnGridCellMouseClick(null, null);
                         }
                         else
                         {
-                            loadCalendar(personalStorage.RootFolder, subFolders, text2, personalStorage);
+                            loadCalendar(personalStorage.RootFolder, subFolders, folderPath, personalStorage);
                             OnGridCellMouseClick(null, null);
                         }
                         FinishLoading();

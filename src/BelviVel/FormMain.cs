@@ -214,8 +214,8 @@ namespace BelviVel
                     // Only root nodes are compared, using a case-sensitive match on the full file
                     // path. A single duplicate aborts the whole selection before any file is
                     // added.
-                    foreach (TreeNode x in this.folderTree.Nodes)
-                        if (x.Text == path)
+                    foreach (TreeNode loadedNode in this.folderTree.Nodes)
+                        if (loadedNode.Text == path)
                         {
                             MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
@@ -291,8 +291,8 @@ namespace BelviVel
                 }
                 //bereits vorhanden?
                 foreach (string path in files)
-                    foreach (TreeNode x in this.folderTree.Nodes)
-                        if (x.Text == path)
+                    foreach (TreeNode loadedNode in this.folderTree.Nodes)
+                        if (loadedNode.Text == path)
                         {
                             MessageBox.Show(StringCipher.Decrypt("PvrJ7mFTvptH7D4cBnhDSWf/gUWEr43gKphQ3mYrNqoZ2qri9qATz/ARWbveKdtTYTWncIOR7ZnD9K0BJMcEWwfQfbYKAz+bqHa969/QRzI="), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
@@ -417,19 +417,19 @@ namespace BelviVel
             {
                 // The trailing backslash is needed because each file name is appended directly to
                 // this path.
-                string ziel = browser.SelectedPath + @"\";
+                string targetFolder = browser.SelectedPath + @"\";
                 // GetTempPath returns a path ending in a separator, so the decrypted name is
                 // appended directly.
-                DirectoryInfo ordner = new DirectoryInfo(tempFolderPath + StringCipher.Decrypt("xLD9GWcfW3OihOc39yl5XA=="));
-                FileInfo[] myfile = ordner.GetFiles();
-                foreach (FileInfo nr in myfile)
+                DirectoryInfo attachmentFolder = new DirectoryInfo(tempFolderPath + StringCipher.Decrypt("xLD9GWcfW3OihOc39yl5XA=="));
+                FileInfo[] files = attachmentFolder.GetFiles();
+                foreach (FileInfo file in files)
                 {
                     // A failed move is ignored so the remaining files are still moved. A file that
                     // fails stays in the temp folder.
                     try
                     {
                         //bei verschiedenen Datenträgern
-                        nr.MoveTo(ziel + nr.Name);
+                        file.MoveTo(targetFolder + file.Name);
                     }
                     catch { }
                 }
