@@ -56,15 +56,15 @@ namespace BelviVel
 
         private void Browse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog()
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog()
             {
                 Description = StringTable.Get(7351)
             };
 
-            DialogResult result = folderBrowserDialog1.ShowDialog();
+            DialogResult result = folderBrowser.ShowDialog();
 
             if (result == DialogResult.OK)
-                textBoxPath.Text = folderBrowserDialog1.SelectedPath;
+                textBoxPath.Text = folderBrowser.SelectedPath;
         }
 
         /// <summary>

@@ -94,13 +94,13 @@ namespace PstExport
 				ExportState.CurrentMboxName = pstName + ".mbox";
 				Directory.CreateDirectory(outputPath + pstName);
 				outputPath = outputPath + pstName + "\\";
-				PersonalStorage personalStorage2 = PersonalStorage.FromFile(pstPath);
-				FolderInfoCollection subFolders = personalStorage2.RootFolder.GetSubFolders();
+				PersonalStorage selectedPst = PersonalStorage.FromFile(pstPath);
+				FolderInfoCollection subFolders = selectedPst.RootFolder.GetSubFolders();
 				if (!folderPath.Contains("All Folders") && !folderPath.Contains("-another-files-can-be-added-to-MBOX-file"))
 				{
-					ExportFoldersToMhtml(personalStorage2.RootFolder, subFolders, folderPath, outputPath, personalStorage2);
+					ExportFoldersToMhtml(selectedPst.RootFolder, subFolders, folderPath, outputPath, selectedPst);
 				}
-				personalStorage2.Dispose();
+				selectedPst.Dispose();
 			}
 			// Set to the total even after a cancel.
 			ExportState.SavedCount = ExportState.TotalMessages;
@@ -187,13 +187,13 @@ namespace PstExport
 				ExportState.CurrentMboxName = pstName + ".mbox";
 				Directory.CreateDirectory(outputPath + pstName);
 				outputPath = outputPath + pstName + "\\";
-				PersonalStorage personalStorage2 = PersonalStorage.FromFile(pstPath);
-				FolderInfoCollection subFolders = personalStorage2.RootFolder.GetSubFolders();
+				PersonalStorage selectedPst = PersonalStorage.FromFile(pstPath);
+				FolderInfoCollection subFolders = selectedPst.RootFolder.GetSubFolders();
 				if (!folderPath.Contains("All Folders") && !folderPath.Contains("-another-files-can-be-added-to-MBOX-file"))
 				{
-					ExportFolderTree(personalStorage2.RootFolder, subFolders, folderPath, outputPath, personalStorage2);
+					ExportFolderTree(selectedPst.RootFolder, subFolders, folderPath, outputPath, selectedPst);
 				}
-				personalStorage2.Dispose();
+				selectedPst.Dispose();
 			}
 			ExportState.SavedCount = ExportState.TotalMessages;
 			if (ExportState.StopRequested)

@@ -98,13 +98,13 @@ namespace PstExport
 				System.IO.Directory.CreateDirectory(outputPath + pstName);
 				outputPath = outputPath + pstName + StringTable.Get(159);
 				sourcePst = Aspose.Email.Storage.Pst.PersonalStorage.FromFile(pstPath);
-				Aspose.Email.Storage.Pst.FolderInfoCollection subFolders2 = sourcePst.RootFolder.GetSubFolders();
+				Aspose.Email.Storage.Pst.FolderInfoCollection selectedSubFolders = sourcePst.RootFolder.GetSubFolders();
 				// In this branch only a contact folder selection creates a target file. Otherwise
 				// just the subdirectory is made.
 				if (folderPath.Contains(StringTable.Get(234)))
 				{
 					targetPst = Aspose.Email.Storage.Pst.PersonalStorage.Create(outputPath + pstName + StringTable.Get(225), Aspose.Email.Storage.Pst.FileFormatVersion.Unicode);
-					PstFolderExporter.ImportContacts(sourcePst.RootFolder, subFolders2, folderPath, outputPath, sourcePst, targetPst);
+					PstFolderExporter.ImportContacts(sourcePst.RootFolder, selectedSubFolders, folderPath, outputPath, sourcePst, targetPst);
 				}
 			}
 			// The pair left open by the loop, or by an early stop, is released here.
