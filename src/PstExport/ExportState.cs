@@ -14,19 +14,10 @@ namespace PstExport
         public static List<string> SelectedDates => AppState.Selection;
         public static bool FilterByDate => AppState.FilterByDate;
         public static string SelectedPath => AppState.SelectedPath;
-        public static string SelectedFolderPath => AppState.SelectedPath;
-        public static string SelectedItem => AppState.SelectedPath;
 
         // The export dialog's choices.
         public static string OutputRoot => AppState.getTextBoxPath;
-        public static string OutputPath => AppState.getTextBoxPath;
-        public static string OutputDirectory => AppState.getTextBoxPath;
-        public static string DestinationPath => AppState.getTextBoxPath;
-        public static string BasePath => AppState.getTextBoxPath;
-        public static string ExportFormat => AppState.ExportOutlookSelect;
         public static string ExportFormatName => AppState.ExportOutlookSelect;
-        public static string FormatFolderName => AppState.ExportOutlookSelect;
-        public static string SessionFolder => AppState.ExportOutlookSelect;
         public static string FileNamePattern => AppState.getOutputTypeSelect;
         public static bool UseDateRange => AppState.checkDate;
         public static DateTime StartDate => AppState.getCheckDateStart;
@@ -38,7 +29,6 @@ namespace PstExport
         // The attachment-size panel, for the archive and Notes targets.
         public static bool SplitBySize => AppState.getAttachmentSize;
         public static string SplitSize => AppState.getAttachmentSizeLimit;
-        public static string SplitSizeText => AppState.getAttachmentSizeLimit;
         public static bool PreserveTree => AppState.getReupload;
         public static bool DatabasePerPst => AppState.getReupload;
         public static bool SeparatePstPerFile => AppState.checkPstToExchange;
@@ -59,8 +49,6 @@ namespace PstExport
         public static int TotalMessages { get => AppState.TotalMessages; set => AppState.TotalMessages = value; }
         public static string CurrentFileName { get => AppState.CurrentFileName; set => AppState.CurrentFileName = value; }
         public static bool ExportCompleted { get => AppState.ExportCompleted; set => AppState.ExportCompleted = value; }
-        public static bool IsCompleted { get => AppState.ExportCompleted; set => AppState.ExportCompleted = value; }
-        public static bool ExportFinished { get => AppState.ExportCompleted; set => AppState.ExportCompleted = value; }
         public static string CurrentFolderName, CurrentMboxName, CurrentPstName, PdfFileName;
     }
 }

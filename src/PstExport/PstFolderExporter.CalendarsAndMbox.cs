@@ -20,7 +20,7 @@ namespace PstExport
 			DateTime now;
 			string outputPath = null;
 			ExportState.ProcessedCount = 0;
-			string destinationRoot = ExportState.DestinationPath;
+			string destinationRoot = ExportState.OutputRoot;
 			string prefix = StringTable.Get(162);
 			string[] firstParts, pathParts;
 			string rootPath;
@@ -37,7 +37,7 @@ namespace PstExport
 			if (Directory.Exists(destinationRoot + prefix + start.ToString( StringTable.Get(181) )) == false)
 			{
 				string[] parts = new string[6];
-				parts[0] = ExportState.DestinationPath;
+				parts[0] = ExportState.OutputRoot;
 				parts[1] = StringTable.Get(162);
 				now = DateTime.Now;
 				parts[2] = now.ToString( StringTable.Get(181) );
@@ -48,7 +48,7 @@ namespace PstExport
 				Directory.CreateDirectory(string.Concat(firstParts));
 			}
 			string[] outputParts = new string[6];
-			outputParts[0] = ExportState.DestinationPath;
+			outputParts[0] = ExportState.OutputRoot;
 			outputParts[1] = StringTable.Get(162);
 			now = DateTime.Now;
 			outputParts[2] = now.ToString(StringTable.Get(181));
@@ -109,8 +109,8 @@ namespace PstExport
 			{
 				// The selected path is split at the first marker: the storage file before it and
 				// the folder path after it. Without the marker both Substring calls throw.
-				pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)));
-				folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1);
+				pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.Get(156)));
+				folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
 				selectedPstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
 				selectedPstName = selectedPstName.Substring(0, selectedPstName.LastIndexOf(StringTable.Get(222)));
 				ExportState.CurrentFileName = selectedPstName + StringTable.Get(225);
@@ -138,7 +138,7 @@ namespace PstExport
 			}
 			// MessageBox.Show blocks, so the finished flag is raised only after the user closes
 			// the dialog.
-			ExportState.ExportFinished = true;
+			ExportState.ExportCompleted = true;
 			// The result folder is opened only if it actually exists.
 			if (Directory.Exists(rootPath))
 			{
@@ -151,7 +151,7 @@ namespace PstExport
 			DateTime now;
 			string outputPath = null;
 			ExportState.ProcessedCount = 0;
-			string destinationRoot = ExportState.DestinationPath;
+			string destinationRoot = ExportState.OutputRoot;
 			string prefix = StringTable.Get(162);
 			string[] firstParts, pathParts;
 			string rootPath;
@@ -168,7 +168,7 @@ namespace PstExport
 			if (Directory.Exists(destinationRoot + prefix + start.ToString(StringTable.Get(181))) == false)
 			{
 				string[] parts = new string[6];
-				parts[0] = ExportState.DestinationPath;
+				parts[0] = ExportState.OutputRoot;
 				parts[1] = StringTable.Get(162);
 				now = DateTime.Now;
 				parts[2] = now.ToString(StringTable.Get(181));
@@ -179,7 +179,7 @@ namespace PstExport
 				Directory.CreateDirectory(string.Concat(firstParts));
 			}
 			string[] outputParts = new string[6];
-			outputParts[0] = ExportState.DestinationPath;
+			outputParts[0] = ExportState.OutputRoot;
 			outputParts[1] = StringTable.Get(162);
 			now = DateTime.Now;
 			outputParts[2] = now.ToString(StringTable.Get(181));
@@ -260,8 +260,8 @@ namespace PstExport
 			else
 			{
 
-				pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)));
-				folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1);
+				pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.Get(156)));
+				folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.Get(156)) + 1);
 				selectedPstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
 				selectedPstName = selectedPstName.Substring(0, selectedPstName.LastIndexOf(StringTable.Get(222)));
 				ExportState.CurrentFileName = selectedPstName + StringTable.Get(225);
@@ -292,7 +292,7 @@ namespace PstExport
 
 				MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			ExportState.ExportFinished = true;
+			ExportState.ExportCompleted = true;
 			if (Directory.Exists(rootPath))
 			{
 				System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);

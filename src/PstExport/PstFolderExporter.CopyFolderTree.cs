@@ -207,10 +207,10 @@ namespace PstExport
                                             // second unit gives 2,147,483,648 bytes.
                                             maxSize = 0;
                                             outputFile = new FileInfo(outputDirectory + fileName + StringTable.Get(225));
-                                            if (ExportState.SplitSizeText.Contains(StringTable.Get(3057)))
-                                                maxSize = Convert.ToDouble(ExportState.SplitSizeText.Replace(StringTable.Get(3062), "")) * 1024 * 1024;
-                                            else if (ExportState.SplitSizeText.Contains(StringTable.Get(3069)))
-                                                maxSize = Convert.ToDouble(ExportState.SplitSizeText.Replace(StringTable.Get(3319), "")) * 1024 * 1024 * 1024;
+                                            if (ExportState.SplitSize.Contains(StringTable.Get(3057)))
+                                                maxSize = Convert.ToDouble(ExportState.SplitSize.Replace(StringTable.Get(3062), "")) * 1024 * 1024;
+                                            else if (ExportState.SplitSize.Contains(StringTable.Get(3069)))
+                                                maxSize = Convert.ToDouble(ExportState.SplitSize.Replace(StringTable.Get(3319), "")) * 1024 * 1024 * 1024;
 
                                             // The size of the current output file is checked
                                             // before each included message, so a file can exceed

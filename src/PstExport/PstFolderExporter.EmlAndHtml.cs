@@ -16,15 +16,15 @@ namespace PstExport
         public static void ExportPstFiles2()
         {
             ExportState.ProcessedCount = 0;
-            string mainDirectory = ExportState.OutputPath + StringTable.GetString(162);
+            string mainDirectory = ExportState.OutputRoot + StringTable.GetString(162);
             // Only the dated folder is tested, though the format subfolder is created along with
             // it. If the dated folder already exists, the later CreateDirectory calls still make
             // the format subfolder, since CreateDirectory builds every missing parent.
             if (!Directory.Exists(mainDirectory + DateTime.Now.ToString(StringTable.GetString(181))))
             {
-                Directory.CreateDirectory(ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159));
+                Directory.CreateDirectory(ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159));
             }
-            string subdirectory = ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159);
+            string subdirectory = ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159);
             // Captured before the else branch appends the file name to subdirectory, so the folder
             // opened at the end is the format folder, not one file's folder.
             string outputDirectory = subdirectory;
@@ -74,10 +74,10 @@ namespace PstExport
             }
             else
             {
-                // SelectedFolderPath holds the file path and the folder path joined by the first
+                // SelectedPath holds the file path and the folder path joined by the first
                 // string 156. Without that marker, IndexOf returns -1 and Substring throws.
-                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.GetString(156)) + 1);
                 string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
                 pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
                 ExportState.CurrentFileName = pstName + StringTable.GetString(225);
@@ -117,12 +117,12 @@ namespace PstExport
         public static void ExportPstFilesWithDialog()
         {
             ExportState.ProcessedCount = 0;
-            string mainDirectory = ExportState.OutputPath + StringTable.GetString(162);
+            string mainDirectory = ExportState.OutputRoot + StringTable.GetString(162);
             if (!Directory.Exists(mainDirectory + DateTime.Now.ToString(StringTable.GetString(181))))
             {
-                Directory.CreateDirectory(ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159));
+                Directory.CreateDirectory(ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159));
             }
-            string subdirectory = ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159);
+            string subdirectory = ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159);
             string outputDirectory = subdirectory;
             if (ExportState.FilterByDate == false)
             {
@@ -155,8 +155,8 @@ namespace PstExport
             }
             else
             {
-                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.GetString(156)) + 1);
                 string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
                 pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
                 ExportState.CurrentFileName = pstName + StringTable.GetString(225);
@@ -251,12 +251,12 @@ namespace PstExport
         public static void ExportPstFilesToHtml()
         {
             ExportState.ProcessedCount = 0;
-            string mainDirectory = ExportState.OutputPath + StringTable.GetString(162);
+            string mainDirectory = ExportState.OutputRoot + StringTable.GetString(162);
             if (!Directory.Exists(mainDirectory + DateTime.Now.ToString(StringTable.GetString(181))))
             {
-                Directory.CreateDirectory(ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159));
+                Directory.CreateDirectory(ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159));
             }
-            string subdirectory = ExportState.OutputPath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormat + StringTable.GetString(159);
+            string subdirectory = ExportState.OutputRoot + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181)) + StringTable.GetString(159) + ExportState.ExportFormatName + StringTable.GetString(159);
             string outputDirectory = subdirectory;
             if (ExportState.FilterByDate == false)
             {
@@ -289,8 +289,8 @@ namespace PstExport
             }
             else
             {
-                string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)));
-                string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.GetString(156)) + 1);
+                string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.GetString(156)));
+                string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.GetString(156)) + 1);
                 string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
                 pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
                 ExportState.CurrentFileName = pstName + StringTable.GetString(225);

@@ -14,11 +14,11 @@ namespace PstExport
 		/// </summary>
 		public static void ExportPstFilesToMhtml()
 		{
-			string outputRoot = ExportState.OutputDirectory;
+			string outputRoot = ExportState.OutputRoot;
 			string folderPrefix = "New Folder (";
 			string outputPath = null;
 			ExportState.ProcessedCount = 0;
-			string formatFolder = ExportState.FormatFolderName;
+			string formatFolder = ExportState.ExportFormatName;
 			string openPath;
 			if (!Directory.Exists(outputRoot + folderPrefix + DateTime.Now.ToString("dd-MMM-yyyy HH-mm-ss")))
 			{
@@ -84,11 +84,11 @@ namespace PstExport
 			}
 			else
 			{
-				// SelectedFolderPath must contain "\All Folders". For example,
+				// SelectedPath must contain "\All Folders". For example,
 				// "C:\Mail\Work.pst\All Folders\Inbox" splits into "C:\Mail\Work.pst" and "All
 				// Folders\Inbox".
-				string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf("\\All Folders"));
-				string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf("\\All Folders") + 1);
+				string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf("\\All Folders"));
+				string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf("\\All Folders") + 1);
 				string pstName = pstPath.Substring(pstPath.LastIndexOf("\\") + 1);
 				pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
 				ExportState.CurrentMboxName = pstName + ".mbox";
@@ -124,11 +124,11 @@ namespace PstExport
 		/// </summary>
 		public static void ExportPstFilesToMsg()
 		{
-			string outputRoot = ExportState.OutputDirectory;
+			string outputRoot = ExportState.OutputRoot;
 			string folderPrefix = "New Folder (";
 			string outputPath = null;
 			ExportState.ProcessedCount = 0;
-			string formatFolder = ExportState.FormatFolderName;
+			string formatFolder = ExportState.ExportFormatName;
 			string openPath;
 			if (!Directory.Exists(outputRoot + folderPrefix + DateTime.Now.ToString("dd-MMM-yyyy HH-mm-ss")))
 			{
@@ -180,8 +180,8 @@ namespace PstExport
 			}
 			else
 			{
-				string pstPath = ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf("\\All Folders"));
-				string folderPath = ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf("\\All Folders") + 1);
+				string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf("\\All Folders"));
+				string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf("\\All Folders") + 1);
 				string pstName = pstPath.Substring(pstPath.LastIndexOf("\\") + 1);
 				pstName = pstName.Substring(0, pstName.LastIndexOf(".pst"));
 				ExportState.CurrentMboxName = pstName + ".mbox";

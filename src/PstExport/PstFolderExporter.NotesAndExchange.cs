@@ -11,21 +11,21 @@ namespace PstExport
 	{
 		/// <summary>
 		/// Exports the selected PST folders into Notes databases created from a template under a
-		/// timestamped folder in BasePath, then reports completion and opens that folder.
+		/// timestamped folder in OutputRoot, then reports completion and opens that folder.
 		/// </summary>
 		public static void ArchivePstToNotes()
 		{
 			DateTime now;
 			string path = null;
 			ExportState.ProcessedCount = 0;
-			string basePath = ExportState.BasePath;
+			string basePath = ExportState.OutputRoot;
 			if (!Directory.Exists(basePath + StringTable.GetString(162) + DateTime.Now.ToString(StringTable.GetString(181))))
 			{
-				string createPath = ExportState.BasePath;
+				string createPath = ExportState.OutputRoot;
 				now = DateTime.Now;
 				Directory.CreateDirectory(createPath + StringTable.GetString(162) + now.ToString(StringTable.GetString(181)) + StringTable.GetString(159));
 			}
-			string reportBase = ExportState.BasePath;
+			string reportBase = ExportState.OutputRoot;
 			now = DateTime.Now;
 			path = reportBase + StringTable.GetString(162) + now.ToString(StringTable.GetString(181)) + StringTable.GetString(159);
 			string reportFolder = path;
@@ -187,10 +187,10 @@ namespace PstExport
 			}
 			else
 			{
-				// SelectedItem is split at the first string 156 into the PST path and the folder
+				// SelectedPath is split at the first string 156 into the PST path and the folder
 				// path. Without string 156, Substring throws.
-				string pstPath = ExportState.SelectedItem.Substring(0, ExportState.SelectedItem.IndexOf(StringTable.GetString(156)));
-				string folderPath = ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.GetString(156)) + 1);
+				string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.GetString(156)));
+				string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.GetString(156)) + 1);
 				string pstName = pstPath.Substring(pstPath.LastIndexOf(StringTable.GetString(159)) + 1);
 				pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
 				ExportState.CurrentPstName = pstName + StringTable.GetString(225);
@@ -228,7 +228,7 @@ namespace PstExport
 			{
 				MessageBox.Show(StringTable.GetString(288), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			ExportState.IsCompleted = true;
+			ExportState.ExportCompleted = true;
 			// The report folder is opened only if it exists at this point.
 			if (Directory.Exists(reportFolder))
 			{
@@ -296,8 +296,8 @@ namespace PstExport
 			}
 			else
 			{
-				string path = ExportState.SelectedItem.Substring(0, ExportState.SelectedItem.IndexOf(StringTable.GetString(156)));
-				string folderPath = ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.GetString(156)) + 1);
+				string path = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.GetString(156)));
+				string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.GetString(156)) + 1);
 				string pstName = path.Substring(path.LastIndexOf(StringTable.GetString(159)) + 1);
 				pstName = pstName.Substring(0, pstName.LastIndexOf(StringTable.GetString(222)));
 				ExportState.CurrentPstName = pstName + StringTable.GetString(225);
@@ -329,7 +329,7 @@ namespace PstExport
 			{
 				MessageBox.Show(StringTable.GetString(919), ExportState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			ExportState.IsCompleted = true;
+			ExportState.ExportCompleted = true;
 		}
 	}
 }

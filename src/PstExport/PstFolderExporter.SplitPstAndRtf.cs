@@ -131,11 +131,11 @@ namespace PstExport
             }
             else
             {
-                // SelectedItem holds the source path and the folder name, joined by the marker
+                // SelectedPath holds the source path and the folder name, joined by the marker
                 // string 156. The split happens at the first occurrence of that marker.
-                string pstPath = ExportState.SelectedItem.Substring(0,ExportState.SelectedItem.IndexOf(StringTable.Get(156)));
+                string pstPath = ExportState.SelectedPath.Substring(0,ExportState.SelectedPath.IndexOf(StringTable.Get(156)));
 
-                string folderPath = ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.Get(156))+1);
+                string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.Get(156))+1);
                 string selectedFileName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159))+1);
                 selectedFileName = selectedFileName.Substring(0,selectedFileName.LastIndexOf(StringTable.Get(222)));
                 ExportState.CurrentFileName = selectedFileName + StringTable.Get(225);
@@ -180,7 +180,7 @@ namespace PstExport
             else MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // Set only after the message box is closed, because MessageBox.Show blocks until the
             // user dismisses it.
-            ExportState.ExportFinished = true;
+            ExportState.ExportCompleted = true;
             if (Directory.Exists(outputDirectory))
             {
                 // Starts the program named by string 357 on the output directory, but only if that
@@ -263,8 +263,8 @@ namespace PstExport
             }
             else
             {
-                string pstPath = ExportState.SelectedItem.Substring(0, ExportState.SelectedItem.IndexOf(StringTable.Get(156)));
-                string folderPath = ExportState.SelectedItem.Substring(ExportState.SelectedItem.IndexOf(StringTable.Get(156))+1);
+                string pstPath = ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.Get(156)));
+                string folderPath = ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.Get(156))+1);
 
                 string selectedFileName = pstPath.Substring(pstPath.LastIndexOf(StringTable.Get(159)) + 1);
                 selectedFileName = selectedFileName.Substring(0, selectedFileName.LastIndexOf(StringTable.Get(222)));
@@ -285,7 +285,7 @@ namespace PstExport
                 MessageBox.Show(StringTable.Get(288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            ExportState.ExportFinished = true;
+            ExportState.ExportCompleted = true;
             if (Directory.Exists(outputDirectory))
             {
                 System.Diagnostics.Process.Start(StringTable.Get(357), outputDirectory);

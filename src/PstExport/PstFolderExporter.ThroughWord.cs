@@ -362,7 +362,7 @@ namespace PstExport
             db?.Dispose();
             ExportState.SavedCount = ExportState.TotalMessages;
             MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ExportState.ExportFinished = true;
+            ExportState.ExportCompleted = true;
             if (Directory.Exists(path)) System.Diagnostics.Process.Start(StringTable.Get(357), path);
         }
     }

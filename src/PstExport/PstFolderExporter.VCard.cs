@@ -163,7 +163,7 @@ namespace PstExport
         /// </summary>
         static string[] ChosenEntries() =>
             ExportState.FilterByDate
-                ? new[] { ExportState.SelectedFolderPath.Substring(0, ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156))), ExportState.SelectedFolderPath.Substring(ExportState.SelectedFolderPath.IndexOf(StringTable.Get(156)) + 1) }
+                ? new[] { ExportState.SelectedPath.Substring(0, ExportState.SelectedPath.IndexOf(StringTable.Get(156))), ExportState.SelectedPath.Substring(ExportState.SelectedPath.IndexOf(StringTable.Get(156)) + 1) }
                 : ExportState.SelectedDates.ToArray();
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace PstExport
         public static void ExportPstContactsToVCard()
         {
             ExportState.ProcessedCount = 0;
-            string rootPath = ExportState.DestinationPath + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
+            string rootPath = ExportState.OutputRoot + StringTable.Get(162) + DateTime.Now.ToString(StringTable.Get(181)) + StringTable.Get(159) + ExportState.ExportFormatName + StringTable.Get(159);
             Directory.CreateDirectory(rootPath);
             string outputPath = rootPath;
             PersonalStorage storage = null;
@@ -206,7 +206,7 @@ namespace PstExport
             storage?.Dispose();
             ExportState.SavedCount = ExportState.TotalMessages;
             MessageBox.Show(StringTable.Get(ExportState.StopRequested ? 249 : 288), AppState.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ExportState.ExportFinished = true;
+            ExportState.ExportCompleted = true;
             if (Directory.Exists(rootPath)) System.Diagnostics.Process.Start(StringTable.Get(357), rootPath);
         }
     }

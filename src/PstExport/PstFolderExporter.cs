@@ -138,18 +138,18 @@ namespace PstExport
             {
                 String outputDir = null;
                 ExportState.ProcessedCount = 0;
-                string basePath = ExportState.DestinationPath;
+                string basePath = ExportState.OutputRoot;
                 string rootName = "\\pst_to_pdf";
                 if (!Directory.Exists(basePath + rootName + DateTime.Now.ToString("yyyyMMddHHmmss")))
                 {
-                    string[] createParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
+                    string[] createParts = { ExportState.OutputRoot, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.ExportFormatName, "\\" };
                     // CreateDirectory also creates the timestamped parent, and it does nothing if
                     // the path already exists.
                     Directory.CreateDirectory(String.Concat(createParts));
                 }
                 // The timestamp is formatted again here. This path matches the directory created
                 // above only while both calls fall in the same second.
-                string[] outputParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
+                string[] outputParts = { ExportState.OutputRoot, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.ExportFormatName, "\\" };
                 outputDir = String.Concat(outputParts);
                 string outputPath = outputDir;
                 PersonalStorage pstFile = null;
@@ -230,16 +230,16 @@ namespace PstExport
             {
                 String outputDir = null;
                 ExportState.ProcessedCount = 0;
-                string basePath = ExportState.DestinationPath;
+                string basePath = ExportState.OutputRoot;
                 string rootName = "\\pst_to_pdf";
-                // The Exists check leaves out SessionFolder. CreateDirectory below is harmless
+                // The Exists check leaves out ExportFormatName. CreateDirectory below is harmless
                 // either way.
                 if (!Directory.Exists(basePath + rootName + DateTime.Now.ToString("yyyyMMddHHmmss")))
                 {
-                    string[] createParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
+                    string[] createParts = { ExportState.OutputRoot, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.ExportFormatName, "\\" };
                     Directory.CreateDirectory(String.Concat(createParts));
                 }
-                string[] outputParts = { ExportState.DestinationPath, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.SessionFolder, "\\" };
+                string[] outputParts = { ExportState.OutputRoot, "\\pst_to_pdf", DateTime.Now.ToString("yyyyMMddHHmmss"), "\\", ExportState.ExportFormatName, "\\" };
                 outputDir = String.Concat(outputParts);
                 string outputPath = outputDir;
                 // Only files are removed; subfolders of Email are kept.
